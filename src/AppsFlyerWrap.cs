@@ -1,0 +1,680 @@
+using System;
+using System.Collections.Generic;
+using LuaInterface;
+
+/// <summary>
+/// Glue that exposes the static AppsFlyer API to Lua. Every entry point validates its arguments
+/// before calling the SDK, so a bad call from a script never reaches the SDK half-checked, and
+/// every exception is converted into a Lua error instead of escaping into native code.
+/// </summary>
+public class AppsFlyerWrap
+{
+	public static void Register(LuaState L)
+	{
+		// The MonoBehaviour base is registered so inherited members resolve through the Lua
+		// metatable chain.
+		L.BeginClass(typeof(AppsFlyer), typeof(UnityEngine.MonoBehaviour));
+		L.RegFunction("setCollectIMEI", new LuaCSFunction(AppsFlyerWrap.setCollectIMEI));
+		L.RegFunction("setCollectAndroidID", new LuaCSFunction(AppsFlyerWrap.setCollectAndroidID));
+		L.RegFunction("createValidateInAppListener", new LuaCSFunction(AppsFlyerWrap.createValidateInAppListener));
+		L.RegFunction("init", new LuaCSFunction(AppsFlyerWrap.init));
+		L.RegFunction("setImeiData", new LuaCSFunction(AppsFlyerWrap.setImeiData));
+		L.RegFunction("trackEvent", new LuaCSFunction(AppsFlyerWrap.trackEvent));
+		L.RegFunction("setCurrencyCode", new LuaCSFunction(AppsFlyerWrap.setCurrencyCode));
+		L.RegFunction("setCustomerUserID", new LuaCSFunction(AppsFlyerWrap.setCustomerUserID));
+		L.RegFunction("loadConversionData", new LuaCSFunction(AppsFlyerWrap.loadConversionData));
+		L.RegFunction("setAppsFlyerKey", new LuaCSFunction(AppsFlyerWrap.setAppsFlyerKey));
+		L.RegFunction("trackAppLaunch", new LuaCSFunction(AppsFlyerWrap.trackAppLaunch));
+		L.RegFunction("setAppID", new LuaCSFunction(AppsFlyerWrap.setAppID));
+		L.RegFunction("trackRichEvent", new LuaCSFunction(AppsFlyerWrap.trackRichEvent));
+		L.RegFunction("setIsDebug", new LuaCSFunction(AppsFlyerWrap.setIsDebug));
+		L.RegFunction("setIsSandbox", new LuaCSFunction(AppsFlyerWrap.setIsSandbox));
+		L.RegFunction("getConversionData", new LuaCSFunction(AppsFlyerWrap.getConversionData));
+		L.RegFunction("getAppsFlyerId", new LuaCSFunction(AppsFlyerWrap.getAppsFlyerId));
+		L.RegFunction("handleOpenUrl", new LuaCSFunction(AppsFlyerWrap.handleOpenUrl));
+		L.RegFunction("enableUninstallTracking", new LuaCSFunction(AppsFlyerWrap.enableUninstallTracking));
+		L.RegFunction("updateServerUninstallToken", new LuaCSFunction(AppsFlyerWrap.updateServerUninstallToken));
+		L.RegFunction("setDeviceTrackingDisabled", new LuaCSFunction(AppsFlyerWrap.setDeviceTrackingDisabled));
+		L.RegFunction("setAndroidIdData", new LuaCSFunction(AppsFlyerWrap.setAndroidIdData));
+		L.RegFunction("stopTracking", new LuaCSFunction(AppsFlyerWrap.stopTracking));
+		L.RegFunction("setAdditionalData", new LuaCSFunction(AppsFlyerWrap.setAdditionalData));
+		L.RegFunction("setAppInviteOneLinkID", new LuaCSFunction(AppsFlyerWrap.setAppInviteOneLinkID));
+		L.RegFunction("generateUserInviteLink", new LuaCSFunction(AppsFlyerWrap.generateUserInviteLink));
+		L.RegFunction("trackCrossPromoteImpression", new LuaCSFunction(AppsFlyerWrap.trackCrossPromoteImpression));
+		L.RegFunction("trackAndOpenStore", new LuaCSFunction(AppsFlyerWrap.trackAndOpenStore));
+		L.RegFunction("setPreinstallAttribution", new LuaCSFunction(AppsFlyerWrap.setPreinstallAttribution));
+		L.RegFunction("setMinTimeBetweenSessions", new LuaCSFunction(AppsFlyerWrap.setMinTimeBetweenSessions));
+		// Lua's == on userdata calls this only when both sides share the metamethod, so it must be
+		// registered here for Unity null semantics to apply.
+		L.RegFunction("__eq", new LuaCSFunction(AppsFlyerWrap.op_Equality));
+		// __tostring is delegated to ToLua's generic formatter.
+		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
+		L.EndClass();
+	}
+
+	/// <summary>
+	/// The attribute lets Mono's ahead-of-time builds hand this static method to native Lua as a C
+	/// function pointer; each wrapper needs it.
+	/// </summary>
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int setCollectIMEI(IntPtr L)
+	{
+		// Each wrapper returns the number of values it left on the Lua stack; zero means the call
+		// returns nothing to the script.
+		int result;
+		try
+		{
+			// The argument count must match exactly, so passing extra values from Lua is an error
+			// rather than being ignored.
+			ToLua.CheckArgsCount(L, 1);
+			// luaL_checkboolean requires an actual boolean; nil or a number is rejected rather
+			// than treated as truthy.
+			bool flag = LuaDLL.luaL_checkboolean(L, 1);
+			AppsFlyer.setCollectIMEI(flag);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			// Converting the exception here keeps managed exceptions from unwinding through the
+			// native Lua stack.
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int setCollectAndroidID(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			bool flag = LuaDLL.luaL_checkboolean(L, 1);
+			AppsFlyer.setCollectAndroidID(flag);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int createValidateInAppListener(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 3);
+			string arg = ToLua.CheckString(L, 1);
+			string arg2 = ToLua.CheckString(L, 2);
+			string arg3 = ToLua.CheckString(L, 3);
+			AppsFlyer.createValidateInAppListener(arg, arg2, arg3);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int init(IntPtr L)
+	{
+		int result;
+		try
+		{
+			int num = LuaDLL.lua_gettop(L);
+			// init is overloaded by argument count, so the count is read directly instead of using
+			// CheckArgsCount; only one or two arguments are accepted and anything else raises a
+			// Lua error.
+			if (num == 1)
+			{
+				string arg = ToLua.CheckString(L, 1);
+				AppsFlyer.init(arg);
+				result = 0;
+			}
+			else if (num == 2)
+			{
+				string arg = ToLua.CheckString(L, 1);
+				string arg2 = ToLua.CheckString(L, 2);
+				AppsFlyer.init(arg, arg2);
+				result = 0;
+			}
+			else
+			{
+				// luaL_throw raises the error into Lua; its return value is only passed back to
+				// satisfy the callback signature.
+				result = LuaDLL.luaL_throw(L, "invalid arguments to method: AppsFlyer.init");
+			}
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int setImeiData(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			string arg = ToLua.CheckString(L, 1);
+			AppsFlyer.setImeiData(arg);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int trackEvent(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 2);
+			string arg = ToLua.CheckString(L, 1);
+			string arg2 = ToLua.CheckString(L, 2);
+			AppsFlyer.trackEvent(arg, arg2);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int setCurrencyCode(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			string arg = ToLua.CheckString(L, 1);
+			AppsFlyer.setCurrencyCode(arg);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int setCustomerUserID(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			string arg = ToLua.CheckString(L, 1);
+			AppsFlyer.setCustomerUserID(arg);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int loadConversionData(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			string arg = ToLua.CheckString(L, 1);
+			AppsFlyer.loadConversionData(arg);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int setAppsFlyerKey(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			string arg = ToLua.CheckString(L, 1);
+			AppsFlyer.setAppsFlyerKey(arg);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int trackAppLaunch(IntPtr L)
+	{
+		int result;
+		try
+		{
+			// Zero arguments are required, so even a stray nil argument from Lua fails the count
+			// check.
+			ToLua.CheckArgsCount(L, 0);
+			AppsFlyer.trackAppLaunch();
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int setAppID(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			string arg = ToLua.CheckString(L, 1);
+			AppsFlyer.setAppID(arg);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int trackRichEvent(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 2);
+			string arg = ToLua.CheckString(L, 1);
+			// The table argument must already be a Dictionary<string, string> as ToLua sees it;
+			// any other value fails the check and is reported to the script as an error instead of
+			// reaching the SDK.
+			Dictionary<string, string> dictionary = (Dictionary<string, string>)ToLua.CheckObject(L, 2, typeof(Dictionary<string, string>));
+			AppsFlyer.trackRichEvent(arg, dictionary);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int setIsDebug(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			bool flag = LuaDLL.luaL_checkboolean(L, 1);
+			AppsFlyer.setIsDebug(flag);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int setIsSandbox(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			bool flag = LuaDLL.luaL_checkboolean(L, 1);
+			AppsFlyer.setIsSandbox(flag);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int getConversionData(IntPtr L)
+	{
+		int result;
+		try
+		{
+			// getConversionData pushes nothing, so the script receives no return value from this
+			// call.
+			ToLua.CheckArgsCount(L, 0);
+			AppsFlyer.getConversionData();
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int getAppsFlyerId(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 0);
+			string appsFlyerId = AppsFlyer.getAppsFlyerId();
+			// The identifier is the only wrapper result returned directly to Lua, hence the return
+			// count of one.
+			LuaDLL.lua_pushstring(L, appsFlyerId);
+			result = 1;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int handleOpenUrl(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 3);
+			string arg = ToLua.CheckString(L, 1);
+			string arg2 = ToLua.CheckString(L, 2);
+			string arg3 = ToLua.CheckString(L, 3);
+			AppsFlyer.handleOpenUrl(arg, arg2, arg3);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int enableUninstallTracking(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			string arg = ToLua.CheckString(L, 1);
+			AppsFlyer.enableUninstallTracking(arg);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int updateServerUninstallToken(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			string arg = ToLua.CheckString(L, 1);
+			AppsFlyer.updateServerUninstallToken(arg);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int setDeviceTrackingDisabled(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			bool flag = LuaDLL.luaL_checkboolean(L, 1);
+			AppsFlyer.setDeviceTrackingDisabled(flag);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int setAndroidIdData(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			string arg = ToLua.CheckString(L, 1);
+			AppsFlyer.setAndroidIdData(arg);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int stopTracking(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			bool flag = LuaDLL.luaL_checkboolean(L, 1);
+			AppsFlyer.stopTracking(flag);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int setAdditionalData(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			// Same rule as trackRichEvent: the single argument must be a Dictionary<string,
+			// string>.
+			Dictionary<string, string> dictionary = (Dictionary<string, string>)ToLua.CheckObject(L, 1, typeof(Dictionary<string, string>));
+			AppsFlyer.setAdditionalData(dictionary);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int setAppInviteOneLinkID(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			string arg = ToLua.CheckString(L, 1);
+			AppsFlyer.setAppInviteOneLinkID(arg);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int generateUserInviteLink(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 4);
+			// Argument order here differs from the other dictionary calls: the dictionary comes
+			// first and the three strings follow.
+			Dictionary<string, string> dictionary = (Dictionary<string, string>)ToLua.CheckObject(L, 1, typeof(Dictionary<string, string>));
+			string text = ToLua.CheckString(L, 2);
+			string text2 = ToLua.CheckString(L, 3);
+			string text3 = ToLua.CheckString(L, 4);
+			AppsFlyer.generateUserInviteLink(dictionary, text, text2, text3);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int trackCrossPromoteImpression(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 2);
+			string arg = ToLua.CheckString(L, 1);
+			string arg2 = ToLua.CheckString(L, 2);
+			AppsFlyer.trackCrossPromoteImpression(arg, arg2);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int trackAndOpenStore(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 3);
+			string arg = ToLua.CheckString(L, 1);
+			string arg2 = ToLua.CheckString(L, 2);
+			// Here the dictionary is the last of three arguments; swapping order in Lua fails the
+			// type check.
+			Dictionary<string, string> dictionary = (Dictionary<string, string>)ToLua.CheckObject(L, 3, typeof(Dictionary<string, string>));
+			AppsFlyer.trackAndOpenStore(arg, arg2, dictionary);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int setPreinstallAttribution(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 3);
+			string arg = ToLua.CheckString(L, 1);
+			string arg2 = ToLua.CheckString(L, 2);
+			string arg3 = ToLua.CheckString(L, 3);
+			AppsFlyer.setPreinstallAttribution(arg, arg2, arg3);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int setMinTimeBetweenSessions(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			// The cast truncates toward zero, so 2.9 becomes 2 and -1.5 becomes -1; a Lua number
+			// outside the int range does not produce a meaningful value, so scripts must pass
+			// whole numbers within int.
+			int num = (int)LuaDLL.luaL_checknumber(L, 1);
+			AppsFlyer.setMinTimeBetweenSessions(num);
+			result = 0;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int op_Equality(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 2);
+			// Both operands are cast to UnityEngine.Object, so comparing with a value that is not
+			// a Unity object throws InvalidCastException, which the catch turns into a Lua error
+			// rather than returning false.
+			UnityEngine.Object obj = (UnityEngine.Object)ToLua.ToObject(L, 1);
+			UnityEngine.Object obj2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
+			// This uses Unity's overloaded equality, not reference equality, so a destroyed
+			// component compares equal to nil even though the Lua side still holds a reference.
+			bool flag = obj == obj2;
+			LuaDLL.lua_pushboolean(L, flag);
+			result = 1;
+		}
+		catch (Exception ex)
+		{
+			result = LuaDLL.toluaL_exception(L, ex, null);
+		}
+		return result;
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+using LuaInterface;
+
+[NoToLuaAttribute]
+public class Log4Entry : MonoBehaviour
+{
+
+}
