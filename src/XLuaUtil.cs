@@ -221,7 +221,7 @@ public class XLuaUtil
             // A wireless interface returns at once. Otherwise Ethernet always overwrites, and
             // other interfaces only fill an empty result, so the last Ethernet wins over the first
             // other one. The result is empty when there are no interfaces.
-            if (noi.NetworkInterfaceType.ToString() == "Wireless")
+            if (noi.NetworkInterfaceType == NetworkInterfaceType.Wireless80211)
             {
                 MacAddress = noi.GetPhysicalAddress().ToString();
                 return MacAddress;

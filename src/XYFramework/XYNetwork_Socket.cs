@@ -329,13 +329,14 @@ namespace XYFramework
 				public void disconnect ()
 				{
 						if (mSocket != null && mSocket.Connected) {
-								mSocket.Disconnect (true);
+								mSocket.Shutdown (SocketShutdown.Both);
 								mSocket.Close ();
 								
 								if (SKConfig.isDebugNetWork) {
 										SKLog.Log ("断开与服务器连接!!", SKLog.LogType.NETWORK);
 								}
-			
+								if (mDisconnectCall != null)
+										mDisconnectCall ();
 						}
 
 						mSocket = null;
@@ -415,6 +416,7 @@ namespace XYFramework
 								IAsyncResult h = mSocket.BeginReceive (mReceiveBuffer, 0, mReceiveBuffer.Length, 
                         SocketFlags.None, 
                         new AsyncCallback ((IAsyncResult ar) => {
+										Socket mSocket = this.mSocket;
 										if (mSocket == null) {
 												return;
 										}

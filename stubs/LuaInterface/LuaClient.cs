@@ -1,0 +1,37 @@
+// Stand-in for ToLua's LuaInterface runtime (Lua binding), over KeraLua (Lua 5.4): LuaClient, the MonoBehaviour hosting the main state.
+using UnityEngine;
+
+namespace LuaInterface
+{
+    // Contract with SKLua: Awake (run by AddComponent) makes this the instance and calls Init(); the subclass
+    // overrides Init() and creates the state in the protected field luaState. GetMainState() returns it.
+    // OnDestroy closes the state.
+    public partial class LuaClient : MonoBehaviour
+    {
+        public static LuaClient Instance { get; private set; }
+
+        protected LuaState luaState;
+
+        public static LuaState GetMainState()
+        {
+            return Instance != null ? Instance.luaState : null;
+        }
+
+        protected virtual void Awake()
+        {
+            Instance = this;
+            Init();
+        }
+
+        protected virtual void Init()
+        {
+        }
+
+        protected virtual void OnDestroy()
+        {
+            if (luaState != null) luaState.Dispose();
+            luaState = null;
+            if (Instance == this) Instance = null;
+        }
+    }
+}

@@ -1,0 +1,169 @@
+// Stand-in for ToLua's LuaInterface runtime (Lua binding), over KeraLua (Lua 5.4): references to Lua functions and tables.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using KLua = KeraLua.Lua;
+using KType = KeraLua.LuaType;
+using KReg = KeraLua.LuaRegistry;
+
+namespace LuaInterface
+{
+    // A Lua value held in the registry.
+    public partial class LuaBaseRef : IDisposable
+    {
+        internal LuaState state;
+        internal int reference;
+
+        internal LuaBaseRef(LuaState state, int reference)
+        {
+            this.state = state;
+            this.reference = reference;
+        }
+
+        internal KLua Lua { get { return state.lua ?? throw new LuaException("the Lua state is closed"); } }
+
+        public void Dispose()
+        {
+            if (reference != 0 && state.lua != null) state.lua.Unref(KReg.Index, reference);
+            reference = 0;
+        }
+
+        internal void PushSelf()
+        {
+            Lua.RawGetInteger(KReg.Index, reference);
+        }
+    }
+
+    // A Lua function. Call(args) returns its results converted (numbers as double, tables as LuaTable...).
+    // ToLua's protocol: BeginPCall(); Push(x)...; PCall(); CheckNumber()/CheckString()/CheckValue<T>()...; EndPCall().
+    // A Lua error becomes a LuaException thrown by PCall (the stack is restored).
+    public partial class LuaFunction : LuaBaseRef
+    {
+        // per active call: the stack top before BeginPCall, and the next result to read
+        readonly Stack<int[]> calls = new Stack<int[]>();
+
+        internal LuaFunction(LuaState state, int reference) : base(state, reference) { }
+
+        public object[] Call(params object[] args)
+        {
+            PushSelf();
+            if (args != null)
+            {
+                foreach (object a in args) ToLua.PushAny(Lua, state, a);
+            }
+            return state.Run(Lua, args == null ? 0 : args.Length);
+        }
+
+        public void BeginPCall()
+        {
+            int top = Lua.GetTop();
+            Lua.RawGetInteger(KReg.Index, state.tracebackRef);
+            PushSelf();
+            calls.Push(new[] { top, 0 });
+        }
+
+        public void Push(object o)
+        {
+            ToLua.PushAny(Lua, state, o);
+        }
+
+        public void PCall()
+        {
+            int[] c = calls.Peek();
+            int nargs = Lua.GetTop() - c[0] - 2;
+            if (Lua.PCall(nargs, -1, c[0] + 1) != KeraLua.LuaStatus.OK)
+            {
+                string msg = Lua.ToString(-1, false);
+                EndPCall();
+                throw new LuaException(msg);
+            }
+            c[1] = c[0] + 2;
+        }
+
+        public void EndPCall()
+        {
+            if (calls.Count == 0) return;
+            int[] c = calls.Pop();
+            if (state.lua != null) Lua.SetTop(c[0]);
+        }
+
+        public double CheckNumber() { return (double)CheckValue(typeof(double)); }
+
+        public bool CheckBoolean() { return (bool)CheckValue(typeof(bool)); }
+
+        public string CheckString() { return (string)CheckValue(typeof(string)); }
+
+        public T CheckValue<T>() { return (T)CheckValue(typeof(T)); }
+
+        object CheckValue(Type t)
+        {
+            int[] c = calls.Peek();
+            int idx = c[1]++;
+            if (idx > Lua.GetTop()) Lua.PushNil();
+            return ToLua.CheckValue(Lua, state, idx, t);
+        }
+    }
+
+    // A Lua table. Indexing goes through its metatable (a protected call, so no Lua error leaks).
+    public partial class LuaTable : LuaBaseRef
+    {
+        internal LuaTable(LuaState state, int reference) : base(state, reference) { }
+
+        public object this[string key]
+        {
+            get
+            {
+                Lua.RawGetInteger(KReg.Index, state.getRef);
+                PushSelf();
+                Lua.PushString(key);
+                object[] r = state.Run(Lua, 2);
+                return r.Length > 0 ? r[0] : null;
+            }
+            set
+            {
+                Lua.RawGetInteger(KReg.Index, state.setRef);
+                PushSelf();
+                Lua.PushString(key);
+                ToLua.PushAny(Lua, state, value);
+                state.Run(Lua, 3);
+            }
+        }
+
+        // The function under name, or null.
+        public LuaFunction GetLuaFunction(string name)
+        {
+            object o = this[name];
+            if (o is LuaFunction f) return f;
+            (o as LuaBaseRef)?.Dispose();
+            return null;
+        }
+
+        // Calls the function under name with args (no self added).
+        public object[] Call(string name, params object[] args)
+        {
+            LuaFunction f = GetLuaFunction(name);
+            if (f == null) throw new LuaException("Lua function " + name + " not exists");
+            try { return f.Call(args); }
+            finally { f.Dispose(); }
+        }
+    }
+
+    // Base of DelegateFactory's *_Event classes: the Lua function (and self table) a delegate calls.
+    public partial class LuaDelegate
+    {
+        public LuaFunction func;
+        public LuaTable self;
+        public MethodInfo method;
+
+        public LuaDelegate(LuaFunction func)
+        {
+            this.func = func;
+        }
+
+        public LuaDelegate(LuaFunction func, LuaTable self)
+        {
+            this.func = func;
+            this.self = self;
+        }
+    }
+}

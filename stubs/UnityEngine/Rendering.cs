@@ -1,0 +1,98 @@
+// Stand-in for UnityEngine (engine): Camera (renders by running its image effects), Renderer, Graphics.Blit, Gizmos.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public partial class Camera : Behaviour
+    {
+        public delegate void CameraCallback(Camera cam);
+
+        public float depth { get; set; }
+
+        // There are no tags here: the main camera is the first enabled one (lowest depth).
+        public static Camera main
+        {
+            get
+            {
+                Camera[] all = allCameras;
+                return all.Length > 0 ? all[0] : null;
+            }
+        }
+
+        public static Camera[] allCameras
+        {
+            get
+            {
+                List<Camera> ret = new List<Camera>();
+                foreach (GameObject go in GameObject.sAll)
+                {
+                    if (go.mDestroyed || !go.activeInHierarchy) continue;
+                    foreach (Component c in go.mComponents)
+                    {
+                        Camera cam = c as Camera;
+                        if (cam != null && cam.enabled) ret.Add(cam);
+                    }
+                }
+                ret.Sort((a, b) => a.depth.CompareTo(b.depth));
+                return ret.ToArray();
+            }
+        }
+
+        // No projection: screen space equals world space (x, y).
+        public Vector3 WorldToScreenPoint(Vector3 position) { return position; }
+
+        // Draws nothing; runs the image effects (OnRenderImage(src, dest)) of the camera's object. The player loop calls it each frame.
+        public void Render()
+        {
+            RenderTexture src = new RenderTexture(Screen.width, Screen.height, 24);
+            foreach (Component c in gameObject.mComponents.ToArray())
+            {
+                MonoBehaviour mb = c as MonoBehaviour;
+                if (mb != null && mb.isActiveAndEnabled) EngineMessages.Send(mb, "OnRenderImage", src, null);
+            }
+        }
+    }
+
+    public static partial class Graphics
+    {
+        public static void Blit(Texture source, RenderTexture dest) { }
+        public static void Blit(Texture source, RenderTexture dest, Material mat) { }
+    }
+
+    public partial class Renderer : Component
+    {
+        Material[] mMaterials = new Material[0];
+        bool mInstanced;
+
+        public int sortingOrder { get; set; }
+
+        public Material[] sharedMaterials { get { return (Material[])mMaterials.Clone(); } set { mMaterials = value ?? new Material[0]; } }
+
+        // The first access copies the shared materials for this renderer, as Unity does.
+        public Material[] materials
+        {
+            get
+            {
+                if (!mInstanced)
+                {
+                    for (int i = 0; i < mMaterials.Length; i++)
+                        if (mMaterials[i] != null) mMaterials[i] = new Material(mMaterials[i]);
+                    mInstanced = true;
+                }
+                return (Material[])mMaterials.Clone();
+            }
+        }
+    }
+
+    public static partial class Gizmos
+    {
+        public static Color color { get; set; } = Color.white;
+
+        // Lines drawn since the last EnginePlayer.Reset (OnDrawGizmos is called by hand; there is no editor).
+        public static readonly List<KeyValuePair<Vector3, Vector3>> drawnLines = new List<KeyValuePair<Vector3, Vector3>>();
+
+        public static void DrawLine(Vector3 from, Vector3 to) { drawnLines.Add(new KeyValuePair<Vector3, Vector3>(from, to)); }
+
+        static Gizmos() { EnginePlayer.ResetHook += () => { drawnLines.Clear(); color = Color.white; }; }
+    }
+}

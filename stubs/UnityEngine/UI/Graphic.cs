@@ -1,0 +1,140 @@
+// Stand-in for UnityEngine.UI.Graphic/MaskableGraphic (engine UI): colour, material, raycast flag; the mesh is
+// built into a VertexHelper (OnPopulateMesh, then the object's IMeshModifier components) when the canvases update.
+using System.Collections.Generic;
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.UI
+{
+    public abstract partial class Graphic : UIBehaviour
+    {
+        static Material s_DefaultUI;
+        static readonly List<Graphic> s_Dirty = new List<Graphic>();
+
+        protected Material m_Material;
+        Color m_Color = new Color(1, 1, 1, 1);
+        CanvasRenderer m_CanvasRenderer;
+
+        protected Graphic() { }
+
+        public bool raycastTarget = true;
+
+        public virtual Color color { get { return m_Color; } set { m_Color = value; SetVerticesDirty(); } }
+
+        public static Material defaultGraphicMaterial
+        {
+            get
+            {
+                if (s_DefaultUI == null)
+                    s_DefaultUI = new Material(Shader.Find("UI/Default"));
+                return s_DefaultUI;
+            }
+        }
+
+        public virtual Material defaultMaterial { get { return defaultGraphicMaterial; } }
+
+        // Unset, the material is the default one, so it is never null.
+        public virtual Material material
+        {
+            get { return m_Material != null ? m_Material : defaultMaterial; }
+            set { m_Material = value; SetMaterialDirty(); }
+        }
+
+        public RectTransform rectTransform { get { return GetComponent<RectTransform>(); } }
+
+        public CanvasRenderer canvasRenderer
+        {
+            get
+            {
+                if (m_CanvasRenderer == null)
+                    m_CanvasRenderer = new CanvasRenderer();
+                return m_CanvasRenderer;
+            }
+        }
+
+        // The mesh from the last canvas update (for tests and the raycast filters).
+        public VertexHelper lastMesh { get; private set; }
+
+        // A copy (Instantiate) starts with its own renderer state.
+        internal override void ResetEngineState()
+        {
+            base.ResetEngineState();
+            m_CanvasRenderer = null;
+            lastMesh = null;
+        }
+
+        public virtual void SetMaterialDirty() { }
+
+        public virtual void SetVerticesDirty()
+        {
+            if (!s_Dirty.Contains(this))
+                s_Dirty.Add(this);
+        }
+
+        public virtual void SetNativeSize() { }
+
+        // No animation: the renderer's alpha takes the target value at once.
+        public virtual void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale)
+        {
+            canvasRenderer.SetAlpha(alpha);
+        }
+
+        public Vector2 PixelAdjustPoint(Vector2 point) { return point; }
+
+        protected virtual void OnFillVBO(List<UIVertex> vbo) { }
+
+        // Default mesh: one quad over the rect, in the graphic's colour.
+        protected virtual void OnPopulateMesh(VertexHelper vh)
+        {
+            Rect r = rectTransform != null ? rectTransform.rect : new Rect(0, 0, 0, 0);
+            vh.Clear();
+            var v = UIVertex.simpleVert;
+            v.color = color;
+            var quad = new UIVertex[4];
+            v.position = new Vector3(r.xMin, r.yMin); v.uv0 = new Vector2(0, 0); quad[0] = v;
+            v.position = new Vector3(r.xMin, r.yMax); v.uv0 = new Vector2(0, 1); quad[1] = v;
+            v.position = new Vector3(r.xMax, r.yMax); v.uv0 = new Vector2(1, 1); quad[2] = v;
+            v.position = new Vector3(r.xMax, r.yMin); v.uv0 = new Vector2(1, 0); quad[3] = v;
+            vh.AddUIVertexQuad(quad);
+        }
+
+        // What the canvas does for a dirty graphic: populate, then let the mesh modifiers change it.
+        public virtual void Rebuild()
+        {
+            var vh = new VertexHelper();
+            OnPopulateMesh(vh);
+            foreach (var c in GetComponents<Component>())
+            {
+                if (c is IMeshModifier m && (!(c is Behaviour b) || b.enabled))
+                    m.ModifyMesh(vh);
+            }
+            lastMesh = vh;
+        }
+
+        internal static void RebuildDirty()
+        {
+            var dirty = s_Dirty.ToArray();
+            s_Dirty.Clear();
+            foreach (var g in dirty)
+            {
+                if (g != null && g.IsActive())
+                    g.Rebuild();
+            }
+        }
+    }
+
+    public abstract partial class MaskableGraphic : Graphic
+    {
+        public bool maskable = true;
+    }
+}
+
+namespace UnityEngine
+{
+    public partial class CanvasRenderer
+    {
+        float m_Alpha = 1f;
+
+        public float GetAlpha() { return m_Alpha; }
+        public void SetAlpha(float alpha) { m_Alpha = alpha; }
+    }
+}

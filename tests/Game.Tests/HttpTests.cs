@@ -1,0 +1,89 @@
+using GameServer;
+
+namespace Game.Tests;
+
+// HTTP from Lua (ClientAsyncHttp and SKNetwork_WWW) against the stand-in server; callbacks on the main thread.
+public class HttpTests
+{
+    const string Main = @"
+function post(url, body, timeout)
+  reply, failed, timedout = nil, false, false
+  req = ClientAsyncHttp.Create(url, body, function(text) reply = text end, timeout)
+  req.OnConnectFailed = function() failed = true end
+  req.OnRequestTimeOut = function() timedout = true end
+  req:Request(body)
+end
+function fetch(url, form, timeout)
+  done = false
+  w = SKNetwork_WWW.sCreateRequest(url, function(r)
+    done, haserr, text, err = true, r:isHasError(), r:getDataAsText(), r:getDataAsError()
+  end)
+  if timeout then w:setConnectTimeout(timeout) end
+  if form then
+    w:addField('a', '1') w:addField('b', 'x y') w:post()
+  else
+    w:get()
+  end
+end
+";
+
+    static readonly StandInServer Server = new StandInServer();
+
+    static string Url(string path) => $"http://127.0.0.1:{Server.HttpPort}{path}";
+
+    static object Run(TestGame game, string call, string until, string result)
+    {
+        game.Lua(call);
+        for (int i = 0; i < 500 && !(bool)game.Lua("return " + until)[0]; i++)
+        {
+            game.Frames(1);
+            Thread.Sleep(10);
+        }
+        return game.Lua("return " + result)[0];
+    }
+
+    [Fact]
+    public void ClientAsyncHttpPostsTheBodyAndGetsTheReply()
+    {
+        using var game = TestGame.Boot(new() { ["main.lua"] = Main });
+        Assert.Equal("POST /echo hello", Run(game, $"post('{Url("/echo")}', 'hello', 5)", "reply ~= nil", "reply"));
+    }
+
+    [Fact]
+    public void ClientAsyncHttpClosedPortFiresConnectFailed()
+    {
+        using var game = TestGame.Boot(new() { ["main.lua"] = Main });
+        var url = $"http://127.0.0.1:{StandInServer.FreePort()}/echo";
+        Assert.Equal(true, Run(game, $"post('{url}', 'hello', 5)", "failed", "failed and reply == nil"));
+    }
+
+    [Fact]
+    public void ClientAsyncHttpSlowServerFiresTimeOut()
+    {
+        using var game = TestGame.Boot(new() { ["main.lua"] = Main });
+        Assert.Equal(true, Run(game, $"post('{Url("/slow")}', 'hello', 0.5)", "timedout", "timedout and reply == nil"));
+    }
+
+    [Fact]
+    public void WwwGetAndFormPostReadTheReplies()
+    {
+        using var game = TestGame.Boot(new() { ["main.lua"] = Main });
+        Assert.Equal("GET /hello?x=1 ", Run(game, $"fetch('{Url("/hello?x=1")}')", "done", "not haserr and text"));
+        Assert.Equal("POST /form a=1&b=x+y", Run(game, $"fetch('{Url("/form")}', true)", "done", "not haserr and text"));
+        Assert.Null(game.Lua("w:clearNetworkData() return w:getDataAsText()")[0]);
+    }
+
+    [Fact]
+    public void WwwErrorStatusGivesTheErrorText()
+    {
+        using var game = TestGame.Boot(new() { ["main.lua"] = Main });
+        Assert.Equal("HTTP/1.1 500 Internal Server Error", Run(game, $"fetch('{Url("/error")}')", "done", "haserr and err"));
+    }
+
+    [Fact]
+    public void WwwSlowServerTimesOut()
+    {
+        using var game = TestGame.Boot(new() { ["main.lua"] = Main });
+        Assert.Equal("Request timeout", Run(game, $"fetch('{Url("/slow")}', false, 1)", "done", "haserr and err"));
+    }
+}

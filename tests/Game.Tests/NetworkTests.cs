@@ -1,0 +1,131 @@
+using System.Net;
+using System.Net.Sockets;
+using GameServer;
+using XYFramework;
+using ZenreLor;
+
+namespace Game.Tests;
+
+// The game's TCP client (XYNetwork over XYNetwork_Socket) against the stand-in server or a raw listener.
+public class NetworkTests
+{
+    const string Main = @"
+net = XYNetwork.New()
+got = {}
+XYNetwork.sBindMessage(7, function(msg) got[#got + 1] = string.format('%d:%d', msg:getMsgId(), msg:readInt()) end)
+function sendTwo()
+  net:send(string.pack('>I2i4', 7, 0x01020304))
+  net:send(string.pack('>I2i4', 7, 0x05060708))
+end
+";
+
+    // Runs frames until the Lua condition holds (the socket works on I/O threads meanwhile).
+    static void Until(TestGame game, string cond)
+    {
+        for (int i = 0; i < 500 && !(bool)game.Lua("return " + cond)[0]; i++)
+        {
+            game.Frames(1);
+            Thread.Sleep(10);
+        }
+        Assert.True((bool)game.Lua("return " + cond)[0], cond);
+    }
+
+    // Runs the network's update until n messages reached the C# decoder bound to id 9.
+    static List<int> Receive(XYNetwork net, List<int> got, int n)
+    {
+        for (int i = 0; i < 500 && got.Count < n; i++)
+        {
+            net.onUpdate(0, 0);
+            Thread.Sleep(10);
+        }
+        return got;
+    }
+
+    static byte[] Body(short id, int value) => SKUtility.getBytes(id, true).Concat(SKUtility.getBytes(value, true)).ToArray();
+
+    static byte[] Message(short id, int value) => SKUtility.getBytes((short)6, true).Concat(Body(id, value)).ToArray();
+
+    [Fact]
+    public void LuaTalksToTheServerThenSeesAClosedPortFail()
+    {
+        using var server = new StandInServer();
+        using var game = TestGame.Boot(new() { ["main.lua"] = Main });
+
+        game.Lua($"net:connectServer('127.0.0.1', {server.TcpPort})");
+        Until(game, "net.mIsConnectOK");
+        game.Lua("sendTwo()");
+        Until(game, "#got == 2");
+        Assert.Equal("7:67305985,7:134678021", game.Lua("return table.concat(got, ',')")[0]);
+        game.Lua("net:disconnectServer()");
+        Assert.False((bool)game.Lua("return net:isConnected()")[0]);
+
+        game.Lua($"net:connectServer('127.0.0.1', {StandInServer.FreePort()})");
+        Until(game, "net.mIsError");
+        Assert.False(string.IsNullOrEmpty((string)game.Lua("return net.mErrorMsg")[0]));
+    }
+
+    [Fact]
+    public void FourByteHeaderAfterMessageUseIntSize()
+    {
+        using var server = new StandInServer(headerLen: 4);
+        var got = new List<int>();
+        XYNetwork.sBindMessage(9, m => got.Add(m.readInt()));
+        var net = new XYNetwork();
+        net.messageUseIntSize();
+        net.connectServer("127.0.0.1", server.TcpPort);
+        for (int i = 0; i < 500 && !net.mIsConnectOK; i++) { net.onUpdate(0, 0); Thread.Sleep(10); }
+        net.send(Body(9, 0x01020304));
+
+        Assert.Equal(new[] { 0x04030201 }, Receive(net, got, 1));
+        net.onUnregister();
+    }
+
+    [Fact]
+    public void SplitMessageAndTwoMessagesInOneReadAreAllDecoded()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var got = new List<int>();
+        XYNetwork.sBindMessage(9, m => got.Add(m.readInt()));
+        var net = new XYNetwork();
+        net.connectServer("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+        using var peer = listener.AcceptSocket();
+        peer.NoDelay = true;
+
+        var one = Message(9, 1);
+        peer.Send(one, 0, 3, SocketFlags.None);
+        Thread.Sleep(100);
+        peer.Send(one, 3, one.Length - 3, SocketFlags.None);
+        peer.Send(Message(9, 2).Concat(Message(9, 3)).ToArray());
+
+        Assert.Equal(new[] { 1, 2, 3 }, Receive(net, got, 3));
+        net.onUnregister();
+        listener.Stop();
+    }
+
+    [Fact]
+    public void SocketDisconnectCallsItsDisconnectCallback()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var socket = new XYNetwork_Socket();
+        bool called = false;
+        socket.mDisconnectCall = () => called = true;
+        socket.connection("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+        using var peer = listener.AcceptSocket();
+        for (int i = 0; i < 100 && !socket.isConnected(); i++) Thread.Sleep(10);
+
+        socket.disconnect();
+        Assert.True(called);
+        listener.Stop();
+    }
+
+    [Fact]
+    public void BigEndianRoundTrip()
+    {
+        Assert.Equal(new byte[] { 1, 2, 3, 4 }, SKUtility.getBytes(0x01020304, true));
+        Assert.Equal(0x0102030405060708L, SKUtility.getLong(SKUtility.getBytes(0x0102030405060708L, true), true));
+        Assert.Equal((short)-2, SKUtility.getShort(SKUtility.getBytes((short)-2, true), true));
+        Assert.Equal(1.5f, SKUtility.getFloat(SKUtility.getBytes(1.5f, true), true));
+    }
+}

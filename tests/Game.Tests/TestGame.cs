@@ -1,0 +1,70 @@
+using System.IO.Compression;
+using UnityEngine;
+using XYFramework;
+using ZenreLor;
+
+namespace Game.Tests;
+
+// Boots the program as the player does: a fresh engine on a temp persistentDataPath (DataDir), the
+// given scripts under DataDir/Scripts/, a root GameObject with XYMain and the first frame run
+// (XYApp.gameInit: main.lua ran, onMessage("SKApp","start") delivered). Dispose quits (gameRelease).
+// Optional: isEditor = false runs as a device build; bundle = entries of the framework bundle
+// (DataDir/Assets/Scripts/framework.script, a zip whose entry names are asset names).
+public sealed class TestGame : IDisposable
+{
+    public const string DefaultMain = "function onMessage(...) print('onMessage', ...) end\n";
+
+    public string DataDir { get; }
+    public List<string> Logs { get; } = new List<string>();
+    public GameObject Root { get; private set; }
+
+    TestGame(string dir) { DataDir = dir; }
+
+    public static TestGame Boot(Dictionary<string, string> files = null, bool isEditor = true,
+        Dictionary<string, string> bundle = null)
+    {
+        var dir = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        var game = new TestGame(dir);
+        EnginePlayer.Reset(dir, isEditor);
+        files ??= new Dictionary<string, string> { ["main.lua"] = DefaultMain };
+        foreach (var kv in files)
+        {
+            var path = Path.Combine(dir, "Scripts", kv.Key);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, kv.Value);
+        }
+        if (bundle != null)
+        {
+            var path = Path.Combine(dir, "Assets", "Scripts", "framework.script");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using var zip = ZipFile.Open(path, ZipArchiveMode.Create);
+            foreach (var kv in bundle)
+            {
+                using var w = new StreamWriter(zip.CreateEntry(kv.Key).Open());
+                w.Write(kv.Value);
+            }
+        }
+        Application.logMessageReceived += game.OnLog;
+        game.Root = new GameObject("XYMain");
+        game.Root.AddComponent<XYMain>();
+        EnginePlayer.Frame();
+        return game;
+    }
+
+    void OnLog(string condition, string stackTrace, LogType type) => Logs.Add(condition);
+
+    public void Frames(int n)
+    {
+        for (int i = 0; i < n; i++) EnginePlayer.Frame();
+    }
+
+    public object[] Lua(string code) => SKLua.DoString(code, "TestGame");
+
+    public void Dispose()
+    {
+        EnginePlayer.Quit();
+        Application.logMessageReceived -= OnLog;
+        try { Directory.Delete(DataDir, true); } catch (IOException) { }
+    }
+}

@@ -1,0 +1,168 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using ZenreLor;
+
+namespace Game.Tests;
+
+public class UITests
+{
+    // The screen the "prefab" would give: a root with SKUI whose arrays hold its elements.
+    static GameObject Child(GameObject parent, string name)
+    {
+        var go = new GameObject(name);
+        go.transform.SetParent(parent.transform);
+        return go;
+    }
+
+    static SKUI BuildScreen(out GameObject buy, out LinkImageText link)
+    {
+        var root = new GameObject("Shop");
+        var title = Child(root, "Title").AddComponent<Text>();
+        link = Child(root, "Link").AddComponent<LinkImageText>();
+        link.fontSize = 20;
+        Child(root, "Extra").AddComponent<Text>().text = "extra";
+        var toggle = Child(root, "Sound").AddComponent<Toggle>();
+        var raw = Child(root, "Icon").AddComponent<RawImage>();
+        buy = Child(root, "Buy");
+        buy.AddComponent<Image>();
+        var ui = root.AddComponent<SKUI>();
+        ui.labels = new Text[] { title, link };
+        ui.toggles = new[] { toggle };
+        ui.textures = new[] { raw };
+        return ui;
+    }
+
+    static void Post(TestGame game, params object[] args) =>
+        game.Root.GetComponent<SKLua>().postMessage(args);
+
+    [Fact]
+    public void ScriptLinksScreenUsesHelpersAndGetsClicksAndLinks()
+    {
+        using var game = TestGame.Boot(new Dictionary<string, string>
+        {
+            ["main.lua"] = @"
+calls = {}
+local screen = {}
+function screen:OnClick_Buy(...) calls[#calls + 1] = (self == screen) and select('#', ...) or 'bad self' end
+function screen:Update() updates = (updates or 0) + 1 end
+function screen:OnDestroy() print('screen destroyed') end
+function onMessage(kind, go, buy)
+  if kind ~= 'screen' then return end
+  local ui = SKUI.link(go, screen)
+  uiId = ui.id
+  SKUIText.SetText(uiId, 0, 'Hello')
+  text = SKUIText.GetText(uiId, 0)
+  SKUIToggle.SetIsOn(uiId, 0, true)
+  isOn = SKUIToggle.GetIsOn(uiId, 0)
+  SKUIRawImage.SetAlpha(uiId, 0, 0.25)
+  extra = ui:AddUIElement('Extra', SKUIElementType.Label)
+  found = ui:GetUIElementById(SKUIElementType.Label, extra)
+  extraText = SKUIText.GetText(uiId, extra)
+  SKUITools.FormatSetTrigger(ui, buy, '')
+  SKUIText.SetHyperTextOnClick(uiId, 1, function(href) hrefs = (hrefs or '') .. href end)
+  SKUIText.SetText(uiId, 1, 'go <a href=shop>here</a>\n<color=red>x</color><a href=bag>bag</a>')
+  missing = SKUIText.GetText(uiId, 99)
+end",
+        });
+        var ui = BuildScreen(out var buy, out var link);
+        Post(game, "screen", ui.gameObject, buy);
+
+        var r = game.Lua("return uiId, text, isOn, extra, found, extraText, missing");
+        Assert.Equal((double)ui.id, r[0]);
+        Assert.Same(ui, SKUI.GetUI(ui.id));
+        Assert.Equal("Hello", r[1]);
+        Assert.Equal(true, r[2]);
+        Assert.True(ui.toggles[0].isOn);
+        Assert.Equal(0.25f, ui.textures[0].color.a);
+        Assert.Equal(2.0, r[3]);
+        Assert.Same(ui.labels[2], r[4]);
+        Assert.Equal("extra", r[5]);
+        Assert.Equal("", r[6]);
+        Assert.Contains(game.Logs, l => l.Contains($"无法找到Text控件uiId:{ui.id}, itemId:99"));
+
+        game.Frames(2);
+        Assert.Equal(2.0, game.Lua("return updates")[0]);
+
+        var click = new PointerEventData(null);
+        buy.GetComponent<EventTrigger>().OnPointerClick(click);
+        Assert.Equal("0", Str(game.Lua("return table.concat(calls, ',')")));
+        Assert.Same(click, EventDelegateBase.mCurrentEventData);
+
+        // Fixed-width model: fontSize 20 gives 10-wide characters and 20-high lines from the
+        // rect's top-left. "here" is columns 3..6 of line 0; "bag" columns 1..3 of line 1.
+        link.OnPointerClick(At(link, 1, 0));   // "o" of "go": no link
+        link.OnPointerClick(At(link, 4, 0));   // "e" of "here"
+        link.OnPointerClick(At(link, 0, 1));   // "x": no link
+        link.OnPointerClick(At(link, 2, 1));   // "a" of "bag"
+        Assert.Equal("shopbag", Str(game.Lua("return hrefs")));
+    }
+
+    static string Str(object[] r) => r == null ? null : r[0] as string;
+
+    static PointerEventData At(Text text, int col, int line)
+    {
+        var rt = text.transform as RectTransform;
+        float left = 0, top = 0;
+        if (rt != null) { left = rt.rect.xMin; top = rt.rect.yMax; }
+        var p = new Vector2(text.transform.position.x + left + col * 10 + 5, text.transform.position.y + top - line * 20 - 10);
+        return new PointerEventData(null) { position = p };
+    }
+
+    [Fact]
+    public void TriggerRoutesByCallNameWithDataIndexOrByObjectName()
+    {
+        using var game = TestGame.Boot(new Dictionary<string, string>
+        {
+            ["main.lua"] = @"
+calls = {}
+local screen = {}
+function screen:OnClick_Item3(i) calls[#calls + 1] = 'click Item3 ' .. i end
+function screen:OnPressDown_Item3(i, press, pos, id) calls[#calls + 1] = 'down Item3 ' .. i .. ' ' .. id end
+function screen:OnPointerEnter_Cell(...) calls[#calls + 1] = 'enter Cell ' .. select('#', ...) end
+function screen:OnClick_Buy() calls[#calls + 1] = 'click Buy' end
+function onMessage(kind, go, cell, buy)
+  local ui = SKUI.link(go, screen, false)
+  SKUITools.FormatSetTrigger(ui.id, cell, 'Item{0}', '3', 7)
+  SKUITools.FormatSetTrigger(ui.id, buy, 'Buy')
+end",
+        });
+        var ui = BuildScreen(out var buy, out _);
+        var cell = Child(ui.gameObject, "Cell");
+        Post(game, "screen", ui.gameObject, cell, buy);
+
+        var trigger = cell.GetComponent<EventTrigger>();
+        trigger.OnPointerClick(new PointerEventData(null));
+        trigger.OnPointerDown(new PointerEventData(null) { pointerId = 2 });
+        trigger.OnPointerEnter(new PointerEventData(null));
+        buy.name = "Renamed";
+        buy.GetComponent<EventTrigger>().OnPointerClick(new PointerEventData(null));
+
+        Assert.Equal("click Item3 7,down Item3 7 2,enter Cell 0,click Buy",
+            Str(game.Lua("return table.concat(calls, ',')")));
+    }
+
+    [Fact]
+    public void EachHelperLogsAMissingElement()
+    {
+        using var game = TestGame.Boot();
+        var ui = BuildScreen(out _, out _);
+        int id = ui.id;
+        ui.headbars = new HeadBar[0];
+
+        game.Lua($"t = SKUIText.GetText({id}, 5) SKUIToggle.SetIsOn({id}, 5, true) SKUIRawImage.SetAlpha({id}, 5, 1)");
+        Assert.Equal("", Str(game.Lua("return t")));
+        SKUIImage.SetActive(id, 5, true);
+        SKUISlider.SetValue(id, 5, 1);
+        SKUIInputField.SetText(id, 5, "x");
+        SKUIScrollRect.SetScrollPosRate(id, 5, 0);
+        SKUITransform.CheckTransform(id, 5);
+        SKUIImageSwitcher.SetSpriteName(id, 5, "x");
+        SKUILoopScrollRect.SetTotalCount(id, 5, 1);
+        SKUIHeadbar.SetHp(id, 5, 1);
+        SKUIAnimationText.Create(id, 5, "x", Color.white, 1);
+
+        foreach (var kind in new[] { "Text", "Toggle", "RawImage", "Image", "Slider", "InputField", "ScrollRect", "Transform", "ImageSwitcher", "LoopScrollRect", "headbars", "animationText" })
+            Assert.Contains(game.Logs, l => l.Contains($"无法找到{kind}控件uiId:{id}, itemId:5"));
+    }
+}
