@@ -34,5 +34,10 @@ public static class LuaBinder
         UnityEngine_EventSystems_EventTriggerTypeWrap.Register(L);
         UnityEngine_EventSystems_EventTrigger_EntryWrap.Register(L);
         UnityEngine_EventSystems_EventTrigger_TriggerEventWrap.Register(L);
+        ZenreLor_SKUnityToolsWrap.Register(L);
+        AppsFlyerWrap.Register(L);
+        Helpshift_HelpshiftSdkWrap.Register(L);
+        Facebook_Unity_AccessTokenWrap.Register(L);
+        ISexySDKWrap.Register(L);
     }
 }

@@ -343,7 +343,7 @@ namespace ZenreLor
                 return;
             LuaFunction func = mScriptTable.GetLuaFunction("OnAnimationEvent");
             if (func != null)
-                func.Call(mScriptTable, animEvent);
+                SKLua.callMethod(func, mScriptTable, animEvent);
         }
 
         public Component[] GetUIElementArrayByType(SKUIElementType type)

@@ -1,9 +1,9 @@
-// Stand-in game server program: dotnet run --project stubs/GameServer -- [tcpPort] [httpPort] [headerLen]
+// Stand-in for the game's servers (outside service), the console program: dotnet run --project stubs/GameServer -- [tcpPort] [httpPort] [headerLen]
 using System;
 
 namespace GameServer
 {
-	public static class Program
+	public static partial class Program
 	{
 		public static void Main (string[] args)
 		{

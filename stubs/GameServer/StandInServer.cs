@@ -15,7 +15,7 @@ namespace GameServer
 	// HTTP: /error answers 500 "server error"; /slow waits SlowMs then answers like the others; any
 	// other path answers "<METHOD> <path?query> <body>" (a form post's body is its fields).
 	// Port 0 picks a free port; TcpPort and HttpPort tell the ports in use.
-	public sealed class StandInServer : IDisposable
+	public sealed partial class StandInServer : IDisposable
 	{
 		public int TcpPort { get; private set; }
 		public int HttpPort { get; private set; }

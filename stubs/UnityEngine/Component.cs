@@ -192,7 +192,7 @@ namespace UnityEngine
     public sealed partial class WaitForEndOfFrame : YieldInstruction { }
 
     // Finds the Unity messages a script declares (any access level, most-derived first) and calls them.
-    internal static class EngineMessages
+    internal static partial class EngineMessages
     {
         static readonly Dictionary<(Type, string), MethodInfo> sCache = new Dictionary<(Type, string), MethodInfo>();
 

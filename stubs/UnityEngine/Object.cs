@@ -243,7 +243,7 @@ namespace UnityEngine
             return false;
         }
 
-        sealed class ReferenceComparer : IEqualityComparer<Object>
+        sealed partial class ReferenceComparer : IEqualityComparer<Object>
         {
             public static readonly ReferenceComparer Instance = new ReferenceComparer();
             public bool Equals(Object a, Object b) { return ReferenceEquals(a, b); }

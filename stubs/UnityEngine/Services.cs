@@ -69,7 +69,7 @@ namespace UnityEngine
     // Prints to the console and fires Application.logMessageReceived.
     public static partial class Debug
     {
-        sealed class Logger : ILogger
+        sealed partial class Logger : ILogger
         {
             public bool logEnabled { get; set; } = true;
         }

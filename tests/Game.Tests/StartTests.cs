@@ -65,7 +65,7 @@ return app",
 
         var r = game.Lua("local ok, err = pcall(SKModule.attachScript, 1, {}) return ok, tostring(err)");
         Assert.Equal(false, r[0]);
-        Assert.Equal("", r[1]);
+        Assert.Contains("SKModule expected", (string)r[1]);
         Assert.Equal(2.0, game.Lua("return 1 + 1")[0]);
     }
 }

@@ -9,7 +9,9 @@ namespace Game.Tests;
 // given scripts under DataDir/Scripts/, a root GameObject with XYMain and the first frame run
 // (XYApp.gameInit: main.lua ran, onMessage("SKApp","start") delivered). Dispose quits (gameRelease).
 // Optional: isEditor = false runs as a device build; bundle = entries of the framework bundle
-// (DataDir/Assets/Scripts/framework.script, a zip whose entry names are asset names).
+// (DataDir/Assets/Scripts/framework.script, a zip whose entry names are asset names); dataDir = boot
+// again on an earlier run's folder (kept after Dispose). Lua(code) runs SKLua.DoString: a Lua error is
+// logged (Logs) and gives null.
 public sealed class TestGame : IDisposable
 {
     public const string DefaultMain = "function onMessage(...) print('onMessage', ...) end\n";
@@ -18,14 +20,16 @@ public sealed class TestGame : IDisposable
     public List<string> Logs { get; } = new List<string>();
     public GameObject Root { get; private set; }
 
+    bool ownsDir;
+
     TestGame(string dir) { DataDir = dir; }
 
     public static TestGame Boot(Dictionary<string, string> files = null, bool isEditor = true,
-        Dictionary<string, string> bundle = null)
+        Dictionary<string, string> bundle = null, string dataDir = null)
     {
-        var dir = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+        var dir = dataDir ?? Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
-        var game = new TestGame(dir);
+        var game = new TestGame(dir) { ownsDir = dataDir == null };
         EnginePlayer.Reset(dir, isEditor);
         files ??= new Dictionary<string, string> { ["main.lua"] = DefaultMain };
         foreach (var kv in files)
@@ -65,6 +69,6 @@ public sealed class TestGame : IDisposable
     {
         EnginePlayer.Quit();
         Application.logMessageReceived -= OnLog;
-        try { Directory.Delete(DataDir, true); } catch (IOException) { }
+        if (ownsDir) try { Directory.Delete(DataDir, true); } catch (IOException) { }
     }
 }
