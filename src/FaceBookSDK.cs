@@ -1,6 +1,6 @@
 /// <summary>
-/// Shell: the game's Facebook wrapper; only its callback types are used so far (DelegateFactory).
-/// The five without a signature in the code take what README's DelegateFactory section says.
+/// The game's Facebook wrapper: only its callback types are referenced (DelegateFactory). The code
+/// gives no parameters for the last five; these are chosen here.
 /// </summary>
 public class FaceBookSDK
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// Shell: the game's Google sign-in manager; only its callback type is used so far (DelegateFactory).
+/// The game's Google sign-in manager: only its callback type is referenced (DelegateFactory).
 /// </summary>
 public class GoogleLoginManager
 {

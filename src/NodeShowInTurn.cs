@@ -1,5 +1,5 @@
 /// <summary>
-/// Shell: only the callback type is used so far (DelegateFactory).
+/// Only its callback type is referenced (DelegateFactory).
 /// </summary>
 public class NodeShowInTurn
 {

@@ -32,8 +32,7 @@ namespace ZenreLor
 
         void CallScript(LuaFunction func)
         {
-            if (func != null && LuaClient.GetMainState() != null)
-                SKLua.callMethod(func, mScriptTable);
+            SKLua.callMethod(func, mScriptTable);
         }
 
         protected virtual void Start()

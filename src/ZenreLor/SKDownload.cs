@@ -1,7 +1,7 @@
 namespace ZenreLor
 {
 	/// <summary>
-	/// Shell: only the callback types are used so far (DelegateFactory). Sizes stay 64-bit.
+	/// Only its callback types are referenced (DelegateFactory). Sizes stay 64-bit.
 	/// </summary>
 	public class SKDownload
 	{

@@ -1,7 +1,7 @@
 namespace ZenreLor
 {
 	/// <summary>
-	/// Shell: only the callback type is used so far (DelegateFactory). A handler returns a value to
+	/// Only its callback type is referenced (DelegateFactory). A handler returns a value to
 	/// whoever dispatched the event.
 	/// </summary>
 	public class SKEventListener

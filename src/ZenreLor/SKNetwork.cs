@@ -1,7 +1,7 @@
 namespace ZenreLor
 {
 	/// <summary>
-	/// Shell: only the callback type is used so far (DelegateFactory).
+	/// Only its callback type is referenced (DelegateFactory).
 	/// </summary>
 	public class SKNetwork
 	{

@@ -1,7 +1,7 @@
 namespace ZenreLor
 {
 	/// <summary>
-	/// Shell: only the callback types are used so far (DelegateFactory); they match the twin
+	/// Only its callback types are referenced (DelegateFactory); they match the twin
 	/// XYFramework.XYNetwork_Socket.
 	/// </summary>
 	public class SKNetwork_Socket

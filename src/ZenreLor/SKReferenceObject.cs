@@ -12,10 +12,7 @@ namespace ZenreLor
 
 		public int decreaseRef ()
 		{
-			if (mRefCount > 0) {
-				mRefCount--;
-			}
-			return mRefCount;
+			return --mRefCount;
 		}
 	}
 }

@@ -23,8 +23,6 @@ namespace ZenreLor
         /// </summary>
         public static void SetUIParent(GameObject go, Transform parent)
         {
-            if (go == null)
-                return;
             Transform trans = go.transform;
             trans.SetParent(parent);
             trans.localPosition = Vector3.zero;
@@ -34,8 +32,6 @@ namespace ZenreLor
 
         public static Component GetComponent(GameObject go, Type t)
         {
-            if (go == null)
-                return null;
             return go.GetComponent(t);
         }
 
@@ -129,16 +125,12 @@ namespace ZenreLor
 
         public static void DestroyChildren(Transform trans)
         {
-            if (trans == null)
-                return;
             for (int i = trans.childCount - 1; i >= 0; i--)
                 GameObject.Destroy(trans.GetChild(i).gameObject);
         }
 
         public static void SetChildLayer(Transform trans, int layer)
         {
-            if (trans == null)
-                return;
             trans.gameObject.layer = layer;
             for (int i = 0; i < trans.childCount; i++)
                 SetChildLayer(trans.GetChild(i), layer);
@@ -146,8 +138,6 @@ namespace ZenreLor
 
         public static void SetLayer(GameObject go, int layer)
         {
-            if (go == null)
-                return;
             go.layer = layer;
         }
     }

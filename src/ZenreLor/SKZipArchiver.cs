@@ -23,13 +23,11 @@ namespace ZenreLor
 		private long mCurSize;
 		private long mTotalSize;
 		private long mReportedSize = -1;
-		private Thread mThread;
 
 		public override void onUnregister ()
 		{
-			base.onUnregister ();
 			// A running worker cannot be aborted on .NET; it finishes unseen.
-			mThread = null;
+			base.onUnregister ();
 		}
 
 		public override void onUpdate (float deltaTime, float unscaledDeltaTime)
@@ -66,7 +64,7 @@ namespace ZenreLor
 		public void CompressAsync (string inPath, string savePath)
 		{
 			begin ();
-			mThread = startThread (() => compressFolder (inPath, savePath));
+			startThread (() => compressFolder (inPath, savePath));
 		}
 
 		public void DeCompress (string path, string savePath)
@@ -78,7 +76,7 @@ namespace ZenreLor
 		public void DeCompressAsync (string path, string savePath)
 		{
 			begin ();
-			mThread = startThread (() => decompressFile (path, savePath));
+			startThread (() => decompressFile (path, savePath));
 		}
 
 		private void begin ()
@@ -89,12 +87,11 @@ namespace ZenreLor
 			mState = STATE_RUNNING;
 		}
 
-		private Thread startThread (Action work)
+		private void startThread (Action work)
 		{
 			Thread t = new Thread (() => run (work));
 			t.IsBackground = true;
 			t.Start ();
-			return t;
 		}
 
 		private void run (Action work)

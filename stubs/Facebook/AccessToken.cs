@@ -7,26 +7,12 @@ namespace Facebook.Unity
 	public partial class AccessToken
 	{
 		/// <summary>Always null: the stand-in never signs anyone in.</summary>
-		public static AccessToken CurrentAccessToken { get; private set; }
+		public static AccessToken CurrentAccessToken { get; }
 
-		public string TokenString { get; private set; }
-		public DateTime ExpirationTime { get; private set; }
-		public IEnumerable<string> Permissions { get; private set; }
-		public string UserId { get; private set; }
-		public DateTime? LastRefresh { get; private set; }
-
-		public AccessToken(string tokenString, string userId, DateTime expirationTime, IEnumerable<string> permissions, DateTime? lastRefresh)
-		{
-			TokenString = tokenString;
-			UserId = userId;
-			ExpirationTime = expirationTime;
-			Permissions = permissions;
-			LastRefresh = lastRefresh;
-		}
-
-		public override string ToString()
-		{
-			return "AccessToken(UserId=" + UserId + ", ExpirationTime=" + ExpirationTime + ")";
-		}
+		public string TokenString { get; }
+		public DateTime ExpirationTime { get; }
+		public IEnumerable<string> Permissions { get; }
+		public string UserId { get; }
+		public DateTime? LastRefresh { get; }
 	}
 }

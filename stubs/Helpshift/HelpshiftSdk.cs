@@ -3,15 +3,7 @@ using System.Collections.Generic;
 
 namespace Helpshift
 {
-	public partial class HelpshiftUser
-	{
-		public string Identifier;
-		public string Email;
-		public string Name;
-		public string AuthToken;
-
-		public override string ToString() { return "HelpshiftUser(" + Identifier + ")"; }
-	}
+	public partial class HelpshiftUser { }
 
 	public partial class HelpshiftSdk
 	{

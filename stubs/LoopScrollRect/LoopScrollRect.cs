@@ -20,8 +20,6 @@ namespace UnityEngine.UI
         // Template of one cell (kept outside content); cloned for each shown item, clones are pooled.
         public GameObject cellPrefab;
         public RectTransform content;
-        // Visible area; null means this object's own rect.
-        public RectTransform viewport;
         public int totalCount;
 
         protected float contentSpacing = 0;
@@ -54,11 +52,12 @@ namespace UnityEngine.UI
         protected abstract Vector2 GetVector(float value);
         protected abstract bool UpdateItems(Bounds viewBounds, Bounds contentBounds);
 
+        // The visible area is this object's own rect.
         float ViewSize
         {
             get
             {
-                var rt = viewport != null ? viewport : transform as RectTransform;
+                var rt = transform as RectTransform;
                 return rt == null ? 0 : Mathf.Abs(GetDimension(rt.rect.size));
             }
         }
@@ -136,11 +135,6 @@ namespace UnityEngine.UI
         // 1 = first item at the top, 0 = last window; setting it refills at the matching start.
         public float verticalNormalizedPosition
         {
-            get
-            {
-                int range = totalCount - GetCount();
-                return range <= 0 ? 1f : 1f - (float)itemTypeStart / range;
-            }
             set
             {
                 int range = Mathf.Max(0, totalCount - Mathf.Max(1, GetCount()));

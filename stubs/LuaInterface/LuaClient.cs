@@ -8,18 +8,18 @@ namespace LuaInterface
     // OnDestroy closes the state.
     public partial class LuaClient : MonoBehaviour
     {
-        public static LuaClient Instance { get; private set; }
+        static LuaClient instance;
 
         protected LuaState luaState;
 
         public static LuaState GetMainState()
         {
-            return Instance != null ? Instance.luaState : null;
+            return instance != null ? instance.luaState : null;
         }
 
         protected virtual void Awake()
         {
-            Instance = this;
+            instance = this;
             Init();
         }
 
@@ -31,7 +31,7 @@ namespace LuaInterface
         {
             if (luaState != null) luaState.Dispose();
             luaState = null;
-            if (Instance == this) Instance = null;
+            if (instance == this) instance = null;
         }
     }
 }

@@ -104,47 +104,21 @@ namespace LuaInterface
         }
     }
 
-    // A Lua table. Indexing goes through its metatable (a protected call, so no Lua error leaks).
+    // A Lua table. GetLuaFunction indexes it through its metatable (a protected call, so no Lua error leaks).
     public partial class LuaTable : LuaBaseRef
     {
         internal LuaTable(LuaState state, int reference) : base(state, reference) { }
 
-        public object this[string key]
-        {
-            get
-            {
-                Lua.RawGetInteger(KReg.Index, state.getRef);
-                PushSelf();
-                Lua.PushString(key);
-                object[] r = state.Run(Lua, 2);
-                return r.Length > 0 ? r[0] : null;
-            }
-            set
-            {
-                Lua.RawGetInteger(KReg.Index, state.setRef);
-                PushSelf();
-                Lua.PushString(key);
-                ToLua.PushAny(Lua, state, value);
-                state.Run(Lua, 3);
-            }
-        }
-
         // The function under name, or null.
         public LuaFunction GetLuaFunction(string name)
         {
-            object o = this[name];
+            Lua.RawGetInteger(KReg.Index, state.getRef);
+            PushSelf();
+            Lua.PushString(name);
+            object o = state.Run(Lua, 2)[0];
             if (o is LuaFunction f) return f;
             (o as LuaBaseRef)?.Dispose();
             return null;
-        }
-
-        // Calls the function under name with args (no self added).
-        public object[] Call(string name, params object[] args)
-        {
-            LuaFunction f = GetLuaFunction(name);
-            if (f == null) throw new LuaException("Lua function " + name + " not exists");
-            try { return f.Call(args); }
-            finally { f.Dispose(); }
         }
     }
 

@@ -1,7 +1,6 @@
 // Stand-in for ToLua's LuaInterface runtime (Lua binding), over KeraLua (Lua 5.4): the Lua state, class registration and the object translator.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -111,7 +110,7 @@ local function getpath(path)
   return v
 end
 return ERR, wrap, newclass, setmetatable({}, { __mode = 'v' }), objclass, delclass, arrclass, getpath,
-  function(t, k) return t[k] end, function(t, k, v) t[k] = v end,
+  function(t, k) return t[k] end,
   function(msg) return debug.traceback(tostring(msg), 2) end
 ";
 
@@ -120,7 +119,7 @@ return ERR, wrap, newclass, setmetatable({}, { __mode = 'v' }), objclass, delcla
 
         internal KLua lua;
         // The loader behind require and DoFile: gets the name as given (require: dots turned into '/'),
-        // returns the file's bytes or null. Without it, files are read from disk (".lua" added).
+        // returns the file's bytes or null.
         public Func<string, byte[]> LuaFileReader { get; set; }
 
         readonly List<object> objs = new List<object> { null };
@@ -129,7 +128,7 @@ return ERR, wrap, newclass, setmetatable({}, { __mode = 'v' }), objclass, delcla
         readonly Dictionary<Type, int> classes = new Dictionary<Type, int>();
         readonly Dictionary<Type, Type> bases = new Dictionary<Type, Type>();
         readonly Dictionary<Type, int> metaCache = new Dictionary<Type, int>();
-        internal int errRef, wrapRef, newclassRef, cacheRef, getPathRef, getRef, setRef, tracebackRef;
+        internal int errRef, wrapRef, newclassRef, cacheRef, getPathRef, getRef, tracebackRef;
         int current;
 
         public LuaState()
@@ -141,10 +140,9 @@ return ERR, wrap, newclass, setmetatable({}, { __mode = 'v' }), objclass, delcla
                 throw new LuaException(lua.ToString(-1, false));
             LuaCSFunction[] fs = { Gc, ToLua.op_ToString, ArrayIndex, ArrayLen, DelegateCall, Log, ReadFile, TypeOf };
             foreach (LuaCSFunction f in fs) lua.PushCFunction(Native(f));
-            if (lua.PCall(fs.Length, 11, 0) != KStatus.OK)
+            if (lua.PCall(fs.Length, 10, 0) != KStatus.OK)
                 throw new LuaException(lua.ToString(-1, false));
             tracebackRef = lua.Ref(KReg.Index);
-            setRef = lua.Ref(KReg.Index);
             getRef = lua.Ref(KReg.Index);
             getPathRef = lua.Ref(KReg.Index);
             classes[typeof(Array)] = lua.Ref(KReg.Index);
@@ -159,8 +157,9 @@ return ERR, wrap, newclass, setmetatable({}, { __mode = 'v' }), objclass, delcla
         public void Dispose()
         {
             if (lua == null) return;
+            IntPtr handle = lua.Handle;
             lua.Close();
-            states.Remove(lua.Handle);
+            states.Remove(handle);
             lua = null;
         }
 
@@ -209,20 +208,6 @@ return ERR, wrap, newclass, setmetatable({}, { __mode = 'v' }), objclass, delcla
 
         public void BeginStaticLibs(string name)
         {
-            lua.GetGlobal(name);
-            bool ours = false;
-            if (lua.Type(-1) == KType.Table)
-            {
-                lua.PushString(".cs");
-                ours = lua.RawGet(-2) == KType.Boolean;
-                lua.Pop(1);
-            }
-            if (ours)
-            {
-                current = lua.Ref(KReg.Index);
-                return;
-            }
-            lua.Pop(1);
             current = NewClass();
             lua.RawGetInteger(KReg.Index, current);
             lua.SetGlobal(name);
@@ -275,7 +260,7 @@ return ERR, wrap, newclass, setmetatable({}, { __mode = 'v' }), objclass, delcla
 
         // ---- running code ----
 
-        public object[] DoString(string chunk, string chunkName = "LuaState.cs")
+        public object[] DoString(string chunk, string chunkName)
         {
             if (lua.LoadBuffer(Encoding.UTF8.GetBytes(chunk), chunkName) != KStatus.OK)
                 throw LoadError();
@@ -284,7 +269,7 @@ return ERR, wrap, newclass, setmetatable({}, { __mode = 'v' }), objclass, delcla
 
         public object[] DoFile(string fileName)
         {
-            byte[] bytes = ReadBytes(fileName);
+            byte[] bytes = LuaFileReader(fileName);
             if (bytes == null)
                 throw new LuaException("cannot open " + fileName);
             if (lua.LoadBuffer(bytes, "@" + fileName) != KStatus.OK)
@@ -347,12 +332,6 @@ return ERR, wrap, newclass, setmetatable({}, { __mode = 'v' }), objclass, delcla
             return r;
         }
 
-        byte[] ReadBytes(string name)
-        {
-            if (LuaFileReader != null) return LuaFileReader(name);
-            string path = name.EndsWith(".lua") ? name : name + ".lua";
-            return File.Exists(path) ? File.ReadAllBytes(path) : null;
-        }
 
         // ---- the translator ----
 
@@ -503,7 +482,7 @@ return ERR, wrap, newclass, setmetatable({}, { __mode = 'v' }), objclass, delcla
         static int ReadFile(IntPtr L)
         {
             LuaState s = Get(L, out KLua l);
-            byte[] b = s.ReadBytes(l.ToString(1, false).Replace('.', '/'));
+            byte[] b = s.LuaFileReader(l.ToString(1, false).Replace('.', '/'));
             if (b == null) l.PushNil();
             else l.PushBuffer(b);
             return 1;

@@ -67,8 +67,6 @@ namespace LuaInterface
 
         public static void Push(IntPtr L, UnityEngine.Vector3 v) { PushVar(L, v); }
 
-        public static void Push(IntPtr L, object o) { PushVar(L, o); }
-
         public static void PushObject(IntPtr L, object o) { PushVar(L, o); }
 
         public static void PushSealed<T>(IntPtr L, T o) { PushVar(L, o); }

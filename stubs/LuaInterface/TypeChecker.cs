@@ -61,7 +61,7 @@ namespace LuaInterface
 
         public static void Init(Func<IntPtr, int, bool> check)
         {
-            if (check != null) Check = check;
+            Check = check;
         }
 
         static bool DefaultCheck(IntPtr L, int pos)
@@ -71,10 +71,10 @@ namespace LuaInterface
         }
     }
 
-    // How a T is pushed to Lua.
+    // How a T is pushed to Lua (set by the DelegateFactory and the enum Wraps).
     public static partial class StackTraits<T>
     {
-        public static Action<IntPtr, T> Push = (L, v) => ToLua.PushVar(L, v);
+        public static Action<IntPtr, T> Push;
     }
 
     // How a Lua function (and self table) becomes a delegate of type T: the DelegateFactory's creator.

@@ -1,4 +1,4 @@
-// Stand-in support for the outside SDKs (AppsFlyer, Helpshift, Facebook, ISexySDK): the record of calls that reached them.
+// Stand-in support for the outside SDKs (AppsFlyer, Helpshift, ISexySDK): the record of calls that reached them.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,7 +7,7 @@ using System.Text;
 
 namespace UnityEngine
 {
-    public partial class AsyncOperation : YieldInstruction
+    public partial class AsyncOperation
     {
         public bool isDone { get; internal set; }
 
@@ -30,7 +30,6 @@ namespace UnityEngine
         internal override void Finish() { mResult = mLoad(); base.Finish(); }
 
         public Object asset { get { return mResult != null && mResult.Length > 0 ? mResult[0] : null; } }
-        public Object[] allAssets { get { return mResult ?? new Object[0]; } }
     }
 
     public partial class AssetBundle : Object
@@ -203,13 +202,10 @@ namespace UnityEngine
     {
         byte[] mBytes;
 
-        public TextAsset() : this("") { }
-        public TextAsset(string text) { mBytes = Encoding.UTF8.GetBytes(text ?? ""); }
         internal TextAsset(byte[] bytes) { mBytes = bytes; }
 
         public byte[] bytes { get { return mBytes; } }
         public string text { get { return Encoding.UTF8.GetString(mBytes); } }
-        public override string ToString() { return text; }
     }
 
 
@@ -274,8 +270,6 @@ namespace UnityEngine
             s.mUV = new[] { new Vector2(rect.xMin / tw, rect.yMin / th), new Vector2(rect.xMin / tw, rect.yMax / th), new Vector2(rect.xMax / tw, rect.yMax / th), new Vector2(rect.xMax / tw, rect.yMin / th) };
             return s;
         }
-
-        // Vertices in sprite-rect pixels, as Unity takes them; stored in units like the generated geometry.
     }
 
     public partial class Shader : Object
@@ -332,9 +326,6 @@ namespace UnityEngine
     {
         public Vector3[] vertices { get; set; } = new Vector3[0];
         public int[] triangles { get; set; } = new int[0];
-
-
-        // Appends every instance's vertices (moved by its transform) and triangles into this mesh.
     }
 
     public partial struct CombineInstance

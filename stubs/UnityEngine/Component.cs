@@ -1,6 +1,5 @@
-// Stand-in for UnityEngine (engine): Component, Behaviour, MonoBehaviour (messages, coroutines).
+// Stand-in for UnityEngine (engine): Component, Behaviour, MonoBehaviour (messages).
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -23,13 +22,7 @@ namespace UnityEngine
         public Component GetComponent(Type type) { return mGameObject.GetComponent(type); }
         public Component GetComponent(string type) { return mGameObject.GetComponent(type); }
         public T[] GetComponents<T>() { return mGameObject.GetComponents<T>(); }
-        public Component[] GetComponents(Type type) { return mGameObject.GetComponents(type); }
-        public T GetComponentInChildren<T>() { return mGameObject.GetComponentInChildren<T>(); }
-        public T GetComponentInChildren<T>(bool includeInactive) { return mGameObject.GetComponentInChildren<T>(includeInactive); }
-        public Component GetComponentInChildren(Type type) { return mGameObject.GetComponentInChildren(type); }
-        public T[] GetComponentsInChildren<T>() { return mGameObject.GetComponentsInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return mGameObject.GetComponentsInChildren<T>(includeInactive); }
-        public Component[] GetComponentsInChildren(Type type) { return mGameObject.GetComponentsInChildren(type); }
         public Component[] GetComponentsInChildren(Type type, bool includeInactive) { return mGameObject.GetComponentsInChildren(type, includeInactive); }
 
         // Engine hooks; MonoBehaviour runs the script messages.
@@ -75,12 +68,10 @@ namespace UnityEngine
         internal static readonly List<MonoBehaviour> sAll = new List<MonoBehaviour>();
 
         internal bool mAwoken, mOnEnableCalled, mStarted;
-        internal List<Coroutine> mCoroutines = new List<Coroutine>();
 
         internal override void ResetEngineState()
         {
             mAwoken = mOnEnableCalled = mStarted = false;
-            mCoroutines = new List<Coroutine>();
         }
 
         internal override void Activate()
@@ -104,7 +95,6 @@ namespace UnityEngine
         {
             if (!mOnEnableCalled) return;
             mOnEnableCalled = false;
-            StopAllCoroutines();
             EngineMessages.Send(this, "OnDisable");
         }
 
@@ -116,80 +106,10 @@ namespace UnityEngine
                 Deactivate();
                 if (mAwoken) EngineMessages.Send(this, "OnDestroy");
             }
-            mCoroutines.Clear();
             sAll.Remove(this);
             base.DestroyNow(sendMessages);
         }
-
-        // ---- coroutines: run on the player loop after Update ----
-        public Coroutine StartCoroutine(IEnumerator routine)
-        {
-            Coroutine co = new Coroutine(this, routine);
-            mCoroutines.Add(co);
-            co.Step();
-            return co;
-        }
-
-        public void StopAllCoroutines()
-        {
-            foreach (Coroutine c in mCoroutines) c.done = true;
-            mCoroutines.Clear();
-        }
-
-        internal void TickCoroutines(bool endOfFrame)
-        {
-            foreach (Coroutine c in mCoroutines.ToArray())
-            {
-                if (c.done || mDestroyed) continue;
-                if (c.WaitsForEndOfFrame != endOfFrame) continue;
-                if (c.Ready()) c.Step();
-            }
-            mCoroutines.RemoveAll(c => c.done);
-        }
     }
-
-    public partial class YieldInstruction { }
-
-    public sealed partial class Coroutine : YieldInstruction
-    {
-        internal MonoBehaviour mOwner;
-        internal IEnumerator mRoutine;
-        internal bool done;
-        object mWait;
-        float mWaitUntil;
-
-        internal Coroutine(MonoBehaviour owner, IEnumerator routine) { mOwner = owner; mRoutine = routine; }
-
-        internal bool WaitsForEndOfFrame { get { return mWait is WaitForEndOfFrame; } }
-
-        internal bool Ready()
-        {
-            if (mWait == null || mWait is WaitForEndOfFrame) return true;
-            if (mWait is WaitForSeconds) return Time.time >= mWaitUntil;
-            if (mWait is Coroutine) return ((Coroutine)mWait).done;
-            if (mWait is AsyncOperation) return ((AsyncOperation)mWait).isDone;
-            return true;
-        }
-
-        internal void Step()
-        {
-            bool more;
-            try { more = mRoutine.MoveNext(); }
-            catch (Exception e) { Debug.LogException(e); more = false; }
-            if (!more) { done = true; mWait = null; return; }
-            mWait = mRoutine.Current;
-            if (mWait is WaitForSeconds) mWaitUntil = Time.time + ((WaitForSeconds)mWait).mSeconds;
-            else if (mWait is IEnumerator) mWait = mOwner.StartCoroutine((IEnumerator)mWait);
-        }
-    }
-
-    public sealed partial class WaitForSeconds : YieldInstruction
-    {
-        internal float mSeconds;
-        public WaitForSeconds(float seconds) { mSeconds = seconds; }
-    }
-
-    public sealed partial class WaitForEndOfFrame : YieldInstruction { }
 
     // Finds the Unity messages a script declares (any access level, most-derived first) and calls them.
     internal static partial class EngineMessages

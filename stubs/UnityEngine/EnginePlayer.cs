@@ -51,14 +51,10 @@ namespace UnityEngine
             foreach (MonoBehaviour mb in Live())
                 if (mb.mStarted && mb.isActiveAndEnabled) EngineMessages.Send(mb, "Update");
             foreach (MonoBehaviour mb in Live())
-                if (mb.isActiveAndEnabled) mb.TickCoroutines(false);
-            foreach (MonoBehaviour mb in Live())
                 if (mb.mStarted && mb.isActiveAndEnabled) EngineMessages.Send(mb, "LateUpdate");
             foreach (Camera cam in Camera.allCameras) cam.Render();
             foreach (MonoBehaviour mb in Live())
                 if (mb.mStarted && mb.isActiveAndEnabled) EngineMessages.Send(mb, "OnGUI");
-            foreach (MonoBehaviour mb in Live())
-                if (mb.isActiveAndEnabled) mb.TickCoroutines(true);
 
             FlushDestroy();
         }

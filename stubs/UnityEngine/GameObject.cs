@@ -15,8 +15,6 @@ namespace UnityEngine
 
         public int layer { get; set; }
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name) : this(name, true)
         {
             Transform t = new Transform();
@@ -38,7 +36,6 @@ namespace UnityEngine
             sAll.Add(this);
         }
 
-        public GameObject gameObject { get { return this; } }
         public Transform transform { get { return mTransform; } }
 
         public bool activeSelf { get { return mActiveSelf; } }
@@ -72,9 +69,8 @@ namespace UnityEngine
         {
             foreach (object a in type.GetCustomAttributes(typeof(RequireComponent), true))
             {
-                RequireComponent rc = (RequireComponent)a;
-                foreach (Type req in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
-                    if (req != null && GetComponent(req) == null) AddComponent(req);
+                Type req = ((RequireComponent)a).m_Type0;
+                if (req != null && GetComponent(req) == null) AddComponent(req);
             }
             if (NeedsRectTransform(type) && !(mTransform is RectTransform)) UpgradeToRectTransform();
             if (typeof(Transform).IsAssignableFrom(type))
@@ -164,11 +160,7 @@ namespace UnityEngine
             return null;
         }
 
-        public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
-
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return ConvertArray<T>(GetComponentsInChildren(typeof(T), includeInactive)); }
-
-        public Component[] GetComponentsInChildren(Type type) { return GetComponentsInChildren(type, false); }
 
         public Component[] GetComponentsInChildren(Type type, bool includeInactive)
         {

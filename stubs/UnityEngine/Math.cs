@@ -3,7 +3,7 @@ using System;
 
 namespace UnityEngine
 {
-    public partial struct Vector2 : IEquatable<Vector2>
+    public partial struct Vector2
     {
         public float x;
         public float y;
@@ -11,30 +11,17 @@ namespace UnityEngine
         public Vector2(float x, float y) { this.x = x; this.y = y; }
 
         public static Vector2 zero { get { return new Vector2(0, 0); } }
-        public static Vector2 one { get { return new Vector2(1, 1); } }
 
-        public float magnitude { get { return (float)Math.Sqrt(x * x + y * y); } }
         public float sqrMagnitude { get { return x * x + y * y; } }
-        public Vector2 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
-
 
         public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
         public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
-        public static Vector2 operator *(Vector2 a, Vector2 b) { return new Vector2(a.x * b.x, a.y * b.y); }
-        public static Vector2 operator /(Vector2 a, Vector2 b) { return new Vector2(a.x / b.x, a.y / b.y); }
-        public static Vector2 operator -(Vector2 a) { return new Vector2(-a.x, -a.y); }
         public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
-        public static Vector2 operator *(float d, Vector2 a) { return new Vector2(a.x * d, a.y * d); }
         public static Vector2 operator /(Vector2 a, float d) { return new Vector2(a.x / d, a.y / d); }
-        public static bool operator ==(Vector2 a, Vector2 b) { return (a - b).sqrMagnitude < 9.99999944E-11f; }
+        public static bool operator ==(Vector2 a, Vector2 b) { return (a - b).sqrMagnitude < 1e-10f; }
         public static bool operator !=(Vector2 a, Vector2 b) { return !(a == b); }
         public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
         public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0f); }
-
-        public bool Equals(Vector2 o) { return x == o.x && y == o.y; }
-        public override bool Equals(object o) { return o is Vector2 && Equals((Vector2)o); }
-        public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2); }
-        public override string ToString() { return string.Format("({0:F1}, {1:F1})", x, y); }
     }
 
     public partial struct Vector3 : IEquatable<Vector3>
@@ -91,16 +78,13 @@ namespace UnityEngine
         public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
         public static Vector3 operator *(float d, Vector3 a) { return new Vector3(a.x * d, a.y * d, a.z * d); }
         public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
-        public static bool operator ==(Vector3 a, Vector3 b) { return (a - b).sqrMagnitude < 9.99999944E-11f; }
+        public static bool operator ==(Vector3 a, Vector3 b) { return (a - b).sqrMagnitude < 1e-10f; }
         public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
 
         public bool Equals(Vector3 o) { return x == o.x && y == o.y && z == o.z; }
-        public override bool Equals(object o) { return o is Vector3 && Equals((Vector3)o); }
-        public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2); }
-        public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z); }
     }
 
-    public partial struct Vector4 : IEquatable<Vector4>
+    public partial struct Vector4
     {
         public float x;
         public float y;
@@ -110,26 +94,9 @@ namespace UnityEngine
         public Vector4(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
 
         public static Vector4 zero { get { return new Vector4(0, 0, 0, 0); } }
-
-
-        public static Vector4 operator +(Vector4 a, Vector4 b) { return new Vector4(a.x + b.x, a.y + b.y, a.z + b.z, a.w + b.w); }
-        public static Vector4 operator -(Vector4 a, Vector4 b) { return new Vector4(a.x - b.x, a.y - b.y, a.z - b.z, a.w - b.w); }
-        public static Vector4 operator *(Vector4 a, float d) { return new Vector4(a.x * d, a.y * d, a.z * d, a.w * d); }
-        public static Vector4 operator /(Vector4 a, float d) { return new Vector4(a.x / d, a.y / d, a.z / d, a.w / d); }
-        public static bool operator ==(Vector4 a, Vector4 b) { Vector4 d = a - b; return d.x * d.x + d.y * d.y + d.z * d.z + d.w * d.w < 9.99999944E-11f; }
-        public static bool operator !=(Vector4 a, Vector4 b) { return !(a == b); }
-        public static implicit operator Vector4(Vector3 v) { return new Vector4(v.x, v.y, v.z, 0f); }
-        public static implicit operator Vector3(Vector4 v) { return new Vector3(v.x, v.y, v.z); }
-        public static implicit operator Vector4(Vector2 v) { return new Vector4(v.x, v.y, 0f, 0f); }
-        public static implicit operator Vector2(Vector4 v) { return new Vector2(v.x, v.y); }
-
-        public bool Equals(Vector4 o) { return x == o.x && y == o.y && z == o.z && w == o.w; }
-        public override bool Equals(object o) { return o is Vector4 && Equals((Vector4)o); }
-        public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2) ^ (w.GetHashCode() >> 1); }
-        public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
     }
 
-    public partial struct Quaternion : IEquatable<Quaternion>
+    public partial struct Quaternion
     {
         public float x;
         public float y;
@@ -139,7 +106,6 @@ namespace UnityEngine
         public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
 
         public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
-
 
         public static Quaternion operator *(Quaternion a, Quaternion b)
         {
@@ -156,9 +122,6 @@ namespace UnityEngine
             Vector3 t = 2f * Vector3.Cross(u, v);
             return v + q.w * t + Vector3.Cross(u, t);
         }
-
-        public static bool operator ==(Quaternion a, Quaternion b) { return Dot(a, b) > 0.999999f; }
-        public static bool operator !=(Quaternion a, Quaternion b) { return !(a == b); }
 
         public static float Dot(Quaternion a, Quaternion b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
 
@@ -247,11 +210,6 @@ namespace UnityEngine
             Vector3 c = Vector3.Cross(a, b);
             return new Quaternion(c.x, c.y, c.z, 1f + d).normalized;
         }
-
-        public bool Equals(Quaternion o) { return x == o.x && y == o.y && z == o.z && w == o.w; }
-        public override bool Equals(object o) { return o is Quaternion && Equals((Quaternion)o); }
-        public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2) ^ (w.GetHashCode() >> 1); }
-        public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
     }
 
     public partial struct Matrix4x4
@@ -294,7 +252,6 @@ namespace UnityEngine
         }
 
         public static Matrix4x4 identity { get { Matrix4x4 m = new Matrix4x4(); m.m00 = m.m11 = m.m22 = m.m33 = 1f; return m; } }
-        public static Matrix4x4 zero { get { return new Matrix4x4(); } }
 
         public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
         {
@@ -319,10 +276,9 @@ namespace UnityEngine
                 }
             return r;
         }
-
     }
 
-    public partial struct Color : IEquatable<Color>
+    public partial struct Color
     {
         public float r;
         public float g;
@@ -334,73 +290,37 @@ namespace UnityEngine
         public static Color red { get { return new Color(1, 0, 0, 1); } }
         public static Color white { get { return new Color(1, 1, 1, 1); } }
         public static Color cyan { get { return new Color(0, 1, 1, 1); } }
-
-        public static Color Lerp(Color x, Color y, float t)
-        {
-            t = Mathf.Clamp01(t);
-            return new Color(x.r + (y.r - x.r) * t, x.g + (y.g - x.g) * t, x.b + (y.b - x.b) * t, x.a + (y.a - x.a) * t);
-        }
-
-        public static Color operator *(Color x, float d) { return new Color(x.r * d, x.g * d, x.b * d, x.a * d); }
-        public static bool operator ==(Color x, Color y) { return (Vector4)x == (Vector4)y; }
-        public static bool operator !=(Color x, Color y) { return !(x == y); }
-        public static implicit operator Vector4(Color c) { return new Vector4(c.r, c.g, c.b, c.a); }
-
-        public bool Equals(Color o) { return r == o.r && g == o.g && b == o.b && a == o.a; }
-        public override bool Equals(object o) { return o is Color && Equals((Color)o); }
-        public override int GetHashCode() { return ((Vector4)this).GetHashCode(); }
-        public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
     }
 
-    public partial struct Rect : IEquatable<Rect>
+    public partial struct Rect
     {
-        float m_XMin, m_YMin, m_Width, m_Height;
+        float mXMin, mYMin, mWidth, mHeight;
 
-        public Rect(float x, float y, float width, float height) { m_XMin = x; m_YMin = y; m_Width = width; m_Height = height; }
-        public Rect(Vector2 position, Vector2 size) : this(position.x, position.y, size.x, size.y) { }
+        public Rect(float x, float y, float width, float height) { mXMin = x; mYMin = y; mWidth = width; mHeight = height; }
 
-
-        public float x { get { return m_XMin; } set { m_XMin = value; } }
-        public float y { get { return m_YMin; } set { m_YMin = value; } }
-        public float width { get { return m_Width; } set { m_Width = value; } }
-        public float height { get { return m_Height; } set { m_Height = value; } }
-        public Vector2 size { get { return new Vector2(m_Width, m_Height); } set { m_Width = value.x; m_Height = value.y; } }
-        public float xMin { get { return m_XMin; } set { float oldxmax = xMax; m_XMin = value; m_Width = oldxmax - m_XMin; } }
-        public float yMin { get { return m_YMin; } set { float oldymax = yMax; m_YMin = value; m_Height = oldymax - m_YMin; } }
-        public float xMax { get { return m_Width + m_XMin; } set { m_Width = value - m_XMin; } }
-        public float yMax { get { return m_Height + m_YMin; } set { m_Height = value - m_YMin; } }
-
-        public bool Contains(Vector2 p) { return p.x >= xMin && p.x < xMax && p.y >= yMin && p.y < yMax; }
-
-        public static bool operator ==(Rect a, Rect b) { return a.Equals(b); }
-        public static bool operator !=(Rect a, Rect b) { return !a.Equals(b); }
-        public bool Equals(Rect o) { return m_XMin == o.m_XMin && m_YMin == o.m_YMin && m_Width == o.m_Width && m_Height == o.m_Height; }
-        public override bool Equals(object o) { return o is Rect && Equals((Rect)o); }
-        public override int GetHashCode() { return m_XMin.GetHashCode() ^ (m_Width.GetHashCode() << 2) ^ (m_YMin.GetHashCode() >> 2) ^ (m_Height.GetHashCode() >> 1); }
-        public override string ToString() { return string.Format("(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", x, y, width, height); }
+        public float x { get { return mXMin; } set { mXMin = value; } }
+        public float y { get { return mYMin; } set { mYMin = value; } }
+        public float width { get { return mWidth; } set { mWidth = value; } }
+        public float height { get { return mHeight; } set { mHeight = value; } }
+        public Vector2 size { get { return new Vector2(mWidth, mHeight); } }
+        public float xMin { get { return mXMin; } }
+        public float yMin { get { return mYMin; } }
+        public float xMax { get { return mWidth + mXMin; } }
+        public float yMax { get { return mHeight + mYMin; } }
     }
 
     public partial struct Bounds
     {
-        Vector3 m_Center, m_Extents;
+        Vector3 mCenter, mExtents;
 
-        public Bounds(Vector3 center, Vector3 size) { m_Center = center; m_Extents = size * 0.5f; }
+        public Bounds(Vector3 center, Vector3 size) { mCenter = center; mExtents = size * 0.5f; }
 
-        public Vector3 center { get { return m_Center; } set { m_Center = value; } }
-        public Vector3 size { get { return m_Extents * 2f; } set { m_Extents = value * 0.5f; } }
-        public Vector3 min { get { return m_Center - m_Extents; } set { SetMinMax(value, max); } }
-        public Vector3 max { get { return m_Center + m_Extents; } set { SetMinMax(min, value); } }
+        public Vector3 center { get { return mCenter; } }
+        public Vector3 size { get { return mExtents * 2f; } }
+        public Vector3 min { get { return mCenter - mExtents; } }
+        public Vector3 max { get { return mCenter + mExtents; } }
 
-        public void SetMinMax(Vector3 mn, Vector3 mx) { m_Extents = (mx - mn) * 0.5f; m_Center = mn + m_Extents; }
-
-
-        public bool Contains(Vector3 p)
-        {
-            Vector3 mn = min, mx = max;
-            return p.x >= mn.x && p.x <= mx.x && p.y >= mn.y && p.y <= mx.y && p.z >= mn.z && p.z <= mx.z;
-        }
-
-        public override string ToString() { return string.Format("Center: {0}, Extents: {1}", m_Center, m_Extents); }
+        public void SetMinMax(Vector3 mn, Vector3 mx) { mExtents = (mx - mn) * 0.5f; mCenter = mn + mExtents; }
     }
 
     public static partial class Mathf
@@ -414,7 +334,6 @@ namespace UnityEngine
         public static float Max(float a, float b) { return a > b ? a : b; }
         public static int Max(int a, int b) { return a > b ? a : b; }
         public static float Abs(float f) { return Math.Abs(f); }
-        public static int Abs(int v) { return Math.Abs(v); }
         public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
         public static int FloorToInt(float f) { return (int)Math.Floor(f); }
         public static int RoundToInt(float f) { return (int)Math.Round(f); }
@@ -431,7 +350,6 @@ namespace UnityEngine
 
         public static void InitState(int s) { sSeed = s; sRng = new System.Random(s); }
 
-        public static float value { get { return (float)sRng.NextDouble(); } }
         public static float Range(float min, float max) { return min + (max - min) * (float)sRng.NextDouble(); }
         public static int Range(int min, int max) { return max <= min ? min : sRng.Next(min, max); }
 
@@ -446,6 +364,5 @@ namespace UnityEngine
                 }
             }
         }
-
     }
 }

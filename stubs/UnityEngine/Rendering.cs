@@ -7,9 +7,7 @@ namespace UnityEngine
     {
         public delegate void CameraCallback(Camera cam);
 
-        public float depth { get; set; }
-
-        // There are no tags here: the main camera is the first enabled one (lowest depth).
+        // There are no tags here: the main camera is the first enabled one.
         public static Camera main
         {
             get
@@ -33,7 +31,6 @@ namespace UnityEngine
                         if (cam != null && cam.enabled) ret.Add(cam);
                     }
                 }
-                ret.Sort((a, b) => a.depth.CompareTo(b.depth));
                 return ret.ToArray();
             }
         }
@@ -59,29 +56,13 @@ namespace UnityEngine
         public static void Blit(Texture source, RenderTexture dest, Material mat) { }
     }
 
+    // No meshes are loaded here, so a renderer has no materials.
     public partial class Renderer : Component
     {
-        Material[] mMaterials = new Material[0];
-        bool mInstanced;
-
         public int sortingOrder { get; set; }
 
-        public Material[] sharedMaterials { get { return (Material[])mMaterials.Clone(); } set { mMaterials = value ?? new Material[0]; } }
-
-        // The first access copies the shared materials for this renderer, as Unity does.
-        public Material[] materials
-        {
-            get
-            {
-                if (!mInstanced)
-                {
-                    for (int i = 0; i < mMaterials.Length; i++)
-                        if (mMaterials[i] != null) mMaterials[i] = new Material(mMaterials[i]);
-                    mInstanced = true;
-                }
-                return (Material[])mMaterials.Clone();
-            }
-        }
+        public Material[] sharedMaterials { get { return new Material[0]; } }
+        public Material[] materials { get { return new Material[0]; } }
     }
 
     public static partial class Gizmos

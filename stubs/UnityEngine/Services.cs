@@ -102,7 +102,6 @@ namespace UnityEngine
 
     public partial class UnityException : Exception
     {
-        public UnityException() : base("A Unity Runtime error occurred!") { }
         public UnityException(string message) : base(message) { }
     }
 

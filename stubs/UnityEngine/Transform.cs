@@ -40,8 +40,6 @@ namespace UnityEngine
         }
 
         public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
-        public Vector3 right { get { return rotation * Vector3.right; } }
-        public Vector3 up { get { return rotation * Vector3.up; } }
 
         public Vector3 TransformPoint(Vector3 p)
         {
@@ -75,9 +73,7 @@ namespace UnityEngine
 
 
         // ---- hierarchy ----
-        public Transform parent { get { return mParent; } set { SetParent(value, true); } }
-
-        public Transform root { get { Transform t = this; while (t.mParent != null) t = t.mParent; return t; } }
+        public Transform parent { get { return mParent; } }
 
         public int childCount { get { return mChildren.Count; } }
 
@@ -125,9 +121,6 @@ namespace UnityEngine
             }
             return cur;
         }
-
-
-        public int GetSiblingIndex() { return mParent == null ? 0 : mParent.mChildren.IndexOf(this); }
 
         public void SetSiblingIndex(int index)
         {

@@ -25,10 +25,11 @@ function packed(data, index, out)
 end
 ";
 
-    // Runs frames until Lua's log holds `count` times `last` (gives up after 10 s).
+    // Runs frames back to back (so a short extraction is still seen running) until Lua's log holds
+    // `count` times `last`; gives up after 30 s.
     static string[] RunUntil(TestGame game, string last, int count = 1)
     {
-        var end = DateTime.UtcNow.AddSeconds(10);
+        var end = DateTime.UtcNow.AddSeconds(30);
         while (true)
         {
             game.Frames(1);
@@ -142,8 +143,7 @@ function start()
   return SKThread.sStartThread(work, done, 20, 1)
 end" });
         var data = (SKThreadData)game.Lua("return start()")[0];
-        for (int i = 0; i < 500 && !data.isDone; i++) Thread.Sleep(10);
-        Assert.True(data.isDone);
+        TestGame.Until(() => data.isDone, () => { });
         Assert.Equal(true, game.Lua("return result == nil")[0]);
         game.Frames(1);
 

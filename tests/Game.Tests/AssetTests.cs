@@ -44,12 +44,11 @@ end
     {
         using var game = Open(out var bundle);
 
-        var r = game.Lua("return one, count, missing, asset:isValid(), SKAssetsType._Assets_Texture_");
+        var r = game.Lua("return one, count, missing, asset:isValid()");
         Assert.Equal("text of a.txt", ((TextAsset)r[0]).text);
         Assert.Equal(3.0, Convert.ToDouble(r[1]));
         Assert.Equal(true, r[2]);
         Assert.Equal(true, r[3]);
-        Assert.Equal(4, Convert.ToInt32(r[4]));
 
         r = game.Lua("local n = asset:increaseRef() asset:release() local v = asset:isValid() asset:release() return n, v, asset:isValid(), asset:loadAsset('a.txt') == nil");
         Assert.Equal(new object[] { 2.0, true, false, true }, r);

@@ -10,6 +10,7 @@ public class DelegateTests
     const string Main = @"
 function progress(cur, total) got = cur + total * 100 end
 function byLength(a, b) return #a - #b end
+function bad() error('in lua') end
 T = { clicks = 0 }
 function T:onClick() self.clicks = self.clicks + 1 end
 function bindClick(b) b.onClick = ButtonEx.onClickEvent(T.onClick, T) end
@@ -26,10 +27,13 @@ end
 
     static ButtonEx NewButton() => new GameObject("btn").AddComponent<ButtonEx>();
 
+    // A Lua error in the callback throws to the C# caller and leaves the state usable.
     [Fact]
-    public void VoidDelegateGetsArguments()
+    public void VoidDelegateGetsArgumentsAndLuaErrorsThrow()
     {
         using var game = TestGame.Boot(new() { ["main.lua"] = Main });
+        var bad = DelegateTraits<SKDownload.DownloadProcessCall>.Create(Fn("bad"));
+        Assert.Contains("in lua", Assert.Throws<LuaException>(() => bad(1, 2)).Message);
         var d = DelegateTraits<SKDownload.DownloadProcessCall>.Create(Fn("progress"));
         d(3, 10);
         Assert.Equal(1003.0, game.Lua("return got")[0]);

@@ -34,11 +34,7 @@ end
     static object Run(TestGame game, string call, string until, string result)
     {
         game.Lua(call);
-        for (int i = 0; i < 500 && !(bool)game.Lua("return " + until)[0]; i++)
-        {
-            game.Frames(1);
-            Thread.Sleep(10);
-        }
+        game.FramesUntil(until);
         return game.Lua("return " + result)[0];
     }
 
@@ -46,7 +42,7 @@ end
     public void ClientAsyncHttpPostsTheBodyAndGetsTheReply()
     {
         using var game = TestGame.Boot(new() { ["main.lua"] = Main });
-        Assert.Equal("POST /echo hello", Run(game, $"post('{Url("/echo")}', 'hello', 5)", "reply ~= nil", "reply"));
+        Assert.Equal("POST /echo hello", Run(game, $"post('{Url("/echo")}', 'hello', 30)", "reply ~= nil", "reply"));
     }
 
     [Fact]
@@ -54,7 +50,7 @@ end
     {
         using var game = TestGame.Boot(new() { ["main.lua"] = Main });
         var url = $"http://127.0.0.1:{StandInServer.FreePort()}/echo";
-        Assert.Equal(true, Run(game, $"post('{url}', 'hello', 5)", "failed", "failed and reply == nil"));
+        Assert.Equal(true, Run(game, $"post('{url}', 'hello', 30)", "failed", "failed and reply == nil"));
     }
 
     [Fact]

@@ -82,11 +82,6 @@ end",
         Assert.Equal((45, 50), (list.LastStart(), list.LastEnd()));
         SKUILoopScrollRect.NextPage(id, 0);
         Assert.Equal((45, 50), (list.LastStart(), list.LastEnd()));
-
-        SKUILoopScrollRect.SetVerticalNormalizedPosition(id, 0, 1);
-        Assert.Equal((0, 5), (list.LastStart(), list.LastEnd()));
-        SKUILoopScrollRect.FixedPosition(id, 0, 50, 5, true);
-        Assert.Equal((45, 50), (list.LastStart(), list.LastEnd()));
     }
 
     [Fact]

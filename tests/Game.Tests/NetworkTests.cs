@@ -19,25 +19,10 @@ function sendTwo()
 end
 ";
 
-    // Runs frames until the Lua condition holds (the socket works on I/O threads meanwhile).
-    static void Until(TestGame game, string cond)
-    {
-        for (int i = 0; i < 500 && !(bool)game.Lua("return " + cond)[0]; i++)
-        {
-            game.Frames(1);
-            Thread.Sleep(10);
-        }
-        Assert.True((bool)game.Lua("return " + cond)[0], cond);
-    }
-
     // Runs the network's update until n messages reached the C# decoder bound to id 9.
     static List<int> Receive(XYNetwork net, List<int> got, int n)
     {
-        for (int i = 0; i < 500 && got.Count < n; i++)
-        {
-            net.onUpdate(0, 0);
-            Thread.Sleep(10);
-        }
+        TestGame.Until(() => got.Count >= n, () => net.onUpdate(0, 0));
         return got;
     }
 
@@ -52,15 +37,15 @@ end
         using var game = TestGame.Boot(new() { ["main.lua"] = Main });
 
         game.Lua($"net:connectServer('127.0.0.1', {server.TcpPort})");
-        Until(game, "net.mIsConnectOK");
+        game.FramesUntil("net.mIsConnectOK");
         game.Lua("sendTwo()");
-        Until(game, "#got == 2");
+        game.FramesUntil("#got == 2");
         Assert.Equal("7:67305985,7:134678021", game.Lua("return table.concat(got, ',')")[0]);
         game.Lua("net:disconnectServer()");
         Assert.False((bool)game.Lua("return net:isConnected()")[0]);
 
         game.Lua($"net:connectServer('127.0.0.1', {StandInServer.FreePort()})");
-        Until(game, "net.mIsError");
+        game.FramesUntil("net.mIsError");
         Assert.False(string.IsNullOrEmpty((string)game.Lua("return net.mErrorMsg")[0]));
     }
 
@@ -73,7 +58,7 @@ end
         var net = new XYNetwork();
         net.messageUseIntSize();
         net.connectServer("127.0.0.1", server.TcpPort);
-        for (int i = 0; i < 500 && !net.mIsConnectOK; i++) { net.onUpdate(0, 0); Thread.Sleep(10); }
+        TestGame.Until(() => net.mIsConnectOK, () => net.onUpdate(0, 0));
         net.send(Body(9, 0x01020304));
 
         Assert.Equal(new[] { 0x04030201 }, Receive(net, got, 1));
@@ -109,11 +94,12 @@ end
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         var socket = new XYNetwork_Socket();
-        bool called = false;
+        bool connected = false, called = false;
+        socket.mConnectOKCall = () => connected = true;
         socket.mDisconnectCall = () => called = true;
         socket.connection("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
         using var peer = listener.AcceptSocket();
-        for (int i = 0; i < 100 && !socket.isConnected(); i++) Thread.Sleep(10);
+        TestGame.Until(() => connected, () => { });
 
         socket.disconnect();
         Assert.True(called);

@@ -65,6 +65,21 @@ public sealed class TestGame : IDisposable
 
     public object[] Lua(string code) => SKLua.DoString(code, "TestGame");
 
+    // Runs frames until the Lua condition holds (sockets, HTTP and workers run on other threads).
+    public void FramesUntil(string cond) => Until(() => Lua("return " + cond)?[0] is true, () => Frames(1));
+
+    // Runs step until done holds, 10 ms apart; fails after 30 s (a bound for a loaded machine).
+    public static void Until(Func<bool> done, Action step)
+    {
+        var end = DateTime.UtcNow.AddSeconds(30);
+        while (!done() && DateTime.UtcNow < end)
+        {
+            step();
+            Thread.Sleep(10);
+        }
+        Assert.True(done(), "condition not reached in 30 s");
+    }
+
     public void Dispose()
     {
         EnginePlayer.Quit();

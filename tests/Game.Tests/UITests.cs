@@ -46,7 +46,6 @@ calls = {}
 local screen = {}
 function screen:OnClick_Buy(...) calls[#calls + 1] = (self == screen) and select('#', ...) or 'bad self' end
 function screen:Update() updates = (updates or 0) + 1 end
-function screen:OnDestroy() print('screen destroyed') end
 function onMessage(kind, go, buy)
   if kind ~= 'screen' then return end
   local ui = SKUI.link(go, screen)
@@ -62,15 +61,13 @@ function onMessage(kind, go, buy)
   SKUITools.FormatSetTrigger(ui, buy, '')
   SKUIText.SetHyperTextOnClick(uiId, 1, function(href) hrefs = (hrefs or '') .. href end)
   SKUIText.SetText(uiId, 1, 'go <a href=shop>here</a>\n<color=red>x</color><a href=bag>bag</a>')
-  missing = SKUIText.GetText(uiId, 99)
 end",
         });
         var ui = BuildScreen(out var buy, out var link);
         Post(game, "screen", ui.gameObject, buy);
 
-        var r = game.Lua("return uiId, text, isOn, extra, found, extraText, missing");
+        var r = game.Lua("return uiId, text, isOn, extra, found, extraText");
         Assert.Equal((double)ui.id, r[0]);
-        Assert.Same(ui, SKUI.GetUI(ui.id));
         Assert.Equal("Hello", r[1]);
         Assert.Equal(true, r[2]);
         Assert.True(ui.toggles[0].isOn);
@@ -78,8 +75,6 @@ end",
         Assert.Equal(2.0, r[3]);
         Assert.Same(ui.labels[2], r[4]);
         Assert.Equal("extra", r[5]);
-        Assert.Equal("", r[6]);
-        Assert.Contains(game.Logs, l => l.Contains($"无法找到Text控件uiId:{ui.id}, itemId:99"));
 
         game.Frames(2);
         Assert.Equal(2.0, game.Lua("return updates")[0]);

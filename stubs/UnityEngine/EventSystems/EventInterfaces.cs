@@ -1,22 +1,7 @@
 // Stand-in for UnityEngine.EventSystems handler interfaces (engine UI).
 namespace UnityEngine.EventSystems
 {
-    public partial interface IEventSystemHandler { }
-    public partial interface IPointerEnterHandler : IEventSystemHandler { void OnPointerEnter(PointerEventData eventData); }
-    public partial interface IPointerExitHandler : IEventSystemHandler { void OnPointerExit(PointerEventData eventData); }
-    public partial interface IPointerDownHandler : IEventSystemHandler { void OnPointerDown(PointerEventData eventData); }
-    public partial interface IPointerUpHandler : IEventSystemHandler { void OnPointerUp(PointerEventData eventData); }
-    public partial interface IPointerClickHandler : IEventSystemHandler { void OnPointerClick(PointerEventData eventData); }
-    public partial interface IInitializePotentialDragHandler : IEventSystemHandler { void OnInitializePotentialDrag(PointerEventData eventData); }
-    public partial interface IBeginDragHandler : IEventSystemHandler { void OnBeginDrag(PointerEventData eventData); }
-    public partial interface IDragHandler : IEventSystemHandler { void OnDrag(PointerEventData eventData); }
-    public partial interface IEndDragHandler : IEventSystemHandler { void OnEndDrag(PointerEventData eventData); }
-    public partial interface IDropHandler : IEventSystemHandler { void OnDrop(PointerEventData eventData); }
-    public partial interface IScrollHandler : IEventSystemHandler { void OnScroll(PointerEventData eventData); }
-    public partial interface IUpdateSelectedHandler : IEventSystemHandler { void OnUpdateSelected(BaseEventData eventData); }
-    public partial interface ISelectHandler : IEventSystemHandler { void OnSelect(BaseEventData eventData); }
-    public partial interface IDeselectHandler : IEventSystemHandler { void OnDeselect(BaseEventData eventData); }
-    public partial interface IMoveHandler : IEventSystemHandler { void OnMove(AxisEventData eventData); }
-    public partial interface ISubmitHandler : IEventSystemHandler { void OnSubmit(BaseEventData eventData); }
-    public partial interface ICancelHandler : IEventSystemHandler { void OnCancel(BaseEventData eventData); }
+    public partial interface IPointerDownHandler { void OnPointerDown(PointerEventData eventData); }
+    public partial interface IPointerUpHandler { void OnPointerUp(PointerEventData eventData); }
+    public partial interface IPointerClickHandler { void OnPointerClick(PointerEventData eventData); }
 }

@@ -26,10 +26,7 @@ namespace UnityEngine.EventSystems
         Cancel = 16
     }
 
-    public partial class EventTrigger : MonoBehaviour,
-        IPointerEnterHandler, IPointerExitHandler, IPointerDownHandler, IPointerUpHandler, IPointerClickHandler,
-        IInitializePotentialDragHandler, IBeginDragHandler, IDragHandler, IEndDragHandler, IDropHandler, IScrollHandler,
-        IUpdateSelectedHandler, ISelectHandler, IDeselectHandler, IMoveHandler, ISubmitHandler, ICancelHandler
+    public partial class EventTrigger : MonoBehaviour
     {
         public partial class TriggerEvent : UnityEvent<BaseEventData>
         {
@@ -44,29 +41,28 @@ namespace UnityEngine.EventSystems
             public Entry() { }
         }
 
-        List<Entry> m_Delegates;
+        List<Entry> mDelegates;
 
         public List<Entry> triggers
         {
             get
             {
-                if (m_Delegates == null)
-                    m_Delegates = new List<Entry>();
-                return m_Delegates;
+                if (mDelegates == null)
+                    mDelegates = new List<Entry>();
+                return mDelegates;
             }
-            set { m_Delegates = value; }
         }
 
         // A copy (Instantiate) gets the entries' types with empty callbacks: run-time listeners are not copied.
         internal override void ResetEngineState()
         {
             base.ResetEngineState();
-            if (m_Delegates == null)
+            if (mDelegates == null)
                 return;
             var copy = new List<Entry>();
-            foreach (var e in m_Delegates)
+            foreach (var e in mDelegates)
                 copy.Add(new Entry { eventID = e.eventID });
-            m_Delegates = copy;
+            mDelegates = copy;
         }
 
         void Execute(EventTriggerType id, BaseEventData eventData)
@@ -78,22 +74,9 @@ namespace UnityEngine.EventSystems
             }
         }
 
+        // There is no input module: pointer events come only from direct calls.
         public virtual void OnPointerEnter(PointerEventData eventData) { Execute(EventTriggerType.PointerEnter, eventData); }
-        public virtual void OnPointerExit(PointerEventData eventData) { Execute(EventTriggerType.PointerExit, eventData); }
         public virtual void OnPointerDown(PointerEventData eventData) { Execute(EventTriggerType.PointerDown, eventData); }
-        public virtual void OnPointerUp(PointerEventData eventData) { Execute(EventTriggerType.PointerUp, eventData); }
         public virtual void OnPointerClick(PointerEventData eventData) { Execute(EventTriggerType.PointerClick, eventData); }
-        public virtual void OnInitializePotentialDrag(PointerEventData eventData) { Execute(EventTriggerType.InitializePotentialDrag, eventData); }
-        public virtual void OnBeginDrag(PointerEventData eventData) { Execute(EventTriggerType.BeginDrag, eventData); }
-        public virtual void OnDrag(PointerEventData eventData) { Execute(EventTriggerType.Drag, eventData); }
-        public virtual void OnEndDrag(PointerEventData eventData) { Execute(EventTriggerType.EndDrag, eventData); }
-        public virtual void OnDrop(PointerEventData eventData) { Execute(EventTriggerType.Drop, eventData); }
-        public virtual void OnScroll(PointerEventData eventData) { Execute(EventTriggerType.Scroll, eventData); }
-        public virtual void OnUpdateSelected(BaseEventData eventData) { Execute(EventTriggerType.UpdateSelected, eventData); }
-        public virtual void OnSelect(BaseEventData eventData) { Execute(EventTriggerType.Select, eventData); }
-        public virtual void OnDeselect(BaseEventData eventData) { Execute(EventTriggerType.Deselect, eventData); }
-        public virtual void OnMove(AxisEventData eventData) { Execute(EventTriggerType.Move, eventData); }
-        public virtual void OnSubmit(BaseEventData eventData) { Execute(EventTriggerType.Submit, eventData); }
-        public virtual void OnCancel(BaseEventData eventData) { Execute(EventTriggerType.Cancel, eventData); }
     }
 }

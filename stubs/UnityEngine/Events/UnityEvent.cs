@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Events (engine): UnityAction delegates and UnityEvent listener lists (AddListener/RemoveListener/Invoke).
+// Stand-in for UnityEngine.Events (engine): UnityAction delegates and UnityEvent listener lists (AddListener/Invoke).
 using System.Collections.Generic;
 
 namespace UnityEngine.Events
@@ -7,44 +7,22 @@ namespace UnityEngine.Events
     public delegate void UnityAction<T0>(T0 arg0);
     public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
     public delegate void UnityAction<T0, T1, T2>(T0 arg0, T1 arg1, T2 arg2);
-    public delegate void UnityAction<T0, T1, T2, T3>(T0 arg0, T1 arg1, T2 arg2, T3 arg3);
 
-    public abstract partial class UnityEventBase
-    {
-        public abstract void RemoveAllListeners();
-    }
-
-    public partial class UnityEvent : UnityEventBase
-    {
-        readonly List<UnityAction> m_Calls = new List<UnityAction>();
-
-        public UnityEvent() { }
-
-        public void AddListener(UnityAction call) { m_Calls.Add(call); }
-        public void RemoveListener(UnityAction call) { m_Calls.Remove(call); }
-        public override void RemoveAllListeners() { m_Calls.Clear(); }
-
-        // Listeners run in the order they were added; one added during the call waits for the next Invoke.
-        public void Invoke()
-        {
-            foreach (var call in m_Calls.ToArray())
-                call();
-        }
-    }
+    public abstract partial class UnityEventBase { }
 
     public partial class UnityEvent<T0> : UnityEventBase
     {
-        readonly List<UnityAction<T0>> m_Calls = new List<UnityAction<T0>>();
+        readonly List<UnityAction<T0>> mCalls = new List<UnityAction<T0>>();
 
         public UnityEvent() { }
 
-        public void AddListener(UnityAction<T0> call) { m_Calls.Add(call); }
-        public void RemoveListener(UnityAction<T0> call) { m_Calls.Remove(call); }
-        public override void RemoveAllListeners() { m_Calls.Clear(); }
+        public void AddListener(UnityAction<T0> call) { mCalls.Add(call); }
+        public void RemoveAllListeners() { mCalls.Clear(); }
 
+        // Listeners run in the order they were added; one added during the call waits for the next Invoke.
         public void Invoke(T0 arg0)
         {
-            foreach (var call in m_Calls.ToArray())
+            foreach (var call in mCalls.ToArray())
                 call(arg0);
         }
     }

@@ -23,33 +23,23 @@ namespace UnityEngine
         public GUIStyle button = new GUIStyle();
     }
 
-    public sealed partial class GUILayoutOption
-    {
-        internal readonly string kind;
-        internal readonly float value;
-
-        internal GUILayoutOption(string kind, float value)
-        {
-            this.kind = kind;
-            this.value = value;
-        }
-    }
+    // Nothing is laid out here: options carry no size.
+    public sealed partial class GUILayoutOption { }
 
     public partial class GUI
     {
-        static GUISkin s_Skin;
-        static readonly List<string> s_Clicks = new List<string>();
-        static int s_Frame = -1;
+        static GUISkin sSkin;
+        static readonly List<string> sClicks = new List<string>();
+        static int sFrame = -1;
 
         static GUI()
         {
-            EnginePlayer.ResetHook += () => { s_Clicks.Clear(); Labels.Clear(); s_Frame = -1; };
+            EnginePlayer.ResetHook += () => { sClicks.Clear(); Labels.Clear(); sFrame = -1; };
         }
 
         public static GUISkin skin
         {
-            get { return s_Skin ?? (s_Skin = new GUISkin()); }
-            set { s_Skin = value; }
+            get { return sSkin ?? (sSkin = new GUISkin()); }
         }
 
         // Texts of the labels, boxes and buttons drawn in the current frame.
@@ -58,15 +48,15 @@ namespace UnityEngine
         // Queues a click: the next button drawn with this text answers true (once).
         public static void QueueClick(string label)
         {
-            s_Clicks.Add(label);
+            sClicks.Add(label);
         }
 
         internal static void Record(string text)
         {
             // A new frame starts a new list (OnGUI may run more than once per frame).
-            if (s_Frame != Time.frameCount)
+            if (sFrame != Time.frameCount)
             {
-                s_Frame = Time.frameCount;
+                sFrame = Time.frameCount;
                 Labels.Clear();
             }
             Labels.Add(text ?? string.Empty);
@@ -75,7 +65,7 @@ namespace UnityEngine
         internal static bool Click(string text)
         {
             Record(text);
-            if (!s_Clicks.Remove(text ?? string.Empty))
+            if (!sClicks.Remove(text ?? string.Empty))
                 return false;
             return true;
         }
@@ -94,7 +84,7 @@ namespace UnityEngine
         public static void BeginVertical(params GUILayoutOption[] options) { }
         public static void EndVertical() { }
 
-        public static GUILayoutOption Width(float width) { return new GUILayoutOption("Width", width); }
-        public static GUILayoutOption Height(float height) { return new GUILayoutOption("Height", height); }
+        public static GUILayoutOption Width(float width) { return new GUILayoutOption(); }
+        public static GUILayoutOption Height(float height) { return new GUILayoutOption(); }
     }
 }

@@ -3,8 +3,5 @@ namespace UnityEngine.SceneManagement
 {
     public enum LoadSceneMode { Single = 0, Additive = 1 }
 
-    public partial struct Scene
-    {
-        public string name { get { return "Main"; } }
-    }
+    public partial struct Scene { }
 }

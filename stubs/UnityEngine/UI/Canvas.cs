@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Canvas, CanvasGroup, ICanvasRaycastFilter and UnityEngine.UI.CanvasScaler (engine UI):
-// plain state; ForceUpdateCanvases fires willRenderCanvases and rebuilds the meshes of dirty graphics.
+// plain state; ForceUpdateCanvases rebuilds the meshes of dirty graphics.
 using UnityEngine.EventSystems;
 
 namespace UnityEngine
@@ -8,15 +8,12 @@ namespace UnityEngine
     {
         public delegate void WillRenderCanvases();
 
-        public static event WillRenderCanvases willRenderCanvases;
-
         public bool overrideSorting;
         public int sortingOrder;
         public string sortingLayerName = "Default";
 
         public static void ForceUpdateCanvases()
         {
-            willRenderCanvases?.Invoke();
             UnityEngine.UI.Graphic.RebuildDirty();
         }
     }

@@ -7,26 +7,26 @@ namespace UnityEngine.UI
 {
     public abstract partial class Graphic : UIBehaviour
     {
-        static Material s_DefaultUI;
-        static readonly List<Graphic> s_Dirty = new List<Graphic>();
+        static Material sDefaultUI;
+        static readonly List<Graphic> sDirty = new List<Graphic>();
 
-        protected Material m_Material;
-        Color m_Color = new Color(1, 1, 1, 1);
-        CanvasRenderer m_CanvasRenderer;
+        protected Material mMaterial;
+        Color mColor = new Color(1, 1, 1, 1);
+        CanvasRenderer mCanvasRenderer;
 
         protected Graphic() { }
 
         public bool raycastTarget = true;
 
-        public virtual Color color { get { return m_Color; } set { m_Color = value; SetVerticesDirty(); } }
+        public virtual Color color { get { return mColor; } set { mColor = value; SetVerticesDirty(); } }
 
         public static Material defaultGraphicMaterial
         {
             get
             {
-                if (s_DefaultUI == null)
-                    s_DefaultUI = new Material(Shader.Find("UI/Default"));
-                return s_DefaultUI;
+                if (sDefaultUI == null)
+                    sDefaultUI = new Material(Shader.Find("UI/Default"));
+                return sDefaultUI;
             }
         }
 
@@ -35,8 +35,8 @@ namespace UnityEngine.UI
         // Unset, the material is the default one, so it is never null.
         public virtual Material material
         {
-            get { return m_Material != null ? m_Material : defaultMaterial; }
-            set { m_Material = value; SetMaterialDirty(); }
+            get { return mMaterial != null ? mMaterial : defaultMaterial; }
+            set { mMaterial = value; SetMaterialDirty(); }
         }
 
         public RectTransform rectTransform { get { return GetComponent<RectTransform>(); } }
@@ -45,9 +45,9 @@ namespace UnityEngine.UI
         {
             get
             {
-                if (m_CanvasRenderer == null)
-                    m_CanvasRenderer = new CanvasRenderer();
-                return m_CanvasRenderer;
+                if (mCanvasRenderer == null)
+                    mCanvasRenderer = new CanvasRenderer();
+                return mCanvasRenderer;
             }
         }
 
@@ -58,7 +58,7 @@ namespace UnityEngine.UI
         internal override void ResetEngineState()
         {
             base.ResetEngineState();
-            m_CanvasRenderer = null;
+            mCanvasRenderer = null;
             lastMesh = null;
         }
 
@@ -66,11 +66,9 @@ namespace UnityEngine.UI
 
         public virtual void SetVerticesDirty()
         {
-            if (!s_Dirty.Contains(this))
-                s_Dirty.Add(this);
+            if (!sDirty.Contains(this))
+                sDirty.Add(this);
         }
-
-        public virtual void SetNativeSize() { }
 
         // No animation: the renderer's alpha takes the target value at once.
         public virtual void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale)
@@ -112,8 +110,8 @@ namespace UnityEngine.UI
 
         internal static void RebuildDirty()
         {
-            var dirty = s_Dirty.ToArray();
-            s_Dirty.Clear();
+            var dirty = sDirty.ToArray();
+            sDirty.Clear();
             foreach (var g in dirty)
             {
                 if (g != null && g.IsActive())
@@ -122,19 +120,16 @@ namespace UnityEngine.UI
         }
     }
 
-    public abstract partial class MaskableGraphic : Graphic
-    {
-        public bool maskable = true;
-    }
+    public abstract partial class MaskableGraphic : Graphic { }
 }
 
 namespace UnityEngine
 {
     public partial class CanvasRenderer
     {
-        float m_Alpha = 1f;
+        float mAlpha = 1f;
 
-        public float GetAlpha() { return m_Alpha; }
-        public void SetAlpha(float alpha) { m_Alpha = alpha; }
+        public float GetAlpha() { return mAlpha; }
+        public void SetAlpha(float alpha) { mAlpha = alpha; }
     }
 }

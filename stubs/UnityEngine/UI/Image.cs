@@ -6,30 +6,25 @@ namespace UnityEngine.UI
         public enum Type { Simple = 0, Sliced = 1, Tiled = 2, Filled = 3 }
         public enum FillMethod { Horizontal = 0, Vertical = 1, Radial90 = 2, Radial180 = 3, Radial360 = 4 }
 
-        Sprite m_Sprite;
-        Sprite m_OverrideSprite;
-        float m_FillAmount = 1f;
+        Sprite mSprite;
+        float mFillAmount = 1f;
 
-        public Sprite sprite { get { return m_Sprite; } set { m_Sprite = value; SetVerticesDirty(); } }
+        public Sprite sprite { get { return mSprite; } set { mSprite = value; SetVerticesDirty(); } }
 
-        public Sprite overrideSprite
-        {
-            get { return m_OverrideSprite != null ? m_OverrideSprite : m_Sprite; }
-            set { m_OverrideSprite = value; SetVerticesDirty(); }
-        }
+        // Nothing overrides the sprite here.
+        public Sprite overrideSprite { get { return mSprite; } }
 
         public Type type = Type.Simple;
         public FillMethod fillMethod = FillMethod.Radial360;
-        public bool preserveAspect;
 
         public float fillAmount
         {
-            get { return m_FillAmount; }
-            set { m_FillAmount = Mathf.Clamp01(value); SetVerticesDirty(); }
+            get { return mFillAmount; }
+            set { mFillAmount = Mathf.Clamp01(value); SetVerticesDirty(); }
         }
 
         // The rect takes the sprite's pixel size.
-        public override void SetNativeSize()
+        public void SetNativeSize()
         {
             var s = overrideSprite;
             if (s == null || rectTransform == null)
@@ -42,9 +37,8 @@ namespace UnityEngine.UI
 
     public partial class RawImage : MaskableGraphic
     {
-        Texture m_Texture;
+        Texture mTexture;
 
-        public Texture texture { get { return m_Texture; } set { m_Texture = value; SetVerticesDirty(); } }
-        public Rect uvRect = new Rect(0, 0, 1, 1);
+        public Texture texture { get { return mTexture; } set { mTexture = value; SetVerticesDirty(); } }
     }
 }

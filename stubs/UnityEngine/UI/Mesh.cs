@@ -7,11 +7,10 @@ namespace UnityEngine
     {
         // Fields, as in Unity (callers write position.x in place).
         public Vector3 position;
-        public Vector3 normal;
         public Color color;
         public Vector2 uv0;
 
-        public static UIVertex simpleVert = new UIVertex { position = Vector3.zero, normal = new Vector3(0, 0, -1), color = new Color(1, 1, 1, 1) };
+        public static UIVertex simpleVert = new UIVertex { position = Vector3.zero, color = new Color(1, 1, 1, 1) };
     }
 }
 
@@ -19,27 +18,26 @@ namespace UnityEngine.UI
 {
     public partial class VertexHelper
     {
-        readonly List<UIVertex> m_Verts = new List<UIVertex>();
-        readonly List<int> m_Indices = new List<int>();
+        readonly List<UIVertex> mVerts = new List<UIVertex>();
+        readonly List<int> mIndices = new List<int>();
 
         public VertexHelper() { }
 
-        public int currentVertCount { get { return m_Verts.Count; } }
-        public int currentIndexCount { get { return m_Indices.Count; } }
+        public int currentVertCount { get { return mVerts.Count; } }
 
         public void Clear()
         {
-            m_Verts.Clear();
-            m_Indices.Clear();
+            mVerts.Clear();
+            mIndices.Clear();
         }
 
-        public void AddVert(UIVertex v) { m_Verts.Add(v); }
+        public void AddVert(UIVertex v) { mVerts.Add(v); }
 
         public void AddTriangle(int idx0, int idx1, int idx2)
         {
-            m_Indices.Add(idx0);
-            m_Indices.Add(idx1);
-            m_Indices.Add(idx2);
+            mIndices.Add(idx0);
+            mIndices.Add(idx1);
+            mIndices.Add(idx2);
         }
 
         public void AddUIVertexQuad(UIVertex[] verts)
@@ -54,16 +52,16 @@ namespace UnityEngine.UI
         public void AddUIVertexStream(List<UIVertex> verts, List<int> indices)
         {
             int start = currentVertCount;
-            m_Verts.AddRange(verts);
+            mVerts.AddRange(verts);
             foreach (int i in indices)
-                m_Indices.Add(start + i);
+                mIndices.Add(start + i);
         }
 
         public void GetUIVertexStream(List<UIVertex> stream)
         {
             stream.Clear();
-            foreach (int i in m_Indices)
-                stream.Add(m_Verts[i]);
+            foreach (int i in mIndices)
+                stream.Add(mVerts[i]);
         }
     }
 

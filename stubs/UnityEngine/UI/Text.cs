@@ -12,35 +12,28 @@ namespace UnityEngine
     }
 
     public enum HorizontalWrapMode { Wrap = 0, Overflow = 1 }
-    public enum VerticalWrapMode { Truncate = 0, Overflow = 1 }
 
     public partial struct TextGenerationSettings
     {
-        public Font font;
         public Color color;
         public int fontSize;
-        public float lineSpacing;
-        public bool richText;
-        public float scaleFactor;
-        public TextAnchor textAnchor;
         public bool resizeTextForBestFit;
         public int resizeTextMinSize;
         public int resizeTextMaxSize;
         public HorizontalWrapMode horizontalOverflow;
-        public VerticalWrapMode verticalOverflow;
         public Vector2 generationExtents;
         public Vector2 pivot;
     }
 
     // Lays text out in generationExtents: lines break at '\n' and wrap at the width (unless horizontal
-    // overflow), lines below the height are cut (unless vertical overflow). Newlines count as characters.
+    // overflow), lines below the height are cut. Newlines count as characters.
     public partial class TextGenerator
     {
-        readonly List<UIVertex> m_Verts = new List<UIVertex>();
+        readonly List<UIVertex> mVerts = new List<UIVertex>();
 
         public TextGenerator() { }
 
-        public IList<UIVertex> verts { get { return m_Verts; } }
+        public IList<UIVertex> verts { get { return mVerts; } }
         public int characterCountVisible { get; private set; }
         public int lineCount { get; private set; }
 
@@ -79,7 +72,7 @@ namespace UnityEngine
 
             var lines = LayoutLines(str, size, settings.generationExtents.x, settings.horizontalOverflow == HorizontalWrapMode.Wrap);
             int maxLines = MaxLines(size, settings, lines.Count);
-            m_Verts.Clear();
+            mVerts.Clear();
             float w = settings.generationExtents.x, h = settings.generationExtents.y;
             float left = -settings.pivot.x * w, top = (1 - settings.pivot.y) * h;
             float cw = size / 2f;
@@ -91,10 +84,10 @@ namespace UnityEngine
                     float x0 = left + c * cw, y1 = top - l * size, y0 = y1 - size;
                     var v = UIVertex.simpleVert;
                     v.color = settings.color;
-                    v.position = new Vector3(x0, y1); m_Verts.Add(v);
-                    v.position = new Vector3(x0 + cw, y1); m_Verts.Add(v);
-                    v.position = new Vector3(x0 + cw, y0); m_Verts.Add(v);
-                    v.position = new Vector3(x0, y0); m_Verts.Add(v);
+                    v.position = new Vector3(x0, y1); mVerts.Add(v);
+                    v.position = new Vector3(x0 + cw, y1); mVerts.Add(v);
+                    v.position = new Vector3(x0 + cw, y0); mVerts.Add(v);
+                    v.position = new Vector3(x0, y0); mVerts.Add(v);
                 }
             }
             // Line breaks between visible lines count as visible characters.
@@ -105,7 +98,7 @@ namespace UnityEngine
 
         static int MaxLines(int size, TextGenerationSettings settings, int count)
         {
-            if (settings.verticalOverflow == VerticalWrapMode.Overflow || size <= 0)
+            if (size <= 0)
                 return count;
             return Mathf.Min(count, (int)(settings.generationExtents.y / size + 0.0001f));
         }
@@ -134,9 +127,8 @@ namespace UnityEngine.UI
 {
     public partial class Text : MaskableGraphic
     {
-        protected string m_Text = string.Empty;
-        TextGenerator m_TextCache;
-        TextGenerator m_TextCacheForLayout;
+        protected string mText = string.Empty;
+        TextGenerator mTextCache;
         protected bool m_DisableFontTextureRebuiltCallback = false;
 
         protected Text() { }
@@ -144,41 +136,33 @@ namespace UnityEngine.UI
         internal override void ResetEngineState()
         {
             base.ResetEngineState();
-            m_TextCache = m_TextCacheForLayout = null;
+            mTextCache = null;
         }
 
         public Font font;
         public int fontSize = 14;
-        public float lineSpacing = 1;
-        public bool supportRichText = true;
         public bool resizeTextForBestFit;
         public int resizeTextMinSize = 10;
         public int resizeTextMaxSize = 40;
         public TextAnchor alignment = TextAnchor.UpperLeft;
         public HorizontalWrapMode horizontalOverflow = HorizontalWrapMode.Wrap;
-        public VerticalWrapMode verticalOverflow = VerticalWrapMode.Truncate;
 
         public virtual string text
         {
-            get { return m_Text; }
+            get { return mText; }
             set
             {
                 string v = value ?? string.Empty;
-                if (m_Text == v)
+                if (mText == v)
                     return;
-                m_Text = v;
+                mText = v;
                 SetVerticesDirty();
             }
         }
 
         public TextGenerator cachedTextGenerator
         {
-            get { return m_TextCache ?? (m_TextCache = new TextGenerator()); }
-        }
-
-        public TextGenerator cachedTextGeneratorForLayout
-        {
-            get { return m_TextCacheForLayout ?? (m_TextCacheForLayout = new TextGenerator()); }
+            get { return mTextCache ?? (mTextCache = new TextGenerator()); }
         }
 
         public float pixelsPerUnit { get { return 1f; } }
@@ -195,32 +179,16 @@ namespace UnityEngine.UI
             }
         }
 
-        // Height of the lines wrapped at the current width.
-        public virtual float preferredHeight
-        {
-            get
-            {
-                float width = rectTransform != null ? rectTransform.rect.width : 0;
-                return TextGenerator.LayoutLines(text, fontSize, width, horizontalOverflow == HorizontalWrapMode.Wrap).Count * fontSize;
-            }
-        }
-
         public TextGenerationSettings GetGenerationSettings(Vector2 extents)
         {
             var s = new TextGenerationSettings();
             s.generationExtents = extents;
-            s.font = font;
             s.fontSize = fontSize;
             s.color = color;
-            s.lineSpacing = lineSpacing;
-            s.richText = supportRichText;
-            s.scaleFactor = 1;
-            s.textAnchor = alignment;
             s.resizeTextForBestFit = resizeTextForBestFit;
             s.resizeTextMinSize = resizeTextMinSize;
             s.resizeTextMaxSize = resizeTextMaxSize;
             s.horizontalOverflow = horizontalOverflow;
-            s.verticalOverflow = verticalOverflow;
             s.pivot = rectTransform != null ? rectTransform.pivot : new Vector2(0.5f, 0.5f);
             return s;
         }
