@@ -48,6 +48,11 @@ public class XYTarArchiver : SKObject
             mInfo.state = 0;
             mFinishCallback();
         }
+        else if (mInfo.state == 3 && mFailCallback != null)
+        {
+            mInfo.state = 0;
+            mFailCallback();
+        }
     }
 
     private void _ProgressDelegate(long fileSize, long processSize)
@@ -87,7 +92,7 @@ public class XYTarArchiver : SKObject
         catch (System.Exception)
         {
             // Only exceptions thrown while starting the thread reach here; errors inside UnTar
-            // happen on the worker and are not caught.
+            // set state 3, which onUpdate turns into the fail callback.
             if (mFailCallback != null)
             {
                 mFailCallback();
@@ -103,11 +108,19 @@ public class XYTarArchiver : SKObject
             return;
         }
 
-        Stream inStream = File.OpenRead(info.inPath);
-        ICSharpCode.SharpZipLib.Tar.TarArchive archive = ICSharpCode.SharpZipLib.Tar.TarArchive.CreateInputTarArchive(inStream);
-        archive.ExtractContents(info.outPath, info);
-        archive.Close();
-        inStream.Close();
+        try
+        {
+            Stream inStream = File.OpenRead(info.inPath);
+            ICSharpCode.SharpZipLib.Tar.TarArchive archive = ICSharpCode.SharpZipLib.Tar.TarArchive.CreateInputTarArchive(inStream);
+            archive.ExtractContents(info.outPath, info);
+            archive.Close();
+            inStream.Close();
+        }
+        catch (System.Exception e)
+        {
+            SKLog.LogError(e.Message);
+            info.state = 3;
+        }
     }
 
     private static Thread UnTarAsyncFunc(GZipFile.UnGzipInfo info)

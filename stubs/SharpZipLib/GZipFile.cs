@@ -7,7 +7,7 @@ namespace ICSharpCode.SharpZipLib.GZip
 	public static partial class GZipFile
 	{
 		// The progress of one extraction, written by the worker and read by XYTarArchiver.onUpdate on
-		// the main thread. state: 0 idle, 1 running, 2 done.
+		// the main thread. state: 0 idle, 1 running, 2 done, 3 failed (set by XYTarArchiver).
 		public partial class UnGzipInfo
 		{
 			public string inPath;

@@ -127,10 +127,10 @@ end
         using var game = TestGame.Boot(new() { ["main.lua"] = Script });
         var missing = Path.Combine(game.DataDir, "missing.zip");
 
-        game.Lua($"zip('DeCompressAsync', [[{missing}]], [[{game.DataDir}/out]]) packed([[{missing}]], '', [[{game.DataDir}/out]])");
-        var log = RunUntil(game, "fail", 2);
+        game.Lua($"zip('DeCompressAsync', [[{missing}]], [[{game.DataDir}/out]]) packed([[{missing}]], '', [[{game.DataDir}/out]]) untar([[{missing}]], [[{game.DataDir}/out]])");
+        var log = RunUntil(game, "fail", 3);
 
-        Assert.Equal(new[] { "fail", "fail" }, log);
+        Assert.Equal(new[] { "fail", "fail", "fail" }, log);
     }
 
     [Fact]
