@@ -225,11 +225,8 @@ namespace ZenreLor
             if (ui == null || comp == null)
                 return -1;
             SKUIElementType type;
-            if (!Enum.TryParse(txt, out type))
-            {
-                SKLog.LogError("未知控件类型:" + txt);
+            if (!ParseType(txt, out type))
                 return -1;
-            }
             return ui.AddElement(comp.transform, type);
         }
 
@@ -249,18 +246,18 @@ namespace ZenreLor
                 return -1;
             }
             SKUIElementType type;
-            if (!Enum.TryParse(txt2, out type))
-            {
-                SKLog.LogError("未知控件类型:" + txt2);
+            if (!ParseType(txt2, out type))
                 return -1;
-            }
-            Transform t = string.IsNullOrEmpty(txt) ? cell.transform : cell.transform.Find(txt);
-            if (t == null)
-            {
-                SKLog.LogError(string.Format("无法找到控件路径uiId:{0}, path:{1}", parentId, txt));
-                return -1;
-            }
-            return ui.AddElement(t, type);
+            return ui.AddElementAt(cell.transform, txt, type);
+        }
+
+        // An SKUIElementType name; an unknown one is logged.
+        static bool ParseType(string txt, out SKUIElementType type)
+        {
+            if (Enum.TryParse(txt, out type))
+                return true;
+            SKLog.LogError("未知控件类型:" + txt);
+            return false;
         }
 
         public static int AddTransform(int cellId, string txt)
@@ -382,7 +379,12 @@ namespace ZenreLor
         /// </summary>
         public int AddUIElement(string txt, SKUIElementType type)
         {
-            Transform t = string.IsNullOrEmpty(txt) ? transform : transform.Find(txt);
+            return AddElementAt(transform, txt, type);
+        }
+
+        int AddElementAt(Transform parent, string txt, SKUIElementType type)
+        {
+            Transform t = string.IsNullOrEmpty(txt) ? parent : parent.Find(txt);
             if (t == null)
             {
                 SKLog.LogError(string.Format("无法找到控件路径uiId:{0}, path:{1}", mId, txt));
@@ -449,10 +451,7 @@ namespace ZenreLor
                 SKLog.LogError(string.Format("无法找到{0}控件uiId:{1}, itemId:{2}", type, mId, cellId));
                 return null;
             }
-            EventTriggerCell cell = comp.GetComponent<EventTriggerCell>();
-            if (cell == null)
-                cell = comp.gameObject.AddComponent<EventTriggerCell>();
-            return cell;
+            return SKUITools.CheckCell(comp.gameObject);
         }
 
         #endregion

@@ -23,11 +23,8 @@ namespace ZenreLor
         /// </summary>
         public static void SetUIParent(GameObject go, Transform parent)
         {
-            Transform trans = go.transform;
-            trans.SetParent(parent);
-            trans.localPosition = Vector3.zero;
-            trans.localRotation = Quaternion.identity;
-            trans.localScale = Vector3.one;
+            go.transform.SetParent(parent);
+            SKUnityTools.toInitTransform(go.transform);
         }
 
         public static Component GetComponent(GameObject go, Type t)
@@ -88,7 +85,7 @@ namespace ZenreLor
             return ui;
         }
 
-        static EventTriggerCell CheckCell(GameObject target)
+        internal static EventTriggerCell CheckCell(GameObject target)
         {
             EventTriggerCell cell = target.GetComponent<EventTriggerCell>();
             if (cell == null)
@@ -125,15 +122,12 @@ namespace ZenreLor
 
         public static void DestroyChildren(Transform trans)
         {
-            for (int i = trans.childCount - 1; i >= 0; i--)
-                GameObject.Destroy(trans.GetChild(i).gameObject);
+            SKUnityTools.deleteChildObjects(trans);
         }
 
         public static void SetChildLayer(Transform trans, int layer)
         {
-            trans.gameObject.layer = layer;
-            for (int i = 0; i < trans.childCount; i++)
-                SetChildLayer(trans.GetChild(i), layer);
+            SKUnityTools.setLayer(trans.gameObject, layer);
         }
 
         public static void SetLayer(GameObject go, int layer)

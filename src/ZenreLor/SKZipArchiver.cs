@@ -9,6 +9,7 @@ namespace ZenreLor
 	// Zips a folder (Compress) or unzips an archive into a folder (DeCompress). The Async forms run
 	// on a background thread. Either way the work only writes the state and sizes below; onUpdate
 	// (main thread) turns them into callbacks: progress when the size moved, then finish or fail once.
+	// A worker still running at onUnregister cannot be aborted on .NET; it finishes unseen.
 	public class SKZipArchiver : SKObject
 	{
 		public delegate void ProgressCallback (long curSize, long totalSize);
@@ -23,12 +24,6 @@ namespace ZenreLor
 		private long mCurSize;
 		private long mTotalSize;
 		private long mReportedSize = -1;
-
-		public override void onUnregister ()
-		{
-			// A running worker cannot be aborted on .NET; it finishes unseen.
-			base.onUnregister ();
-		}
 
 		public override void onUpdate (float deltaTime, float unscaledDeltaTime)
 		{

@@ -67,18 +67,14 @@ namespace GameServer
 				NetworkStream stream = client.GetStream ();
 				try {
 					while (true) {
-						byte[] head = await ReadExactly (stream, HeaderLen);
-						if (head == null) {
-							return;
-						}
+						byte[] head = new byte[HeaderLen];
+						await stream.ReadExactlyAsync (head, mStop.Token);
 						int size = 0;
 						foreach (byte b in head) {
 							size = (size << 8) | b;
 						}
-						byte[] body = await ReadExactly (stream, size);
-						if (body == null) {
-							return;
-						}
+						byte[] body = new byte[size];
+						await stream.ReadExactlyAsync (body, mStop.Token);
 						Array.Reverse (body, 2, body.Length - 2);
 						await stream.WriteAsync (head, mStop.Token);
 						await stream.WriteAsync (body, mStop.Token);
@@ -86,20 +82,6 @@ namespace GameServer
 				} catch (Exception) {
 				}
 			}
-		}
-
-		private async Task<byte[]> ReadExactly (NetworkStream stream, int count)
-		{
-			byte[] buff = new byte[count];
-			int read = 0;
-			while (read < count) {
-				int n = await stream.ReadAsync (buff, read, count - read, mStop.Token);
-				if (n == 0) {
-					return null;
-				}
-				read += n;
-			}
-			return buff;
 		}
 
 		private async Task AcceptHttp ()

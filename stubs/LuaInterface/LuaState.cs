@@ -31,8 +31,8 @@ local function rethrow(...)
   return ...
 end
 local function wrap(f) return function(...) return rethrow(f(...)) end end
-local function index(obj, k)
-  local c = getmetatable(obj)
+-- c's member k (a field, or a getter's value for obj), searched up the '.base' chain
+local function lookup(c, obj, k)
   while c do
     local v = rawget(c, k)
     if v ~= nil then return v end
@@ -42,36 +42,23 @@ local function index(obj, k)
   end
   return nil
 end
+local function setter(c, k)
+  while c do
+    local s = rawget(c, '.set')[k]
+    if s then return s end
+    c = rawget(c, '.base')
+  end
+end
+local function index(obj, k) return lookup(getmetatable(obj), obj, k) end
 local function newindex(obj, k, v)
-  local c = getmetatable(obj)
-  while c do
-    local s = rawget(c, '.set')[k]
-    if s then s(obj, v) return end
-    c = rawget(c, '.base')
-  end
-  error(""field or property '"" .. tostring(k) .. ""' does not exist or is read-only"", 2)
+  local s = setter(getmetatable(obj), k)
+  if not s then error(""field or property '"" .. tostring(k) .. ""' does not exist or is read-only"", 2) end
+  s(obj, v)
 end
-local function sindex(t, k)
-  local g = rawget(t, '.get')[k]
-  if g then return g(t) end
-  local c = rawget(t, '.base')
-  while c do
-    local v = rawget(c, k)
-    if v ~= nil then return v end
-    g = rawget(c, '.get')[k]
-    if g then return g(t) end
-    c = rawget(c, '.base')
-  end
-  return nil
-end
+local function sindex(t, k) return lookup(t, t, k) end
 local function snewindex(t, k, v)
-  local c = t
-  while c do
-    local s = rawget(c, '.set')[k]
-    if s then s(t, v) return end
-    c = rawget(c, '.base')
-  end
-  rawset(t, k, v)
+  local s = setter(t, k)
+  if s then s(t, v) else rawset(t, k, v) end
 end
 local static_mt = { __index = sindex, __newindex = snewindex }
 local TS = wrap(TOSTRING)
@@ -464,9 +451,7 @@ return ERR, wrap, newclass, setmetatable({}, { __mode = 'v' }), objclass, delcla
             System.Reflection.ParameterInfo[] ps = m.GetParameters();
             object[] args = new object[ps.Length];
             for (int i = 0; i < ps.Length; i++) args[i] = ToLua.CheckValue(l, s, i + 2, ps[i].ParameterType);
-            object r;
-            try { r = d.DynamicInvoke(args); }
-            catch (System.Reflection.TargetInvocationException e) { throw e.InnerException; }
+            object r = d.DynamicInvoke(args);
             if (m.ReturnType == typeof(void)) return 0;
             ToLua.PushAny(l, s, r);
             return 1;

@@ -147,5 +147,15 @@ namespace UnityEngine
                 Debug.LogException(e.InnerException ?? e);
             }
         }
+
+        // The message to every active script on one object.
+        internal static void SendToObject(GameObject go, string name, params object[] args)
+        {
+            foreach (Component c in go.mComponents.ToArray())
+            {
+                MonoBehaviour mb = c as MonoBehaviour;
+                if (mb != null && mb.isActiveAndEnabled) Send(mb, name, args);
+            }
+        }
     }
 }

@@ -346,9 +346,8 @@ namespace UnityEngine
     public static partial class Random
     {
         static System.Random sRng = new System.Random(0);
-        static int sSeed;
 
-        public static void InitState(int s) { sSeed = s; sRng = new System.Random(s); }
+        public static void InitState(int s) { sRng = new System.Random(s); }
 
         public static float Range(float min, float max) { return min + (max - min) * (float)sRng.NextDouble(); }
         public static int Range(int min, int max) { return max <= min ? min : sRng.Next(min, max); }

@@ -25,11 +25,7 @@ namespace UnityEngine
         static void Send(Collider2D self, Collider2D other)
         {
             if (self == null || other == null || !self.isActiveAndEnabled) return;
-            foreach (Component c in self.gameObject.mComponents.ToArray())
-            {
-                MonoBehaviour mb = c as MonoBehaviour;
-                if (mb != null && mb.isActiveAndEnabled) EngineMessages.Send(mb, "OnTriggerEnter2D", other);
-            }
+            EngineMessages.SendToObject(self.gameObject, "OnTriggerEnter2D", other);
         }
     }
 }

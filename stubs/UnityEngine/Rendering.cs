@@ -17,23 +17,7 @@ namespace UnityEngine
             }
         }
 
-        public static Camera[] allCameras
-        {
-            get
-            {
-                List<Camera> ret = new List<Camera>();
-                foreach (GameObject go in GameObject.sAll)
-                {
-                    if (go.mDestroyed || !go.activeInHierarchy) continue;
-                    foreach (Component c in go.mComponents)
-                    {
-                        Camera cam = c as Camera;
-                        if (cam != null && cam.enabled) ret.Add(cam);
-                    }
-                }
-                return ret.ToArray();
-            }
-        }
+        public static Camera[] allCameras { get { return FindObjectsOfType<Camera>(); } }
 
         // No projection: screen space equals world space (x, y).
         public Vector3 WorldToScreenPoint(Vector3 position) { return position; }
@@ -42,11 +26,7 @@ namespace UnityEngine
         public void Render()
         {
             RenderTexture src = new RenderTexture(Screen.width, Screen.height, 24);
-            foreach (Component c in gameObject.mComponents.ToArray())
-            {
-                MonoBehaviour mb = c as MonoBehaviour;
-                if (mb != null && mb.isActiveAndEnabled) EngineMessages.Send(mb, "OnRenderImage", src, null);
-            }
+            EngineMessages.SendToObject(gameObject, "OnRenderImage", src, null);
         }
     }
 

@@ -59,6 +59,7 @@ namespace UnityEngine
         public bool Populate(string str, TextGenerationSettings settings)
         {
             str = str ?? string.Empty;
+            bool wrap = settings.horizontalOverflow == HorizontalWrapMode.Wrap;
             int size = settings.fontSize;
             if (settings.resizeTextForBestFit)
             {
@@ -66,11 +67,12 @@ namespace UnityEngine
                 size = settings.resizeTextMinSize;
                 for (int s = settings.resizeTextMaxSize; s >= settings.resizeTextMinSize; s--)
                 {
-                    if (CountVisible(str, s, settings, out _) == str.Length) { size = s; break; }
+                    var fit = LayoutLines(str, s, settings.generationExtents.x, wrap);
+                    if (CountVisible(str, fit, MaxLines(s, settings, fit.Count)) == str.Length) { size = s; break; }
                 }
             }
 
-            var lines = LayoutLines(str, size, settings.generationExtents.x, settings.horizontalOverflow == HorizontalWrapMode.Wrap);
+            var lines = LayoutLines(str, size, settings.generationExtents.x, wrap);
             int maxLines = MaxLines(size, settings, lines.Count);
             mVerts.Clear();
             float w = settings.generationExtents.x, h = settings.generationExtents.y;
@@ -91,8 +93,8 @@ namespace UnityEngine
                 }
             }
             // Line breaks between visible lines count as visible characters.
-            characterCountVisible = CountVisible(str, size, settings, out int shown);
-            lineCount = shown;
+            characterCountVisible = CountVisible(str, lines, maxLines);
+            lineCount = maxLines;
             return true;
         }
 
@@ -103,11 +105,9 @@ namespace UnityEngine
             return Mathf.Min(count, (int)(settings.generationExtents.y / size + 0.0001f));
         }
 
-        static int CountVisible(string str, int size, TextGenerationSettings settings, out int shownLines)
+        // Characters of str in the first shownLines of its layout lines.
+        static int CountVisible(string str, List<string> lines, int shownLines)
         {
-            bool wrap = settings.horizontalOverflow == HorizontalWrapMode.Wrap;
-            var lines = LayoutLines(str, size, settings.generationExtents.x, wrap);
-            shownLines = MaxLines(size, settings, lines.Count);
             if (shownLines == lines.Count)
                 return str.Length;
             // Count characters (with the breaks that end a shown line) up to the cut.
