@@ -74,7 +74,7 @@ namespace LuaInterface
         public static void lua_pushnumber(IntPtr L, double n)
         {
             LuaState.Get(L, out KLua l);
-            l.PushNumber(n);
+            ToLua.PushNumber(l, n);
         }
 
         public static void lua_pushstring(IntPtr L, string s)

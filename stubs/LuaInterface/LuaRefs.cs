@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Threading;
 using KLua = KeraLua.Lua;
 using KType = KeraLua.LuaType;
 using KReg = KeraLua.LuaRegistry;
@@ -24,8 +25,11 @@ namespace LuaInterface
 
         public void Dispose()
         {
-            if (reference != 0 && state.lua != null) state.lua.Unref(KReg.Index, reference);
-            reference = 0;
+            lock (state.sync)
+            {
+                if (reference != 0 && state.lua != null) state.lua.Unref(KReg.Index, reference);
+                reference = 0;
+            }
         }
 
         internal void PushSelf()
@@ -36,7 +40,8 @@ namespace LuaInterface
 
     // A Lua function. Call(args) returns its results converted (numbers as double, tables as LuaTable...).
     // ToLua's protocol: BeginPCall(); Push(x)...; PCall(); CheckNumber()/CheckString()/CheckValue<T>()...; EndPCall().
-    // A Lua error becomes a LuaException thrown by PCall (the stack is restored).
+    // A Lua error becomes a LuaException thrown by PCall (the stack is restored). BeginPCall takes the
+    // state's lock and EndPCall gives it back (PCall or a Check* that throws ends the call first).
     public partial class LuaFunction : LuaBaseRef
     {
         // per active call: the stack top before BeginPCall, and the next result to read
@@ -46,17 +51,23 @@ namespace LuaInterface
 
         public object[] Call(params object[] args)
         {
-            PushSelf();
-            if (args != null)
+            lock (state.sync)
             {
-                foreach (object a in args) ToLua.PushAny(Lua, state, a);
+                PushSelf();
+                if (args != null)
+                {
+                    foreach (object a in args) ToLua.PushAny(Lua, state, a);
+                }
+                return state.Run(Lua, args == null ? 0 : args.Length);
             }
-            return state.Run(Lua, args == null ? 0 : args.Length);
         }
 
         public void BeginPCall()
         {
-            int top = Lua.GetTop();
+            Monitor.Enter(state.sync);
+            int top;
+            try { top = Lua.GetTop(); }
+            catch { Monitor.Exit(state.sync); throw; }
             Lua.RawGetInteger(KReg.Index, state.tracebackRef);
             PushSelf();
             calls.Push(new[] { top, 0 });
@@ -85,6 +96,7 @@ namespace LuaInterface
             if (calls.Count == 0) return;
             int[] c = calls.Pop();
             if (state.lua != null) Lua.SetTop(c[0]);
+            Monitor.Exit(state.sync);
         }
 
         public double CheckNumber() { return (double)CheckValue(typeof(double)); }
@@ -100,7 +112,8 @@ namespace LuaInterface
             int[] c = calls.Peek();
             int idx = c[1]++;
             if (idx > Lua.GetTop()) Lua.PushNil();
-            return ToLua.CheckValue(Lua, state, idx, t);
+            try { return ToLua.CheckValue(Lua, state, idx, t); }
+            catch { EndPCall(); throw; }
         }
     }
 
@@ -112,10 +125,14 @@ namespace LuaInterface
         // The function under name, or null.
         public LuaFunction GetLuaFunction(string name)
         {
-            Lua.RawGetInteger(KReg.Index, state.getRef);
-            PushSelf();
-            Lua.PushString(name);
-            object o = state.Run(Lua, 2)[0];
+            object o;
+            lock (state.sync)
+            {
+                Lua.RawGetInteger(KReg.Index, state.getRef);
+                PushSelf();
+                Lua.PushString(name);
+                o = state.Run(Lua, 2)[0];
+            }
             if (o is LuaFunction f) return f;
             (o as LuaBaseRef)?.Dispose();
             return null;

@@ -18,6 +18,9 @@ namespace LuaInterface
     // object (weak cache), boxed values share one per value.
     // Errors: no C# code raises a Lua error natively. Every C function is called through a Lua wrapper;
     // a C function that fails returns the ERR marker and a message, and the wrapper calls error().
+    // Threads: every entry from C# (a call, BeginPCall..EndPCall, a table lookup, DoFile/DoString, releasing
+    // a reference, closing) holds the state's lock (sync, re-entrant), so a socket callback or a worker's
+    // Lua function waits until the main thread's call into Lua has returned, and the other way round.
     public partial class LuaState : IDisposable
     {
         const string Boot = @"
@@ -105,6 +108,7 @@ return ERR, wrap, newclass, setmetatable({}, { __mode = 'v' }), objclass, delcla
         static readonly Dictionary<LuaCSFunction, KFunc> natives = new Dictionary<LuaCSFunction, KFunc>();
 
         internal KLua lua;
+        internal readonly object sync = new object();
         // The loader behind require and DoFile: gets the name as given (require: dots turned into '/'),
         // returns the file's bytes or null.
         public Func<string, byte[]> LuaFileReader { get; set; }
@@ -143,11 +147,14 @@ return ERR, wrap, newclass, setmetatable({}, { __mode = 'v' }), objclass, delcla
 
         public void Dispose()
         {
-            if (lua == null) return;
-            IntPtr handle = lua.Handle;
-            lua.Close();
-            states.Remove(handle);
-            lua = null;
+            lock (sync)
+            {
+                if (lua == null) return;
+                IntPtr handle = lua.Handle;
+                lua.Close();
+                states.Remove(handle);
+                lua = null;
+            }
         }
 
         // ---- registration (called by the Wraps' Register methods) ----
@@ -223,7 +230,7 @@ return ERR, wrap, newclass, setmetatable({}, { __mode = 'v' }), objclass, delcla
         {
             lua.RawGetInteger(KReg.Index, current);
             lua.PushString(name);
-            lua.PushNumber(d);
+            ToLua.PushNumber(lua, d);
             lua.RawSet(-3);
             lua.Pop(1);
         }
@@ -249,9 +256,12 @@ return ERR, wrap, newclass, setmetatable({}, { __mode = 'v' }), objclass, delcla
 
         public object[] DoString(string chunk, string chunkName)
         {
-            if (lua.LoadBuffer(Encoding.UTF8.GetBytes(chunk), chunkName) != KStatus.OK)
-                throw LoadError();
-            return Run(lua, 0);
+            lock (sync)
+            {
+                if (lua.LoadBuffer(Encoding.UTF8.GetBytes(chunk), chunkName) != KStatus.OK)
+                    throw LoadError();
+                return Run(lua, 0);
+            }
         }
 
         public object[] DoFile(string fileName)
@@ -259,9 +269,12 @@ return ERR, wrap, newclass, setmetatable({}, { __mode = 'v' }), objclass, delcla
             byte[] bytes = LuaFileReader(fileName);
             if (bytes == null)
                 throw new LuaException("cannot open " + fileName);
-            if (lua.LoadBuffer(bytes, "@" + fileName) != KStatus.OK)
-                throw LoadError();
-            return Run(lua, 0);
+            lock (sync)
+            {
+                if (lua.LoadBuffer(bytes, "@" + fileName) != KStatus.OK)
+                    throw LoadError();
+                return Run(lua, 0);
+            }
         }
 
         // A dotted global path ("a.b.c"); null when it is missing or not a table.
@@ -285,10 +298,13 @@ return ERR, wrap, newclass, setmetatable({}, { __mode = 'v' }), objclass, delcla
 
         object GetPath(string fullPath)
         {
-            lua.RawGetInteger(KReg.Index, getPathRef);
-            lua.PushString(fullPath);
             object[] r;
-            try { r = Run(lua, 1); } catch (LuaException) { return null; }
+            lock (sync)
+            {
+                lua.RawGetInteger(KReg.Index, getPathRef);
+                lua.PushString(fullPath);
+                try { r = Run(lua, 1); } catch (LuaException) { return null; }
+            }
             return r.Length > 0 ? r[0] : null;
         }
 

@@ -11,7 +11,7 @@ using KReg = KeraLua.LuaRegistry;
 namespace LuaInterface
 {
     // Lua -> C#: nil null, boolean bool, number double, string string, table LuaTable, function LuaFunction,
-    // userdata its C# object. C# -> Lua: the reverse; other objects (enums, arrays, delegates, Type...) as
+    // userdata its C# object. C# -> Lua: the reverse (a whole number as a Lua integer); other objects (enums, arrays, delegates, Type...) as
     // userdata; UnityEngine value types (Vector2/3/4, Quaternion, Color, Rect...) as tables of their fields
     // ({x=,y=,z=}, {r=,g=,b=,a=}, {x=,y=,width=,height=}). Check* throw LuaException on a wrong argument.
     public static partial class ToLua
@@ -175,7 +175,7 @@ namespace LuaInterface
                 case string str: l.PushString(str); return;
                 case bool b: l.PushBoolean(b); return;
                 case double _: case float _: case decimal _:
-                    l.PushNumber(Convert.ToDouble(o)); return;
+                    PushNumber(l, Convert.ToDouble(o)); return;
                 case int _: case long _: case short _: case byte _: case sbyte _: case uint _: case ushort _: case char _:
                     l.PushInteger(Convert.ToInt64(o)); return;
                 case ulong ul: l.PushInteger((long)ul); return;
@@ -192,9 +192,16 @@ namespace LuaInterface
             foreach (Member m in Members(t))
             {
                 l.PushString(m.name);
-                l.PushNumber(Convert.ToDouble(m.get(o)));
+                PushNumber(l, Convert.ToDouble(m.get(o)));
                 l.RawSet(-3);
             }
+        }
+
+        // A whole value within the 64-bit range as a Lua integer, so that it prints as the game's LuaJIT prints it (7, not 7.0).
+        internal static void PushNumber(KLua l, double d)
+        {
+            if (Math.Floor(d) == d && d >= long.MinValue && d < 9223372036854775808.0) l.PushInteger((long)d);
+            else l.PushNumber(d);
         }
 
         internal static object ToVar(KLua l, LuaState s, int idx)

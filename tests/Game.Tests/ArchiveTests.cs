@@ -151,6 +151,25 @@ end" });
     }
 
     [Fact]
+    public void LuaThreadFunctionsRunWhileTheFramesLuaRuns()
+    {
+        using var game = TestGame.Boot(new() { ["main.lua"] = @"
+results, done = {}, 0
+for i = 1, 8 do
+  local work = SKThreadFunction.New(function(args)
+    local t = {}
+    for k = 1, 20000 do t[k] = tostring(k) end
+    results[args[0]] = args[0] .. ':' .. #t
+  end)
+  SKThread.sStartThread(work, SKThreadFunction.New(function() done = done + 1 end), i)
+end
+" + TestGame.BusyUpdate });
+        TestGame.Until(() => game.Lua("return done == 8")[0] is true, () => game.Frames(5));
+
+        Assert.Equal(string.Join(",", Enumerable.Range(1, 8).Select(i => i + ":20000")), game.Lua("return table.concat(results, ',')")[0]);
+    }
+
+    [Fact]
     public void ZipUtilsRoundTripsAFolderWithAPassword()
     {
         var dir = Path.Combine(Path.GetTempPath(), "ziputils-" + Guid.NewGuid().ToString("N"));

@@ -107,6 +107,30 @@ end
     }
 
     [Fact]
+    public void LuaSocketCallbacksRunWhileTheFramesLuaRuns()
+    {
+        using var server = new StandInServer();
+        using var game = TestGame.Boot(new() { ["main.lua"] = $@"
+XYNetwork_Socket.MessageLenthTypeLen = 2
+got, connected = {{}}, false
+sock = XYNetwork_Socket.New()
+sock.mConnectOKCall = XYNetwork_Socket.ConnectOKCall(function()
+  connected = true
+  for i = 1, 20 do sock:write(string.pack('>I2I2B', 3, 7, i), 5) end
+  sock:onSend()
+end)
+sock.mReceivedCall = XYNetwork_Socket.ReceivedCall(function(stream, size) got[#got + 1] = stream:readShort() .. ':' .. stream:readByte() end)
+sock.mErrorCall = XYNetwork_Socket.ErrorCall(function(msg) print('socket error', msg) end)
+sock:connection('127.0.0.1', {server.TcpPort})
+" + TestGame.BusyUpdate });
+        TestGame.Until(() => game.Lua("return #got == 20")[0] is true, () => game.Frames(5));
+
+        Assert.Equal(true, game.Lua("return connected")[0]);
+        Assert.Equal(string.Join(",", Enumerable.Range(1, 20).Select(i => "7:" + i)), game.Lua("return table.concat(got, ',')")[0]);
+        game.Lua("sock:disconnect()");
+    }
+
+    [Fact]
     public void BigEndianRoundTrip()
     {
         Assert.Equal(new byte[] { 1, 2, 3, 4 }, SKUtility.getBytes(0x01020304, true));

@@ -16,6 +16,9 @@ public sealed class TestGame : IDisposable
 {
     public const string DefaultMain = "function onMessage(...) print('onMessage', ...) end\n";
 
+    // An entry table whose update does Lua work each frame, for callbacks that enter Lua from other threads.
+    public const string BusyUpdate = "local app = {}\nfunction app:update() local t = {} for i = 1, 20000 do t[i] = tostring(i) end end\nreturn app\n";
+
     public string DataDir { get; }
     public List<string> Logs { get; } = new List<string>();
     public GameObject Root { get; private set; }
