@@ -3,24 +3,9 @@ using UnityEngine;
 /// <summary>
 /// Base of the camera image effects: makes the effect's material from its shader.
 /// </summary>
-[ExecuteInEditMode]
 [RequireComponent(typeof(Camera))]
 public class PostEffectsBase : MonoBehaviour
 {
-    protected virtual void Start()
-    {
-        CheckResources();
-    }
-
-    // Image effects off where the platform can't run them.
-    protected void CheckResources()
-    {
-        if (!SystemInfo.supportsImageEffects)
-        {
-            enabled = false;
-        }
-    }
-
     // Null when the shader is missing or unsupported; reuses the material while its shader matches.
     protected Material CheckShaderAndCreateMaterial(Shader shader, Material material)
     {
@@ -33,7 +18,6 @@ public class PostEffectsBase : MonoBehaviour
             return material;
         }
         material = new Material(shader);
-        material.hideFlags = HideFlags.DontSave;
         return material;
     }
 }

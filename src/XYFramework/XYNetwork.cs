@@ -49,7 +49,6 @@ namespace XYFramework
 			XYNetwork_Socket.MessageLenthTypeLen = mHeadLen;
 			socket.mUseNagle = mUseNagle;
 			socket.mConnectOKCall = () => post (socket, () => mIsConnectOK = true);
-			socket.mDisconnectCall = () => post (socket, () => mIsConnectOK = false);
 			socket.mErrorCall = (string msg) => post (socket, () => {
 				mIsError = true;
 				mErrorMsg = msg;

@@ -329,7 +329,7 @@ namespace XYFramework
 				public void disconnect ()
 				{
 						if (mSocket != null && mSocket.Connected) {
-								mSocket.Shutdown (SocketShutdown.Both);
+								mSocket.Disconnect (true);
 								mSocket.Close ();
 								
 								if (SKConfig.isDebugNetWork) {

@@ -75,9 +75,7 @@ namespace ZenreLor
         {
             if (obj == null)
                 return null;
-            SKUI ui = obj.GetComponent<SKUI>();
-            if (ui == null)
-                ui = obj.AddComponent<SKUI>();
+            SKUI ui = (SKUI)SKUnityTools.tryAddComponent(obj, typeof(SKUI));
             ui.attachScript(targetTable, isAuto);
             return ui;
         }
@@ -281,17 +279,12 @@ namespace ZenreLor
 
         CanvasGroup CheckCanvasGroup()
         {
-            CanvasGroup group = GetComponent<CanvasGroup>();
-            if (group == null)
-                group = gameObject.AddComponent<CanvasGroup>();
-            return group;
+            return (CanvasGroup)SKUnityTools.tryAddComponent(gameObject, typeof(CanvasGroup));
         }
 
         Canvas CheckCanvas()
         {
-            Canvas canvas = GetComponent<Canvas>();
-            if (canvas == null)
-                canvas = gameObject.AddComponent<Canvas>();
+            Canvas canvas = (Canvas)SKUnityTools.tryAddComponent(gameObject, typeof(Canvas));
             canvas.overrideSorting = true;
             return canvas;
         }

@@ -87,18 +87,13 @@ namespace ZenreLor
 
         internal static EventTriggerCell CheckCell(GameObject target)
         {
-            EventTriggerCell cell = target.GetComponent<EventTriggerCell>();
-            if (cell == null)
-                cell = target.AddComponent<EventTriggerCell>();
-            return cell;
+            return (EventTriggerCell)SKUnityTools.tryAddComponent(target, typeof(EventTriggerCell));
         }
 
         // The target's entries are replaced, so formatting twice does not call handlers twice.
         static void SetTrigger(EventDelegateBase ui, GameObject target)
         {
-            EventTrigger trigger = target.GetComponent<EventTrigger>();
-            if (trigger == null)
-                trigger = target.AddComponent<EventTrigger>();
+            EventTrigger trigger = (EventTrigger)SKUnityTools.tryAddComponent(target, typeof(EventTrigger));
             trigger.triggers.Clear();
             AddEntry(trigger, EventTriggerType.PointerClick, data => ui.EventTriggerCall(data, target));
             AddEntry(trigger, EventTriggerType.PointerDown, data => ui.EventTriggerPressDownCall(data, target));

@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 
 namespace GameServer
 {
-	// TCP: reads messages with a big-endian length header of HeaderLen bytes (2 or 4) counting the
+	// TCP: reads messages with a big-endian length header of headerLen bytes (2 or 4) counting the
 	// body (message id as big-endian ushort, then payload) and answers each with the same id and the
 	// payload reversed.
 	// HTTP: /error answers 500 "server error"; /slow waits SlowMs then answers like the others; any
@@ -19,8 +19,8 @@ namespace GameServer
 	{
 		public int TcpPort { get; private set; }
 		public int HttpPort { get; private set; }
-		public int HeaderLen { get; }
-		public int SlowMs { get; set; } = 5000;
+		private const int SlowMs = 5000;
+		private readonly int mHeaderLen;
 
 		private readonly TcpListener mTcp;
 		private readonly HttpListener mHttp = new HttpListener ();
@@ -28,7 +28,7 @@ namespace GameServer
 
 		public StandInServer (int tcpPort = 0, int httpPort = 0, int headerLen = 2)
 		{
-			HeaderLen = headerLen;
+			mHeaderLen = headerLen;
 			mTcp = new TcpListener (IPAddress.Loopback, tcpPort);
 			mTcp.Start ();
 			TcpPort = ((IPEndPoint)mTcp.LocalEndpoint).Port;
@@ -67,7 +67,7 @@ namespace GameServer
 				NetworkStream stream = client.GetStream ();
 				try {
 					while (true) {
-						byte[] head = new byte[HeaderLen];
+						byte[] head = new byte[mHeaderLen];
 						await stream.ReadExactlyAsync (head, mStop.Token);
 						int size = 0;
 						foreach (byte b in head) {

@@ -20,8 +20,6 @@ namespace UnityEngine
 
         public virtual string name { get { return mName; } set { mName = value ?? ""; } }
 
-        public HideFlags hideFlags { get; set; }
-
         public int GetInstanceID() { return mInstanceId; }
 
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
@@ -249,12 +247,5 @@ namespace UnityEngine
             public bool Equals(Object a, Object b) { return ReferenceEquals(a, b); }
             public int GetHashCode(Object o) { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o); }
         }
-    }
-
-    [Flags]
-    public enum HideFlags
-    {
-        None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8,
-        DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61
     }
 }

@@ -105,11 +105,6 @@ namespace UnityEngine
         public UnityException(string message) : base(message) { }
     }
 
-    public static partial class SystemInfo
-    {
-        public static bool supportsImageEffects { get { return true; } }
-    }
-
     public static partial class QualitySettings
     {
         static int sLevel;

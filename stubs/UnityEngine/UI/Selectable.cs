@@ -39,17 +39,15 @@ namespace UnityEngine.UI
 
         float mValue;
 
-        public float minValue = 0f;
-        public float maxValue = 1f;
         public SliderEvent onValueChanged = new SliderEvent();
 
-        // Clamped to minValue..maxValue.
+        // Clamped to the default range 0..1.
         public virtual float value
         {
             get { return mValue; }
             set
             {
-                float v = Mathf.Clamp(value, minValue, maxValue);
+                float v = Mathf.Clamp01(value);
                 if (mValue == v)
                     return;
                 mValue = v;
@@ -65,7 +63,6 @@ namespace UnityEngine.UI
 
         protected string mText = string.Empty;
 
-        public int characterLimit;
         public OnChangeEvent onValueChanged = new OnChangeEvent();
 
         public string text
@@ -74,8 +71,6 @@ namespace UnityEngine.UI
             set
             {
                 string v = value ?? string.Empty;
-                if (characterLimit > 0 && v.Length > characterLimit)
-                    v = v.Substring(0, characterLimit);
                 if (mText == v)
                     return;
                 mText = v;
