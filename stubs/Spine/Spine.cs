@@ -1,22 +1,42 @@
 // Stand-in for the Spine runtime (Spine, Spine.Unity; third-party skeletal animation): no skeleton file is ever
-// read, so skeletons and their data have no bones; the renderer/asset types SpineBone uses, and the delegate types
-// DelegateFactory names.
+// read, so a skeleton's data holds the named bones a scene gives it and a skeleton the bones of its data; the
+// renderer/asset types SpineBone uses, and the delegate types DelegateFactory names.
+using System.Collections.Generic;
+
 namespace Spine
 {
-    public partial class BoneData { }
-
-    public partial class SkeletonData
+    public partial class BoneData
     {
-        // Null: the data has no bones.
-        public BoneData FindBone(string boneName) { return null; }
+        public string Name { get; }
+
+        public BoneData(string name) { Name = name; }
     }
 
-    public partial class Bone { }
+    // A scene adds the bones.
+    public partial class SkeletonData
+    {
+        public List<BoneData> Bones { get; } = new List<BoneData>();
 
+        // Null for an unknown name.
+        public BoneData FindBone(string boneName) { return Bones.Find(b => b.Name == boneName); }
+    }
+
+    public partial class Bone
+    {
+        public BoneData Data { get; }
+
+        public Bone(BoneData data) { Data = data; }
+    }
+
+    // One bone per bone of the data at construction.
     public partial class Skeleton
     {
-        // Null: the skeleton has no bones.
-        public Bone FindBone(string boneName) { return null; }
+        private List<Bone> bones;
+
+        public Skeleton(SkeletonData data) { bones = data.Bones.ConvertAll(b => new Bone(b)); }
+
+        // Null for an unknown name.
+        public Bone FindBone(string boneName) { return bones.Find(b => b.Data.Name == boneName); }
     }
 
     public partial class TrackEntry { }
@@ -51,13 +71,15 @@ namespace Spine.Unity
         public delegate void SkeletonRendererDelegate(SkeletonRenderer skeletonRenderer);
         public delegate void InstructionDelegate(SkeletonRendererInstruction instruction);
 
-        // Null: the renderer is never initialized.
+        // Null until a scene sets it (nothing builds it from an asset).
         public Skeleton skeleton;
     }
 
     public partial class SkeletonDataAsset : UnityEngine.ScriptableObject
     {
-        // Null: there is no skeleton file to read.
-        public SkeletonData GetSkeletonData(bool quiet) { return null; }
+        // No skeleton file is read: a scene gives the data's bones.
+        public SkeletonData skeletonData = new SkeletonData();
+
+        public SkeletonData GetSkeletonData(bool quiet) { return skeletonData; }
     }
 }

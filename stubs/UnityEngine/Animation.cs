@@ -1,5 +1,6 @@
-// Stand-in for UnityEngine (engine): Animation/AnimationState/AnimationClip, Animator and its controller; no clips, nothing plays.
+// Stand-in for UnityEngine (engine): Animation/AnimationState/AnimationClip, Animator and its controller; clips are plain data a scene gives, nothing plays.
 using System.Collections;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -9,28 +10,37 @@ namespace UnityEngine
 
     public partial class AnimationState
     {
-        public AnimationClip clip { get; }
+        public AnimationClip clip { get; internal set; }
+        public string name { get; set; }
         public float speed { get; set; } = 1f;
     }
 
-    // No clips are loaded here, so an Animation has no states.
+    // Holds one state per clip a scene adds (AddClip), in the order added.
     public partial class Animation : Behaviour, IEnumerable
     {
-        public AnimationState this[string name] { get { return null; } }
+        private List<AnimationState> mStates = new List<AnimationState>();
 
-        public IEnumerator GetEnumerator() { return new AnimationState[0].GetEnumerator(); }
+        public void AddClip(AnimationClip clip, string newName)
+        {
+            mStates.Add(new AnimationState { clip = clip, name = newName });
+        }
+
+        public AnimationState this[string name] { get { return mStates.Find(s => s.name == name); } }
+
+        public IEnumerator GetEnumerator() { return mStates.GetEnumerator(); }
     }
 
     public enum AnimatorCullingMode { AlwaysAnimate = 0, CullUpdateTransforms = 1, CullCompletely = 2 }
 
+    // A scene sets the controller's clips.
     public partial class RuntimeAnimatorController : Object
     {
-        public AnimationClip[] animationClips { get; } = new AnimationClip[0];
+        public AnimationClip[] animationClips { get; set; } = new AnimationClip[0];
     }
 
     public partial class Animator : Behaviour
     {
         public AnimatorCullingMode cullingMode { get; set; }
-        public RuntimeAnimatorController runtimeAnimatorController { get; }
+        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
     }
 }

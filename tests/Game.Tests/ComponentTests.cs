@@ -1,3 +1,5 @@
+using Spine;
+using Spine.Unity;
 using UnityEngine;
 using UnityEngine.UI;
 using ZenreLor;
@@ -157,5 +159,19 @@ end";
         draw.enabled = false;
         draw.m_resetEvent.Invoke(9);
         Assert.Equal(7, got);
+    }
+
+    [Fact]
+    public void SpineBoneFindsBonesByNameInTheAssetAndTheSkeleton()
+    {
+        EnginePlayer.Reset(Path.GetTempPath());
+        var asset = new SkeletonDataAsset();
+        asset.skeletonData.Bones.AddRange(new[] { new BoneData("root"), new BoneData("head") });
+        var renderer = new GameObject("hero").AddComponent<SkeletonRenderer>();
+        renderer.skeleton = new Skeleton(asset.GetSkeletonData(true));
+        Assert.Equal("head", SpineBone.GetBoneData("head", asset).Name);
+        Assert.Equal("head", SpineBone.GetBone("head", renderer).Data.Name);
+        Assert.Null(SpineBone.GetBoneData("tail", asset));
+        Assert.Null(SpineBone.GetBone("tail", renderer));
     }
 }

@@ -82,4 +82,12 @@ end
         using var game = TestGame.Boot(new() { ["main.lua"] = Main });
         Assert.Equal("Request timeout", Run(game, $"fetch('{Url("/slow")}', false, 1)", "done", "haserr and err"));
     }
+
+    [Fact]
+    public void WwwBadUrlsEndWithAnError()
+    {
+        using var game = TestGame.Boot(new() { ["main.lua"] = Main });
+        foreach (var url in new[] { "", "not a url", "ftp://127.0.0.1/x" })
+            Assert.Equal(true, Run(game, $"fetch('{url}')", "done", "haserr and err ~= nil"));
+    }
 }

@@ -33,6 +33,26 @@ return found == hand, comp ~= nil, SKUnityTools.findGameObject('copy') == copy, 
     }
 
     [Fact]
+    public void SkUnityToolsFindsAnimationClipsByNameAndScalesEveryState()
+    {
+        using var game = TestGame.Boot();
+        AnimationClip run = new AnimationClip { name = "run" }, idle = new AnimationClip { name = "idle" };
+        var unit = new GameObject("unit");
+        var anim = unit.AddComponent<Animation>();
+        anim.AddClip(run, "run");
+        anim.AddClip(idle, "idle");
+        unit.AddComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController { animationClips = new[] { idle, run } };
+        var r = game.Lua(@"
+local unit = SKUnityTools.findGameObject('unit')
+local anim, animator = SKUnityTools.getComponent(unit, '', 'Animation'), SKUnityTools.getComponent(unit, '', 'Animator')
+SKUnityTools.scaleAnimation(anim, 2)
+return SKUnityTools.getAnimationClip(anim, 'run'), SKUnityTools.getAnimationClip(anim, 'jump') == nil,
+  SKUnityTools.getAnimationClip(animator, 'idle'), SKUnityTools.getAnimationClip(animator, 'jump') == nil");
+        Assert.Equal(new object[] { run, true, idle, true }, r);
+        Assert.All(anim.Cast<AnimationState>(), s => Assert.Equal(2f, s.speed));
+    }
+
+    [Fact]
     public void SavedDataSurvivesARestart()
     {
         var dir = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));

@@ -10,7 +10,8 @@ namespace UnityEngine.Networking
 {
 	// SendWebRequest starts the request on a worker; isDone turns true when it ended. error is null on
 	// success, else Unity's texts: "HTTP/1.1 <code> <reason>", "Request timeout" (after timeout
-	// seconds, 0 = none), "Request aborted", "Cannot connect to destination host".
+	// seconds, 0 = none), "Request aborted", "Cannot connect to destination host"; any other failure (a
+	// malformed or non-HTTP URL) gives the exception's message.
 	public partial class UnityWebRequest : IDisposable
 	{
 		private static readonly HttpClient sClient = new HttpClient (new SocketsHttpHandler { UseProxy = false }) {
@@ -74,6 +75,8 @@ namespace UnityEngine.Networking
 				mError = mAborted ? "Request aborted" : "Request timeout";
 			} catch (HttpRequestException) {
 				mError = "Cannot connect to destination host";
+			} catch (Exception e) {
+				mError = e.Message;
 			}
 			mIsDone = true;
 		}
