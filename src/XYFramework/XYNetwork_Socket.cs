@@ -328,6 +328,10 @@ namespace XYFramework
 
 				public void disconnect ()
 				{
+						// The field is cleared first, so the receive callback that Disconnect completes sees
+						// no socket and returns instead of closing this one while Disconnect reuses it.
+						Socket mSocket = this.mSocket;
+						this.mSocket = null;
 						if (mSocket != null && mSocket.Connected) {
 								mSocket.Disconnect (true);
 								mSocket.Close ();
