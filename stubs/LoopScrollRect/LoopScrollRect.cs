@@ -37,16 +37,6 @@ namespace UnityEngine.UI
 
         public int selectIndex { get; private set; } = -1;
 
-        // A copy (Instantiate) starts with no window; call RefillCells on it.
-        internal override void ResetEngineState()
-        {
-            base.ResetEngineState();
-            m_Cells = new List<RectTransform>();
-            m_Sizes = new List<float>();
-            m_Pool = new List<GameObject>();
-            itemTypeStart = itemTypeEnd = 0;
-        }
-
         protected abstract float GetSize(RectTransform item);
         protected abstract float GetDimension(Vector2 vector);
         protected abstract Vector2 GetVector(float value);

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine (engine): assets — AssetBundle (a zip file whose entry names are asset names), AsyncOperation, TextAsset, Sprite, Texture, Material, Shader, Resources, Mesh.
+// Stand-in for UnityEngine (engine): assets — AssetBundle (a zip file whose entry names are asset names), AsyncOperation, TextAsset, Sprite, Texture, Material, Shader, Resources (files under Application.dataPath/Resources), Mesh.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -69,6 +69,13 @@ namespace UnityEngine
             return b;
         }
 
+        // One file as the only entry (Resources loads through it).
+        internal static AssetBundle OfFile(string path)
+        {
+            AssetBundle b = new AssetBundle();
+            b.mEntries.Add(new KeyValuePair<string, byte[]>(Path.GetFileName(path), File.ReadAllBytes(path)));
+            return b;
+        }
 
         // An asset name matches the entry path, its file name, or its file name without extension (any case).
         int FindEntry(string name)
@@ -336,8 +343,21 @@ namespace UnityEngine
 
     public static partial class Resources
     {
-        // There is no Resources folder in the stand-in: loads find nothing.
-        public static T Load<T>(string path) where T : Object { return null; }
+        // The folder is Application.dataPath/Resources; path names a file there, with any extension. A Material
+        // is named after the file; other types are what an AssetBundle entry of the file gives. No file: null.
+        public static T Load<T>(string path) where T : Object
+        {
+            string full = Path.Combine(Application.dataPath, "Resources", path);
+            string dir = Path.GetDirectoryName(full), name = Path.GetFileName(full);
+            if (!Directory.Exists(dir)) return null;
+            foreach (string file in Directory.GetFiles(dir))
+            {
+                if (Path.GetFileNameWithoutExtension(file) != name) continue;
+                if (typeof(T) == typeof(Material)) return (T)(Object)new Material(Shader.Find(name));
+                return AssetBundle.OfFile(file).LoadAsset<T>(name);
+            }
+            return null;
+        }
 
         public static void UnloadAsset(Object assetToUnload) { }
 

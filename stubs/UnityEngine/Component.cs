@@ -69,11 +69,6 @@ namespace UnityEngine
 
         internal bool mAwoken, mOnEnableCalled, mStarted;
 
-        internal override void ResetEngineState()
-        {
-            mAwoken = mOnEnableCalled = mStarted = false;
-        }
-
         internal override void Activate()
         {
             if (mDestroyed) return;

@@ -52,6 +52,8 @@ namespace UnityEngine
                 if (mb.mStarted && mb.isActiveAndEnabled) EngineMessages.Send(mb, "Update");
             foreach (MonoBehaviour mb in Live())
                 if (mb.mStarted && mb.isActiveAndEnabled) EngineMessages.Send(mb, "LateUpdate");
+            // As Unity does before rendering: the dirty graphics' meshes are rebuilt.
+            Canvas.ForceUpdateCanvases();
             foreach (Camera cam in Camera.allCameras) cam.Render();
             foreach (MonoBehaviour mb in Live())
                 if (mb.mStarted && mb.isActiveAndEnabled) EngineMessages.Send(mb, "OnGUI");

@@ -161,7 +161,7 @@ namespace UnityEngine
             map[src] = go;
             foreach (Component c in src.mComponents)
             {
-                Component cc = (Component)c.MemberwiseCloneObject();
+                Component cc = c is MonoBehaviour ? CloneScript(c) : (Component)c.MemberwiseCloneObject();
                 cc.mInstanceId = ++sNextId;
                 cc.mDestroyed = false;
                 cc.mGameObject = go;
@@ -181,6 +181,23 @@ namespace UnityEngine
         }
 
         internal Object MemberwiseCloneObject() { return (Object)MemberwiseClone(); }
+
+        // A script's copy as Unity makes it: a new instance that gets the original's enabled flag and serialized
+        // fields (public ones not [NonSerialized], and [SerializeField] ones); its other fields keep their initial values.
+        static Component CloneScript(Component src)
+        {
+            Behaviour copy = (Behaviour)Activator.CreateInstance(src.GetType(), true);
+            copy.mEnabled = ((Behaviour)src).mEnabled;
+            for (Type t = src.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsPublic ? !f.IsDefined(typeof(NonSerializedAttribute), false) : f.IsDefined(typeof(SerializeField), false))
+                        f.SetValue(copy, f.GetValue(src));
+                }
+            }
+            return copy;
+        }
 
         // Points references to objects inside the copied hierarchy at their copies.
         static void RemapFields(Object o, Dictionary<Object, Object> map)

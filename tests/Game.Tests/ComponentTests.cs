@@ -49,12 +49,6 @@ end";
         Assert.Equal(new[] { 1.5f, 0.25f, 2f }, new[] { mat.GetFloat("_Brightness"), mat.GetFloat("_Saturation"), mat.GetFloat("_Contrast") });
     }
 
-    static void Frame()
-    {
-        EnginePlayer.Frame();
-        Canvas.ForceUpdateCanvases();
-    }
-
     [Fact]
     public void ShrinkTextStepsDownUntilAllFits()
     {
@@ -66,9 +60,10 @@ end";
         t.resizeTextMinSize = 10;
         t.resizeTextMaxSize = 40;
         t.text = "abcdefghijklmnopqrst";
-        Frame();
+        EnginePlayer.Frame();
         // 20 characters 10 wide at size 20 fill two lines of 20 in a 100x40 rect; 21 would need 3 lines.
         Assert.Equal(2, t.VisibleLines);
+        Assert.Equal(20 * 4, t.lastMesh.currentVertCount);
         var v = new List<UIVertex>();
         t.lastMesh.GetUIVertexStream(v);
         Assert.Equal(20f, v[0].position.y - v[2].position.y);
@@ -89,7 +84,7 @@ end";
         Assert.False(fade.m_object.activeSelf);
         var toggle = go.GetComponent<Toggle>();
         toggle.isOn = true;
-        Frame();
+        EnginePlayer.Frame();
         Assert.Equal(1f, icon.canvasRenderer.GetAlpha());
         Assert.True(fade.m_object.activeSelf);
         toggle.isOn = false;
@@ -108,7 +103,7 @@ end";
         go.AddComponent<Image>().sprite = sprite;
         go.AddComponent<PolygonImage>();
         var button = go.AddComponent<PolygonButton>();
-        Frame();
+        EnginePlayer.Frame();
         Assert.True(button.IsRaycastLocationValid(new Vector2(-30, -30), null));
         Assert.False(button.IsRaycastLocationValid(new Vector2(30, 30), null));
     }
@@ -121,9 +116,9 @@ end";
         cam.transform.localPosition = new Vector3(1, 2, 3);
         var shake = cam.AddComponent<CameraShake>();
         shake.ShakeOnce(0.5f, 0.2f, 0.2f, 1f, 0f);
-        Frame();
+        EnginePlayer.Frame();
         Assert.NotEqual(new Vector3(1, 2, 3), cam.transform.localPosition);
-        for (int i = 0; i < 40; i++) Frame();
+        for (int i = 0; i < 40; i++) EnginePlayer.Frame();
         Assert.Equal(new Vector3(1, 2, 3), cam.transform.localPosition);
         Assert.Equal(0f, shake.shake);
     }
@@ -138,7 +133,7 @@ end";
         btn.transform.SetParent(root.transform, false);
         ((RectTransform)btn.transform).sizeDelta = new Vector2(100, 50);
         var frame = btn.AddComponent<XYShowButtonFrame>();
-        Frame();
+        EnginePlayer.Frame();
         frame.OnDrawGizmos();
         var bottom = Gizmos.drawnLines[0];
         Assert.Equal(new Vector3(-25, -12.5f, 0), bottom.Key);

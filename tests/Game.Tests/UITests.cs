@@ -116,6 +116,13 @@ function screen:OnClick_Item3(i) calls[#calls + 1] = 'click Item3 ' .. i end
 function screen:OnPressDown_Item3(i, press, pos, id) calls[#calls + 1] = 'down Item3 ' .. i .. ' ' .. id end
 function screen:OnPointerEnter_Cell(...) calls[#calls + 1] = 'enter Cell ' .. select('#', ...) end
 function screen:OnClick_Buy() calls[#calls + 1] = 'click Buy' end
+function screen:OnPressUp_Item3(i, press, pos, id) calls[#calls + 1] = 'up Item3 ' .. i .. ' ' .. id end
+function screen:OnPointerExit_Cell() calls[#calls + 1] = 'exit Cell' end
+function screen:OnBeginDrag_Cell(press, pos, id) calls[#calls + 1] = 'begin Cell ' .. id end
+function screen:OnDrag_Item3(press, pos, id) calls[#calls + 1] = 'drag Item3 ' .. pos.x end
+function screen:OnEndDrag_Cell() calls[#calls + 1] = 'end Cell' end
+function screen:OnSelect_Cell() calls[#calls + 1] = 'select Cell' end
+function screen:OnDeselect_Cell() calls[#calls + 1] = 'deselect Cell' end
 function onMessage(kind, go, cell, buy)
   local ui = SKUI.link(go, screen, false)
   SKUITools.FormatSetTrigger(ui.id, cell, 'Item{0}', '3', 7)
@@ -130,11 +137,61 @@ end",
         trigger.OnPointerClick(new PointerEventData(null));
         trigger.OnPointerDown(new PointerEventData(null) { pointerId = 2 });
         trigger.OnPointerEnter(new PointerEventData(null));
+        trigger.OnPointerUp(new PointerEventData(null) { pointerId = 2 });
+        trigger.OnPointerExit(new PointerEventData(null));
+        trigger.OnBeginDrag(new PointerEventData(null) { pointerId = 1 });
+        trigger.OnDrag(new PointerEventData(null) { position = new Vector2(5, 0) });
+        trigger.OnEndDrag(new PointerEventData(null));
+        trigger.OnSelect(new PointerEventData(null));
+        trigger.OnDeselect(new PointerEventData(null));
         buy.name = "Renamed";
         buy.GetComponent<EventTrigger>().OnPointerClick(new PointerEventData(null));
 
-        Assert.Equal("click Item3 7,down Item3 7 2,enter Cell 0,click Buy",
-            Str(game.Lua("return table.concat(calls, ',')")));
+        Assert.Equal("click Item3 7,down Item3 7 2,enter Cell 0,up Item3 7 2,exit Cell,begin Cell 1,drag Item3 5.0," +
+            "end Cell,select Cell,deselect Cell,click Buy", Str(game.Lua("return table.concat(calls, ',')")));
+    }
+
+    [Fact]
+    public void CopyOfALinkedScreenIsNotBoundToTheOriginalsTable()
+    {
+        using var game = TestGame.Boot(new Dictionary<string, string>
+        {
+            ["main.lua"] = @"
+starts, disables = 0, 0
+local screen = {}
+function screen:Start() starts = starts + 1 end
+function screen:OnDisable() disables = disables + 1 end
+function onMessage(kind, go)
+  uiId = SKUI.link(go, screen, true).id
+  copyId = SKUI.Copy(uiId)
+end",
+        });
+        var ui = BuildScreen(out _, out _);
+        Post(game, "screen", ui.gameObject);
+        game.Frames(1);
+        game.Lua("SKUI.SetUIVisible(copyId, false)");
+        Assert.Equal(new object[] { 1.0, 0.0, true }, game.Lua("return starts, disables, copyId ~= uiId"));
+        game.Lua("SKUI.SetUIVisible(uiId, false)");
+        Assert.Equal(1.0, game.Lua("return disables")[0]);
+    }
+
+    [Fact]
+    public void ReplaceMaterialComesFromTheResourcesFolder()
+    {
+        using var game = TestGame.Boot();
+        var ui = BuildScreen(out _, out _);
+        var graphics = ui.GetComponentsInChildren<Graphic>(true);
+        var before = graphics.Select(g => g.material).ToArray();
+        var dir = Path.Combine(game.DataDir, "Data", "Resources", "UI");
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(Path.Combine(dir, "Gray.mat"), "");
+
+        game.Lua($"SKUI.SetReplaceMaterial({ui.id}, 'UI/None', false)");
+        Assert.Equal(before, graphics.Select(g => g.material));
+        Assert.Contains(game.Logs, l => l.Contains("无法找到材质:UI/None"));
+
+        game.Lua($"SKUI.SetReplaceMaterial({ui.id}, 'UI/Gray', false)");
+        Assert.Equal("Gray", Assert.Single(graphics.Select(g => g.material).Distinct()).name);
     }
 
     [Fact]

@@ -41,7 +41,7 @@ namespace UnityEngine.EventSystems
             public Entry() { }
         }
 
-        List<Entry> mDelegates;
+        [SerializeField] List<Entry> mDelegates;
 
         public List<Entry> triggers
         {
@@ -78,5 +78,12 @@ namespace UnityEngine.EventSystems
         public virtual void OnPointerEnter(PointerEventData eventData) { Execute(EventTriggerType.PointerEnter, eventData); }
         public virtual void OnPointerDown(PointerEventData eventData) { Execute(EventTriggerType.PointerDown, eventData); }
         public virtual void OnPointerClick(PointerEventData eventData) { Execute(EventTriggerType.PointerClick, eventData); }
+        public virtual void OnPointerUp(PointerEventData eventData) { Execute(EventTriggerType.PointerUp, eventData); }
+        public virtual void OnPointerExit(PointerEventData eventData) { Execute(EventTriggerType.PointerExit, eventData); }
+        public virtual void OnBeginDrag(PointerEventData eventData) { Execute(EventTriggerType.BeginDrag, eventData); }
+        public virtual void OnDrag(PointerEventData eventData) { Execute(EventTriggerType.Drag, eventData); }
+        public virtual void OnEndDrag(PointerEventData eventData) { Execute(EventTriggerType.EndDrag, eventData); }
+        public virtual void OnSelect(BaseEventData eventData) { Execute(EventTriggerType.Select, eventData); }
+        public virtual void OnDeselect(BaseEventData eventData) { Execute(EventTriggerType.Deselect, eventData); }
     }
 }

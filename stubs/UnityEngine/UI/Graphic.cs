@@ -10,8 +10,8 @@ namespace UnityEngine.UI
         static Material sDefaultUI;
         static readonly List<Graphic> sDirty = new List<Graphic>();
 
-        protected Material mMaterial;
-        Color mColor = new Color(1, 1, 1, 1);
+        [SerializeField] protected Material mMaterial;
+        [SerializeField] Color mColor = new Color(1, 1, 1, 1);
         CanvasRenderer mCanvasRenderer;
 
         protected Graphic() { }
@@ -53,14 +53,6 @@ namespace UnityEngine.UI
 
         // The mesh from the last canvas update (for tests and the raycast filters).
         public VertexHelper lastMesh { get; private set; }
-
-        // A copy (Instantiate) starts with its own renderer state.
-        internal override void ResetEngineState()
-        {
-            base.ResetEngineState();
-            mCanvasRenderer = null;
-            lastMesh = null;
-        }
 
         public virtual void SetMaterialDirty() { }
 

@@ -6,8 +6,8 @@ namespace UnityEngine.UI
         public enum Type { Simple = 0, Sliced = 1, Tiled = 2, Filled = 3 }
         public enum FillMethod { Horizontal = 0, Vertical = 1, Radial90 = 2, Radial180 = 3, Radial360 = 4 }
 
-        Sprite mSprite;
-        float mFillAmount = 1f;
+        [SerializeField] Sprite mSprite;
+        [SerializeField] float mFillAmount = 1f;
 
         public Sprite sprite { get { return mSprite; } set { mSprite = value; SetVerticesDirty(); } }
 
@@ -37,7 +37,7 @@ namespace UnityEngine.UI
 
     public partial class RawImage : MaskableGraphic
     {
-        Texture mTexture;
+        [SerializeField] Texture mTexture;
 
         public Texture texture { get { return mTexture; } set { mTexture = value; SetVerticesDirty(); } }
     }

@@ -16,7 +16,7 @@ namespace UnityEngine.UI
     {
         public partial class ToggleEvent : UnityEvent<bool> { }
 
-        bool mIsOn;
+        [SerializeField] bool mIsOn;
 
         public ToggleEvent onValueChanged = new ToggleEvent();
 
@@ -37,7 +37,7 @@ namespace UnityEngine.UI
     {
         public partial class SliderEvent : UnityEvent<float> { }
 
-        float mValue;
+        [SerializeField] float mValue;
 
         public float minValue = 0f;
         public float maxValue = 1f;
@@ -63,7 +63,7 @@ namespace UnityEngine.UI
         public delegate char OnValidateInput(string text, int charIndex, char addedChar);
         public partial class OnChangeEvent : UnityEvent<string> { }
 
-        protected string mText = string.Empty;
+        [SerializeField] protected string mText = string.Empty;
 
         public int characterLimit;
         public OnChangeEvent onValueChanged = new OnChangeEvent();

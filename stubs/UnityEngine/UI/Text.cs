@@ -26,7 +26,8 @@ namespace UnityEngine
     }
 
     // Lays text out in generationExtents: lines break at '\n' and wrap at the width (unless horizontal
-    // overflow), lines below the height are cut. Newlines count as characters.
+    // overflow), lines below the height are cut. Newlines count as characters. verts holds a quad per shown
+    // character, then one empty end-of-text quad.
     public partial class TextGenerator
     {
         readonly List<UIVertex> mVerts = new List<UIVertex>();
@@ -92,6 +93,13 @@ namespace UnityEngine
                     v.position = new Vector3(x0, y0); mVerts.Add(v);
                 }
             }
+            // As Unity's generator does, the vertices end with an empty quad where the text ends.
+            int last = Mathf.Max(maxLines - 1, 0);
+            var end = UIVertex.simpleVert;
+            end.color = settings.color;
+            end.position = new Vector3(left + (maxLines > 0 ? lines[last].Length : 0) * cw, top - last * size);
+            for (int k = 0; k < 4; k++)
+                mVerts.Add(end);
             // Line breaks between visible lines count as visible characters.
             characterCountVisible = CountVisible(str, lines, maxLines);
             lineCount = maxLines;
@@ -127,17 +135,11 @@ namespace UnityEngine.UI
 {
     public partial class Text : MaskableGraphic
     {
-        protected string mText = string.Empty;
+        [SerializeField] protected string mText = string.Empty;
         TextGenerator mTextCache;
         protected bool m_DisableFontTextureRebuiltCallback = false;
 
         protected Text() { }
-
-        internal override void ResetEngineState()
-        {
-            base.ResetEngineState();
-            mTextCache = null;
-        }
 
         public Font font;
         public int fontSize = 14;
@@ -208,7 +210,8 @@ namespace UnityEngine.UI
             toFill.Clear();
             var verts = cachedTextGenerator.verts;
             var quad = new UIVertex[4];
-            for (int i = 0; i + 3 < verts.Count; i += 4)
+            // The last quad is the generator's end of text.
+            for (int i = 0; i + 3 < verts.Count - 4; i += 4)
             {
                 for (int k = 0; k < 4; k++)
                     quad[k] = verts[i + k];
