@@ -27,6 +27,12 @@ namespace UnityEngine
 
         public AnimationState this[string name] { get { return mStates.Find(s => s.name == name); } }
 
+        // A copy (Instantiate) gets its own states of the same clips.
+        internal override void ResetEngineState()
+        {
+            mStates = mStates.ConvertAll(s => new AnimationState { clip = s.clip, name = s.name, speed = s.speed });
+        }
+
         public IEnumerator GetEnumerator() { return mStates.GetEnumerator(); }
     }
 
