@@ -147,10 +147,12 @@ public class ClientAsyncHttp : MonoBehaviour
             Debug.LogFormat("<color=yellow>[request]:{0} TIME OUT</color>", _dstUrl);
         }
 
-        // Set on a worker thread and handled here, so OnConnectFailed runs on the main thread.
-        if (_isConnectFailedTriggered)
+        // Set on a worker thread and handled here, so OnConnectFailed runs on the main thread. A
+        // request that already timed out reports nothing more (its Abort fails the pending call).
+        if (_isConnectFailedTriggered && !_isTimeOutTriggered)
         {
             _isConnectFailedTriggered = false;
+            _isWaitingResponse = false;
             if (OnConnectFailed != null)	OnConnectFailed();
             _webRequest.Abort();
             Debug.LogFormat("<color=yellow>[request]:{0} CONNECT FAILED</color>", _dstUrl);
@@ -203,12 +205,8 @@ public class ClientAsyncHttp : MonoBehaviour
             newStream.Close();
             myHttpWebRequest.BeginGetResponse(OnRequestServerResponse, myHttpWebRequest);
         } catch(Exception ex) {
-            // Only an exact WebException sets the connect-failed flag; any other exception is only
-            // logged.
-            if (ex.GetType() == typeof(WebException))
-            {
-                _isConnectFailedTriggered = true;
-            }
+            // Any failure, e.g. a refused connection or a null body, sets the connect-failed flag.
+            _isConnectFailedTriggered = true;
             Debug.LogFormat("GetRequestStreamCallback Failed! {0}", ex);
         }		
     }
@@ -222,13 +220,19 @@ public class ClientAsyncHttp : MonoBehaviour
         try
         {
             var myHttpWebRequest = (HttpWebRequest)ar.AsyncState;
-            // A failure here sets no flag, so Update reports it only through the timeout.
+            // An error status or a dropped connection throws here and sets the connect-failed flag.
             var myHttpWebResponse = (HttpWebResponse)myHttpWebRequest.EndGetResponse(ar);
             OnResponseReceived(myHttpWebResponse, myHttpWebRequest);
         }
         catch (Exception e)
         {
-            throw e;
+            WebException web = e as WebException;
+            if (web != null && web.Response != null)
+            {
+                web.Response.Close();
+            }
+            _isConnectFailedTriggered = true;
+            Debug.LogFormat("OnRequestServerResponse Failed! {0}", e);
         }
     }
 
@@ -239,22 +243,29 @@ public class ClientAsyncHttp : MonoBehaviour
     /// <param name="request"></param>
     private void OnResponseReceived(HttpWebResponse response, HttpWebRequest request)
     {
-        // A non-200 status is only logged and leaves _isWaitingResponse true, so the caller hears
-        // of it through the timeout.
+        // Another success status (e.g. 204) is only logged and leaves _isWaitingResponse true, so
+        // the caller hears of it through the timeout.
         if (response.StatusCode == HttpStatusCode.OK)
         {
             Stream streamResponse = response.GetResponseStream();
             StreamReader streamRead = new StreamReader(streamResponse, Encoding.UTF8);
-            _responseString = streamRead.ReadToEnd();
-            streamResponse.Close();
-            streamRead.Close();
-            response.Close();
+            try
+            {
+                _responseString = streamRead.ReadToEnd();
+            }
+            finally
+            {
+                streamResponse.Close();
+                streamRead.Close();
+                response.Close();
+            }
             // Set last, after _responseString is filled, so Update reads the complete text.
             _isResponseTriggered = true;
         }
         else
         {
             Debug.LogFormat("<color=yellow>接收请求失败，状态{0}</color>", response.StatusCode);
+            response.Close();
         }
     }
     #endregion

@@ -23,7 +23,9 @@ public class ToggleFade : MonoBehaviour
         }
         if(m_object != null)
         {
-            toggle.onValueChanged.AddListener((bool v) => { ActiveObject(toggle.isOn); });
+            // Removed first, so enabling again does not add a second listener.
+            toggle.onValueChanged.RemoveListener(ActiveObject);
+            toggle.onValueChanged.AddListener(ActiveObject);
             ActiveObject(toggle.isOn);
         }
         // Snaps the graphics to the current state with no fade, so they never come back enabled

@@ -42,11 +42,11 @@ public class XLuaUtil
 
     public static void GetRot(GameObject obj, out float x, out float y, out float z)
     {
-        // These are the quaternion's x, y and z components, not the Euler angles SetRot takes, and
-        // w is not returned.
-        x = obj.transform.rotation.x;
-        y = obj.transform.rotation.y;
-        z = obj.transform.rotation.z;
+        // The Euler angles SetRot takes.
+        Vector3 euler = obj.transform.rotation.eulerAngles;
+        x = euler.x;
+        y = euler.y;
+        z = euler.z;
     }
 
     public static void ResetRot(GameObject obj, float prePosX, float prePosY, float prePosZ, float afterPosX, float afterPosY, float afterPosZ, float dt)
@@ -74,7 +74,7 @@ public class XLuaUtil
         obj.transform.localScale = new Vector3(x, y, z);
     }
     
-    public static int GetDirectoryFilesSize(string path, string searchPattern)
+    public static long GetDirectoryFilesSize(string path, string searchPattern)
     {
         long totalSize = 0;
         if (SKDirectory.exists(path))
@@ -90,8 +90,7 @@ public class XLuaUtil
             }
         }
 
-        // The long total is cast to int, so totals above int.MaxValue (about 2 GB) wrap.
-        return (int)totalSize;
+        return totalSize;
     }
 
     public static void DirectoryDelete(string path)

@@ -31,7 +31,8 @@ public class XYShowButtonFrame : MonoBehaviour
 
     public void OnDrawGizmos()
     {
-        if (base.gameObject.activeInHierarchy)
+        // m_trans is null until Start has run, e.g. in the editor outside play mode.
+        if (base.gameObject.activeInHierarchy && m_trans != null)
         {
             Gizmos.color = Color.red;
             Vector2 pPosition = m_trans.position;

@@ -108,9 +108,10 @@ public class XYTarArchiver : SKObject
             return;
         }
 
+        Stream inStream = null;
         try
         {
-            Stream inStream = File.OpenRead(info.inPath);
+            inStream = File.OpenRead(info.inPath);
             ICSharpCode.SharpZipLib.Tar.TarArchive archive = ICSharpCode.SharpZipLib.Tar.TarArchive.CreateInputTarArchive(inStream);
             archive.ExtractContents(info.outPath, info);
             archive.Close();
@@ -120,6 +121,14 @@ public class XYTarArchiver : SKObject
         {
             SKLog.LogError(e.Message);
             info.state = 3;
+        }
+        finally
+        {
+            // Closing again after a finished extraction does nothing.
+            if (inStream != null)
+            {
+                inStream.Close();
+            }
         }
     }
 

@@ -657,23 +657,22 @@ public class ZenreLor_SKUnityToolsWrap
 		try
 		{
 			int num = LuaDLL.lua_gettop(L);
-			// Both overloads take two numbers. Whichever CheckTypes accepts first decides whether
-			// a float or an int comes back.
-			if (num == 2 && TypeChecker.CheckTypes<float, float>(L, 1))
+			// Both overloads take two numbers: two Lua integers get the int one, other numbers the
+			// float one.
+			if (num == 2 && LuaDLL.lua_isinteger(L, 1) && LuaDLL.lua_isinteger(L, 2))
+			{
+				int min2 = (int)LuaDLL.lua_tonumber(L, 1);
+				int max2 = (int)LuaDLL.lua_tonumber(L, 2);
+				int i = SKUnityTools.random(min2, max2);
+				LuaDLL.lua_pushinteger(L, i);
+				result = 1;
+			}
+			else if (num == 2 && TypeChecker.CheckTypes<float, float>(L, 1))
 			{
 				float min = (float)LuaDLL.lua_tonumber(L, 1);
 				float max = (float)LuaDLL.lua_tonumber(L, 2);
 				float f = SKUnityTools.random(min, max);
 				LuaDLL.lua_pushnumber(L, (double)f);
-				result = 1;
-			}
-			else if (num == 2 && TypeChecker.CheckTypes<int, int>(L, 1))
-			{
-				// The cast truncates toward zero, so 2.7 becomes 2 and -2.7 becomes -2.
-				int min2 = (int)LuaDLL.lua_tonumber(L, 1);
-				int max2 = (int)LuaDLL.lua_tonumber(L, 2);
-				int i = SKUnityTools.random(min2, max2);
-				LuaDLL.lua_pushinteger(L, i);
 				result = 1;
 			}
 			else

@@ -35,7 +35,17 @@ public class ZipUtils
         // Skips the folder and its separator, e.g. "C:/data" gives 7 + 1 = 8, so "C:/data/a.txt"
         // becomes "a.txt".
         int folderOffset = folderName.Length + (folderName.EndsWith("/") ? 0 : 1);
-        CompressFolderImp(folderName, zipOutputStream, folderOffset);
+        try
+        {
+            CompressFolderImp(folderName, zipOutputStream, folderOffset);
+        }
+        catch
+        {
+            // A failed file leaves its entry unfinished, so only the file is closed and the error
+            // goes on to the caller.
+            fileStream.Close();
+            throw;
+        }
         // Closing with IsStreamOwner set also closes fileStream.
         zipOutputStream.IsStreamOwner = true;
         zipOutputStream.Close();
@@ -60,7 +70,7 @@ public class ZipUtils
                 string name = text.Substring(folderOffset);
                 name = ZipEntry.CleanName(name);
                 ZipEntry zipEntry = new ZipEntry(name);
-                zipEntry.DateTime = DateTime.MaxValue;
+                zipEntry.DateTime = fileInfo.LastWriteTime;
                 zipEntry.IsUnicodeText = true;
                 zipEntry.Size = fileInfo.Length;
                 zipStream.PutNextEntry(zipEntry);

@@ -56,7 +56,7 @@ namespace XYFramework
 
 		public double readDouble ()
 		{
-			return SKUtility.getLong (read (8), true);
+			return System.BitConverter.Int64BitsToDouble (SKUtility.getLong (read (8), true));
 		}
 
 		public string readString ()

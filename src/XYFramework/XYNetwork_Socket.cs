@@ -171,7 +171,7 @@ namespace XYFramework
 				public double readDouble ()
 				{
 						mReceiveStream [curReceiveStreamIndex].Read (tempBytes_8, 0, 8);
-						double val = SKUtility.getLong (tempBytes_8, true);
+						double val = BitConverter.Int64BitsToDouble (SKUtility.getLong (tempBytes_8, true));
 						return val;
 				}
 
@@ -341,6 +341,9 @@ namespace XYFramework
 								}
 								if (mDisconnectCall != null)
 										mDisconnectCall ();
+						} else if (mSocket != null) {
+								// A socket whose connection failed or is still pending is closed too.
+								mSocket.Close ();
 						}
 
 						mSocket = null;
@@ -425,7 +428,13 @@ namespace XYFramework
 												return;
 										}
 										SocketError socketError;
-										int readBytesLength = mSocket.EndReceive (ar, out socketError);
+										int readBytesLength;
+										try {
+												readBytesLength = mSocket.EndReceive (ar, out socketError);
+										} catch (ObjectDisposedException) {
+												// disconnect or closeNet closed the socket while this receive was pending.
+												return;
+										}
 										if (socketError == SocketError.Success) {
 												if (readBytesLength > 0) {
 														//解析消息

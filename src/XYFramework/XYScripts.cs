@@ -99,7 +99,8 @@ namespace XYFramework
 								it.bundle.Unload (true);
 								it.bundle = loadAssetBundle (it.name);
 						}
-						return true;
+						// A bundle that no longer loads leaves the search, as addSearchingBundle never adds one.
+						return mSearchingBundles.RemoveAll (it => it.bundle == null) == 0;
 				}
 
 				public void clear ()

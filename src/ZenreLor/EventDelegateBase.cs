@@ -323,10 +323,8 @@ namespace ZenreLor
 		[NoToLuaAttribute]
 		public virtual void EventTriggerSelectCall(BaseEventData data, GameObject obj)
 		{
-			// Only PointerEventData gets past this check. Any other event data returns without
-			// recording it or calling Lua.
-			var eventData = data as PointerEventData;
-			if (eventData == null || obj == null)
+			// Any event data, from a pointer or from keyboard navigation, calls Lua.
+			if (data == null || obj == null)
 				return;
 
 			if (mScriptTable == null)
@@ -361,8 +359,7 @@ namespace ZenreLor
 		[NoToLuaAttribute]
 		public virtual void EventTriggerDeselectCall(BaseEventData data, GameObject obj)
 		{
-			var eventData = data as PointerEventData;
-			if (eventData == null || obj == null)
+			if (data == null || obj == null)
 				return;
 
 			if (mScriptTable == null)

@@ -82,8 +82,8 @@ namespace ZenreLor
         }
 
         /// <summary>
-        /// Reattaches an existing bar under a new parent and resets it to full hp. Unlike
-        /// CreateHeadbar it does not range-check headBarId and does not undo the parent's scale.
+        /// Reattaches an existing bar under a new parent and resets it to full hp. Like
+        /// CreateHeadbar it undoes the parent's scale; unlike it, it does not range-check headBarId.
         /// </summary>
         public static void ResetHeadbar(int uiId, int headBarId, GameObject parent = null, float height = 0.0f)
         {
@@ -101,6 +101,12 @@ namespace ZenreLor
             trans.localPosition = new Vector3(0.0f, height, 0.0f);
             trans.localRotation = Quaternion.identity;
             trans.localScale = Vector3.one;
+
+            Vector3 scale = trans.lossyScale;
+            scale.x = 1 / scale.x;
+            scale.y = 1 / scale.y;
+            scale.z = 1 / scale.z;
+            trans.localScale = scale;
             headbar.SetHp(1.0f);
         }
 

@@ -201,7 +201,8 @@ namespace ZenreLor
         {
             Image image = SKUIImage.Get(uiId, spriteId);
 
-            if (image != null && image.material != null)
+            // Without a material of its own the image shows the shared default, which stays.
+            if (image != null && image.material != null && image.material != image.defaultMaterial)
             {
                 GameObject.DestroyImmediate(image.material);
             }

@@ -48,10 +48,10 @@ namespace ZenreLor {
             //目标位置 -宽高的一半
             positionInScroll = new Vector2(positionInScroll.x-(element.rect.width / 2),positionInScroll.y-(element.rect.height / 2));
             if (scroll.horizontal) {
-                // Clamped only from above to the scrollable extent; e.g. content 1000 wide in a
-                // 400 wide view gives maxPos 600. No lower bound is applied.
+                // Content scrolls left with a negative x, so it is clamped from below to the
+                // scrollable extent; e.g. content 1000 wide in a 400 wide view stops at -600.
                 float maxPos = scroll.content.rect.width - scrollRectTransform.rect.width;
-                positionInScroll.x = Mathf.Min(positionInScroll.x, maxPos);
+                positionInScroll.x = Mathf.Max(positionInScroll.x, -maxPos);
                 // Each axis is written only when that direction scrolls, keeping the other axis of
                 // anchoredPosition unchanged.
                 scroll.content.anchoredPosition = new Vector2(positionInScroll.x, scroll.content.anchoredPosition.y);

@@ -126,10 +126,11 @@ namespace ZenreLor {
 
             foreach (Match match in matches) {
                 string img = match.Groups[1].Value;
-                var sprite = SKUIImage.GetBundle(abIndex).LoadAsset<Sprite>(img);
-                string spt = string.Format("<quad image={0} atlas={1} size={2} width={3:N3} />", img, abIndex, sprite.rect.height, sprite.rect.width / sprite.rect.height);
+                var bundle = SKUIImage.GetBundle(abIndex);
+                var sprite = bundle != null ? bundle.LoadAsset<Sprite>(img) : null;
+                string spt = sprite == null ? "" : string.Format("<quad image={0} atlas={1} size={2} width={3:N3} />", img, abIndex, sprite.rect.height, sprite.rect.width / sprite.rect.height);
                 // Replaces only the first remaining tag per match, so tags are replaced in order
-                // even when names repeat.
+                // even when names repeat. A tag whose sprite is not found is dropped.
                 text = s_ImageRegex.Replace(text, spt, 1);
             }
             hyper.text = text;

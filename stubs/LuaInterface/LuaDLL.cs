@@ -53,6 +53,12 @@ namespace LuaInterface
             return l.ToBoolean(pos);
         }
 
+        public static bool lua_isinteger(IntPtr L, int pos)
+        {
+            LuaState.Get(L, out KLua l);
+            return l.IsInteger(pos);
+        }
+
         public static double lua_tonumber(IntPtr L, int pos)
         {
             LuaState.Get(L, out KLua l);

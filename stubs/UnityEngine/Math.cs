@@ -157,6 +157,25 @@ namespace UnityEngine
 
         public static Quaternion Euler(Vector3 euler) { return Euler(euler.x, euler.y, euler.z); }
 
+        // The angles Euler takes, each in 0..360 (at x = ±90 the z part is folded into y).
+        public Vector3 eulerAngles
+        {
+            get
+            {
+                float sx = Mathf.Clamp(-2f * (y * z - w * x), -1f, 1f);
+                float ex = (float)Math.Asin(sx), ey, ez = 0f;
+                if (Math.Abs(sx) < 0.99999f)
+                {
+                    ey = (float)Math.Atan2(2f * (x * z + w * y), 1f - 2f * (x * x + y * y));
+                    ez = (float)Math.Atan2(2f * (x * y + w * z), 1f - 2f * (x * x + z * z));
+                }
+                else
+                    ey = (float)Math.Atan2(-2f * (x * z - w * y), 1f - 2f * (y * y + z * z));
+                Vector3 e = new Vector3(ex, ey, ez) * Mathf.Rad2Deg;
+                return new Vector3((e.x + 360f) % 360f, (e.y + 360f) % 360f, (e.z + 360f) % 360f);
+            }
+        }
+
         public static Quaternion LookRotation(Vector3 forward) { return LookRotation(forward, Vector3.up); }
 
         public static Quaternion LookRotation(Vector3 forward, Vector3 upwards)

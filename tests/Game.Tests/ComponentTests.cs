@@ -108,6 +108,22 @@ end";
         EnginePlayer.Frame();
         Assert.True(button.IsRaycastLocationValid(new Vector2(-30, -30), null));
         Assert.False(button.IsRaycastLocationValid(new Vector2(30, 30), null));
+
+        // A new sprite (the upper-right half) rebuilds the polygon, and the button follows it.
+        var upper = Sprite.Create(new Texture2D(100, 100), new Rect(0, 0, 100, 100), new Vector2(0.5f, 0.5f));
+        upper.OverrideGeometry(new[] { new Vector2(100, 0), new Vector2(100, 100), new Vector2(0, 100) }, new ushort[] { 0, 1, 2 });
+        go.GetComponent<Image>().sprite = upper;
+        EnginePlayer.Frame();
+        Assert.True(button.IsRaycastLocationValid(new Vector2(30, 30), null));
+        Assert.False(button.IsRaycastLocationValid(new Vector2(-30, -30), null));
+
+        // A rectangular sprite keeps the plain quad, so the whole rect takes the click.
+        var plain = new GameObject("plain");
+        plain.AddComponent<Image>().sprite = Sprite.Create(new Texture2D(100, 100), new Rect(0, 0, 100, 100), new Vector2(0.5f, 0.5f));
+        plain.AddComponent<PolygonImage>();
+        var plainButton = plain.AddComponent<PolygonButton>();
+        EnginePlayer.Frame();
+        Assert.True(plainButton.IsRaycastLocationValid(new Vector2(30, 30), null));
     }
 
     [Fact]
@@ -135,6 +151,9 @@ end";
         btn.transform.SetParent(root.transform, false);
         ((RectTransform)btn.transform).sizeDelta = new Vector2(100, 50);
         var frame = btn.AddComponent<XYShowButtonFrame>();
+        // The Scene view draws before Start has run (edit mode): nothing is drawn yet.
+        frame.OnDrawGizmos();
+        Assert.Empty(Gizmos.drawnLines);
         EnginePlayer.Frame();
         frame.OnDrawGizmos();
         var bottom = Gizmos.drawnLines[0];

@@ -1,3 +1,5 @@
+using System.Net;
+using System.Net.Sockets;
 using GameServer;
 
 namespace Game.Tests;
@@ -45,19 +47,32 @@ end
         Assert.Equal("POST /echo hello", Run(game, $"post('{Url("/echo")}', 'hello', 30)", "reply ~= nil", "reply"));
     }
 
+    // Each failure is reported once: no timeout follows a connect failure, and no connect failure a timeout.
     [Fact]
-    public void ClientAsyncHttpClosedPortFiresConnectFailed()
+    public void ClientAsyncHttpClosedPortOrErrorStatusFiresConnectFailedOnly()
     {
         using var game = TestGame.Boot(new() { ["main.lua"] = Main });
         var url = $"http://127.0.0.1:{StandInServer.FreePort()}/echo";
-        Assert.Equal(true, Run(game, $"post('{url}', 'hello', 30)", "failed", "failed and reply == nil"));
+        Run(game, $"post('{url}', 'hello', 2)", "failed", "failed");
+        game.Frames(150);
+        Assert.Equal(true, game.Lua("return failed and not timedout and reply == nil")[0]);
+        Assert.Equal(true, Run(game, $"post('{Url("/error")}', 'hello', 30)", "failed or timedout", "failed and reply == nil"));
     }
 
     [Fact]
-    public void ClientAsyncHttpSlowServerFiresTimeOut()
+    public void ClientAsyncHttpSlowOrSilentServerFiresTimeOutOnly()
     {
         using var game = TestGame.Boot(new() { ["main.lua"] = Main });
-        Assert.Equal(true, Run(game, $"post('{Url("/slow")}', 'hello', 0.5)", "timedout", "timedout and reply == nil"));
+        // A listener that never answers keeps the request stream pending past the timeout.
+        using var silent = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+        silent.Bind(new IPEndPoint(IPAddress.Loopback, 0));
+        silent.Listen();
+        foreach (var url in new[] { Url("/slow"), $"http://127.0.0.1:{((IPEndPoint)silent.LocalEndPoint).Port}/echo" })
+        {
+            Run(game, $"post('{url}', 'hello', 0.3)", "timedout", "timedout");
+            game.Frames(30);
+            Assert.Equal(true, game.Lua("return timedout and not failed and reply == nil")[0]);
+        }
     }
 
     [Fact]

@@ -111,9 +111,11 @@ end",
         SKUIHeadbar.Remove(ui.id, a);
         Assert.False(ui.headbars[a].gameObject.activeSelf);
         var other = new GameObject("Other");
+        other.transform.localScale = new Vector3(4, 4, 4);
         SKUIHeadbar.ResetHeadbar(ui.id, a, other, 2f);
         Assert.True(ui.headbars[a].gameObject.activeSelf);
         Assert.Same(other.transform, ui.headbars[a].transform.parent);
+        Assert.Equal(Vector3.one, ui.headbars[a].transform.lossyScale);
         Assert.Equal(1f, ui.headbars[a].mHp.fillAmount);
 
         var pvpTemplate = new GameObject("Pvp");

@@ -13,6 +13,7 @@ public class NetworkTests
 net = XYNetwork.New()
 got = {}
 XYNetwork.sBindMessage(7, function(msg) got[#got + 1] = string.format('%d:%d', msg:getMsgId(), msg:readInt()) end)
+XYNetwork.sBindMessage(8, function(msg) got[#got + 1] = string.format('%d:%g', msg:getMsgId(), msg:readDouble()) end)
 function sendTwo()
   net:send(string.pack('>I2i4', 7, 0x01020304))
   net:send(string.pack('>I2i4', 7, 0x05060708))
@@ -41,6 +42,10 @@ end
         game.Lua("sendTwo()");
         game.FramesUntil("#got == 2");
         Assert.Equal("7:67305985,7:134678021", game.Lua("return table.concat(got, ',')")[0]);
+        // The server reverses the payload, so a little-endian double comes back big-endian.
+        game.Lua("net:send(string.pack('>I2<d', 8, 1.5))");
+        game.FramesUntil("#got == 3");
+        Assert.Equal("8:1.5", game.Lua("return got[3]")[0]);
         game.Lua("net:disconnectServer()");
         Assert.False((bool)game.Lua("return net:isConnected()")[0]);
 
@@ -89,17 +94,23 @@ end
     }
 
     [Fact]
-    public void SocketDisconnectCallsItsDisconnectCallback()
+    public void SocketReadsADoubleThenDisconnectCallsItsDisconnectCallback()
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
+        XYNetwork_Socket.MessageLenthTypeLen = 2;
         var socket = new XYNetwork_Socket();
         bool connected = false, called = false;
+        double got = 0;
         socket.mConnectOKCall = () => connected = true;
         socket.mDisconnectCall = () => called = true;
+        socket.mReceivedCall = (stream, size) => got = stream.readDouble();
         socket.connection("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
         using var peer = listener.AcceptSocket();
         TestGame.Until(() => connected, () => { });
+        peer.Send(SKUtility.getBytes((short)8, true).Concat(SKUtility.getBytes(BitConverter.DoubleToInt64Bits(-2.25), true)).ToArray());
+        TestGame.Until(() => got != 0, () => { });
+        Assert.Equal(-2.25, got);
 
         socket.disconnect();
         Assert.True(called);

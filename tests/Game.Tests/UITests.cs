@@ -195,6 +195,22 @@ end",
     }
 
     [Fact]
+    public void DestroyMaterialDestroysOnlyTheImagesOwnCopy()
+    {
+        using var game = TestGame.Boot();
+        var ui = BuildScreen(out var buy, out _);
+        var image = buy.GetComponent<Image>();
+        ui.images = new[] { image };
+        var shared = image.material;
+        SKUIImage.DestroyMaterial(ui.id, 0);
+        Assert.True(shared != null);
+        SKUIImage.CopyMaterial(ui.id, 0);
+        var own = image.material;
+        SKUIImage.DestroyMaterial(ui.id, 0);
+        Assert.True(own == null);
+    }
+
+    [Fact]
     public void EachHelperLogsAMissingElement()
     {
         using var game = TestGame.Boot();

@@ -24,7 +24,8 @@ local inRange = true
 for i = 1, 50 do
   local f = SKUnityTools.randomFloat(2, 3)
   local n = SKUnityTools.randomInt(5, 8)
-  inRange = inRange and f >= 2 and f <= 3 and n >= 5 and n < 8
+  local i, r = SKUnityTools.random(5, 8), SKUnityTools.random(2.5, 3)
+  inRange = inRange and f >= 2 and f <= 3 and n >= 5 and n < 8 and math.type(i) == 'integer' and i >= 5 and i < 8 and r >= 2.5 and r <= 3
 end
 return found == hand, comp ~= nil, SKUnityTools.findGameObject('copy') == copy, SKUnityTools.getObject(copy, 'hand') ~= nil, inRange");
         Assert.Equal(new object[] { true, true, true, true, true }, r);
@@ -67,7 +68,7 @@ return SKUnityTools.getAnimationClip(anim, 'run'), SKUnityTools.getAnimationClip
     }
 
     [Fact]
-    public void XLuaUtilRegistryMovesOnlyItsOwnObjects()
+    public void XLuaUtilRegistryMovesOnlyItsOwnObjectsAndRotationRoundTrips()
     {
         using var game = TestGame.Boot();
         var copy = XLuaUtil.InstantiateGameObj(new GameObject("unit"));
@@ -81,6 +82,11 @@ return SKUnityTools.getAnimationClip(anim, 'run'), SKUnityTools.getAnimationClip
         Assert.True(other != null);
         Assert.True(copy == null);
         Assert.Throws<KeyNotFoundException>(() => XLuaUtil.SetPosByID(copy.GetInstanceID(), 0, 0, 0));
+
+        // GetRot gives back the Euler angles SetRot takes.
+        XLuaUtil.SetRot(other, 10, 90, 30);
+        XLuaUtil.GetRot(other, out float x, out float y, out float z);
+        Assert.Equal(new[] { 10f, 90f, 30f }, new[] { x, y, z }.Select(a => MathF.Round(a, 3)));
     }
 
     [Fact]

@@ -45,7 +45,7 @@ namespace UnityEngine.UI {
         }
         /// <summary>
         /// Accepts the click only when the point falls inside one of the sprite triangles built by
-        /// PolygonImage.
+        /// PolygonImage, or anywhere when PolygonImage kept the plain quad.
         /// </summary>
         public virtual bool IsRaycastLocationValid(Vector2 screenPoint, Camera eventCamera)
         {
@@ -57,10 +57,13 @@ namespace UnityEngine.UI {
             {
                 polygonImage = GetComponent<PolygonImage>();
             }
+            // Fetched on every check, since PolygonImage makes new lists whenever it rebuilds.
+            vertices = polygonImage.GetImageVetices();
+            triangles = polygonImage.GetImageTriangles();
+            // No polygon was built (e.g. a rectangular sprite), so the plain quad takes the click.
             if (vertices == null || triangles == null)
             {
-                vertices = polygonImage.GetImageVetices();
-                triangles = polygonImage.GetImageTriangles();
+                return true;
             }
 
             Vector2 pos;

@@ -17,6 +17,7 @@ namespace UnityEngine.Events
         public UnityEvent() { }
 
         public void AddListener(UnityAction<T0> call) { mCalls.Add(call); }
+        public void RemoveListener(UnityAction<T0> call) { mCalls.Remove(call); }
         public void RemoveAllListeners() { mCalls.Clear(); }
 
         // Listeners run in the order they were added; one added during the call waits for the next Invoke.
