@@ -56,7 +56,7 @@ end
         Run(game, $"post('{url}', 'hello', 2)", "failed", "failed");
         game.Frames(150);
         Assert.Equal(true, game.Lua("return failed and not timedout and reply == nil")[0]);
-        Assert.Equal(true, Run(game, $"post('{Url("/error")}', 'hello', 30)", "failed or timedout", "failed and reply == nil"));
+        Assert.Equal(true, Run(game, $"post('{Url("/error")}', 'hello', 5)", "failed or timedout", "failed and reply == nil"));
     }
 
     [Fact]
