@@ -119,16 +119,12 @@ public class XYTarArchiver : SKObject
         }
         catch (System.Exception e)
         {
-            SKLog.LogError(e.Message);
-            info.state = 3;
-        }
-        finally
-        {
-            // Closing again after a finished extraction does nothing.
             if (inStream != null)
             {
                 inStream.Close();
             }
+            SKLog.LogError(e.Message);
+            info.state = 3;
         }
     }
 

@@ -98,7 +98,8 @@ end";
     public void PolygonButtonAcceptsOnlyPointsInsideTheSpritePolygon()
     {
         EnginePlayer.Reset(Path.GetTempPath());
-        var sprite = Sprite.Create(new Texture2D(100, 100), new Rect(0, 0, 100, 100), new Vector2(0.5f, 0.5f));
+        static Sprite Square() => Sprite.Create(new Texture2D(100, 100), new Rect(0, 0, 100, 100), new Vector2(0.5f, 0.5f));
+        var sprite = Square();
         // Lower-left half of the rect: a triangle.
         sprite.OverrideGeometry(new[] { new Vector2(0, 0), new Vector2(100, 0), new Vector2(0, 100) }, new ushort[] { 0, 1, 2 });
         var go = new GameObject("btn");
@@ -110,7 +111,7 @@ end";
         Assert.False(button.IsRaycastLocationValid(new Vector2(30, 30), null));
 
         // A new sprite (the upper-right half) rebuilds the polygon, and the button follows it.
-        var upper = Sprite.Create(new Texture2D(100, 100), new Rect(0, 0, 100, 100), new Vector2(0.5f, 0.5f));
+        var upper = Square();
         upper.OverrideGeometry(new[] { new Vector2(100, 0), new Vector2(100, 100), new Vector2(0, 100) }, new ushort[] { 0, 1, 2 });
         go.GetComponent<Image>().sprite = upper;
         EnginePlayer.Frame();
@@ -119,7 +120,7 @@ end";
 
         // A rectangular sprite keeps the plain quad, so the whole rect takes the click.
         var plain = new GameObject("plain");
-        plain.AddComponent<Image>().sprite = Sprite.Create(new Texture2D(100, 100), new Rect(0, 0, 100, 100), new Vector2(0.5f, 0.5f));
+        plain.AddComponent<Image>().sprite = Square();
         plain.AddComponent<PolygonImage>();
         var plainButton = plain.AddComponent<PolygonButton>();
         EnginePlayer.Frame();
