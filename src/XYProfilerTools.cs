@@ -27,18 +27,18 @@ public class XYProfilerTools : MonoBehaviour
     [NonSerialized]
     private float totalUnusedReservedMemory;
     [NonSerialized]
-    private GUIStyle s = new GUIStyle();
+    private GUIStyle style1 = new GUIStyle();
     [NonSerialized]
     private GUIStyle style2 = new GUIStyle();
     [NonSerialized]
     private GUIStyle style3 = new GUIStyle();
     [NonSerialized]
-    private XYConsole profileTools;
+    private XYConsole console;
     /// <summary>
     /// 1048576 bytes per unit, so the Profiler byte counts are shown as megabytes.
     /// </summary>
     [NonSerialized]
-    private const float KBSIZE = 1048576f;
+    private const float MBSIZE = 1048576f;
     [NonSerialized]
     private int saveUICameraMask;
     public bool m_bVisible;
@@ -65,8 +65,8 @@ public class XYProfilerTools : MonoBehaviour
 
     private void Start()
     {
-        s.fontSize = Mathf.CeilToInt(12f * m_scaleFactor);
-        s.normal.textColor = Color.cyan;
+        style1.fontSize = Mathf.CeilToInt(12f * m_scaleFactor);
+        style1.normal.textColor = Color.cyan;
         timeleft = updateInterval;
         style2.normal.textColor = new Color(0f, 0.99609375f, 0f, 1f);
         style2.fontSize = Mathf.CeilToInt(20f * m_scaleFactor);
@@ -78,7 +78,7 @@ public class XYProfilerTools : MonoBehaviour
             m_switchStatus[i] = true;
         }
         // Adds the console on this GameObject. Every Start adds one more.
-        profileTools = base.gameObject.AddComponent<XYConsole>();
+        console = base.gameObject.AddComponent<XYConsole>();
     }
 
     private void OnGUI()
@@ -92,9 +92,9 @@ public class XYProfilerTools : MonoBehaviour
     {
         if (m_bVisible)
         {
-            totalMemory = Profiler.GetTotalAllocatedMemoryLong() / KBSIZE;
-            totalReservedMemory = Profiler.GetTotalReservedMemoryLong() / KBSIZE;
-            totalUnusedReservedMemory = Profiler.GetTotalUnusedReservedMemoryLong() / KBSIZE;
+            totalMemory = Profiler.GetTotalAllocatedMemoryLong() / MBSIZE;
+            totalReservedMemory = Profiler.GetTotalReservedMemoryLong() / MBSIZE;
+            totalUnusedReservedMemory = Profiler.GetTotalUnusedReservedMemoryLong() / MBSIZE;
             // The peak is kept for the life of the component and never reset.
             if (totalMemory > maxMemSize)
             {
@@ -120,30 +120,29 @@ public class XYProfilerTools : MonoBehaviour
     {
         if (m_bVisible)
         {
-            string empty = string.Empty;
-            empty = fps.ToString("f2");
-            empty += $" \nCurrentResolution: {Screen.width} X {Screen.height}";
-            empty += $" \nTotalAllocatedMemory：{totalMemory.ToString("f3")}({maxMemSize})MB\nTotalReservedMemory：{totalReservedMemory.ToString("f3")}MB\nTotalUnusedReservedMemory:{totalUnusedReservedMemory.ToString("f3")}MB";
-            empty += $" \nSpeed: x{m_speed}";
+            string info = fps.ToString("f2");
+            info += $" \nCurrentResolution: {Screen.width} X {Screen.height}";
+            info += $" \nTotalAllocatedMemory：{totalMemory.ToString("f3")}({maxMemSize})MB\nTotalReservedMemory：{totalReservedMemory.ToString("f3")}MB\nTotalUnusedReservedMemory:{totalUnusedReservedMemory.ToString("f3")}MB";
+            info += $" \nSpeed: x{m_speed}";
             GUI.skin.button.fontSize = Mathf.CeilToInt(16f * m_scaleFactor);
             GUILayout.BeginHorizontal();
             GUI.Box(new Rect(0f, 0f, 170f * m_scaleFactor, 60f * m_scaleFactor), string.Empty);
-            GUILayout.Label(" FPS: " + empty, s);
+            GUILayout.Label(" FPS: " + info, style1);
             GUILayout.BeginVertical();
             if (GUILayout.Button("关闭"))
             {
                 m_bVisible = false;
-                profileTools.Visible = false;
-                ISKScripts iSKScripts = SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT) as ISKScripts;
-                if (iSKScripts != null)
+                console.Visible = false;
+                ISKScripts scripts = SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT) as ISKScripts;
+                if (scripts != null)
                 {
-                    if (profileTools.Visible)
+                    if (console.Visible)
                     {
-                        iSKScripts.doString("sk.setInputEnabled(false)");
+                        scripts.doString("sk.setInputEnabled(false)");
                     }
                     else
                     {
-                        iSKScripts.doString("sk.setInputEnabled(true)");
+                        scripts.doString("sk.setInputEnabled(true)");
                     }
                 }
             }
@@ -164,27 +163,27 @@ public class XYProfilerTools : MonoBehaviour
             if (GUILayout.Button("控制台"))
             {
                 // Game input goes off while the console is visible and back on when it is hidden.
-                profileTools.Visible = !profileTools.Visible;
-                ISKScripts iSKScripts2 = SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT) as ISKScripts;
-                if (iSKScripts2 != null)
+                console.Visible = !console.Visible;
+                ISKScripts scripts = SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT) as ISKScripts;
+                if (scripts != null)
                 {
-                    if (profileTools.Visible)
+                    if (console.Visible)
                     {
-                        iSKScripts2.doString("sk.setInputEnabled(false)");
+                        scripts.doString("sk.setInputEnabled(false)");
                     }
                     else
                     {
-                        iSKScripts2.doString("sk.setInputEnabled(true)");
+                        scripts.doString("sk.setInputEnabled(true)");
                     }
                 }
             }
             if (GUILayout.Button("资源"))
             {
-                ISKScripts iSKScripts3 = SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT) as ISKScripts;
+                ISKScripts scripts = SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT) as ISKScripts;
                 string str = "if sk_assetManager ~= nil and sk_assetManager.dump ~= nil then sk_assetManager.dump() end";
-                if (iSKScripts3 != null)
+                if (scripts != null)
                 {
-                    iSKScripts3.doString(str);
+                    scripts.doString(str);
                 }
             }
             GUILayout.EndHorizontal();
@@ -200,31 +199,31 @@ public class XYProfilerTools : MonoBehaviour
                     {
                         m_speed--;
                     }
-                    ISKScripts iSKScripts4 = SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT) as ISKScripts;
-                    if (iSKScripts4 != null)
+                    ISKScripts scripts = SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT) as ISKScripts;
+                    if (scripts != null)
                     {
                         // The guard makes this a no-op when the script table or function is
                         // absent.
-                        iSKScripts4.doString($"if XYConsole ~= nil and XYConsole.SpeedCMD ~= nil then XYConsole.SpeedCMD({m_speed}) end");
+                        scripts.doString($"if XYConsole ~= nil and XYConsole.SpeedCMD ~= nil then XYConsole.SpeedCMD({m_speed}) end");
                     }
                 }
                 if (GUILayout.Button("加速"))
                 {
                     m_speed++;
-                    ISKScripts iSKScripts5 = SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT) as ISKScripts;
-                    if (iSKScripts5 != null)
+                    ISKScripts scripts = SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT) as ISKScripts;
+                    if (scripts != null)
                     {
-                        iSKScripts5.doString($"if XYConsole ~= nil and XYConsole.SpeedCMD ~= nil then XYConsole.SpeedCMD({m_speed}) end");
+                        scripts.doString($"if XYConsole ~= nil and XYConsole.SpeedCMD ~= nil then XYConsole.SpeedCMD({m_speed}) end");
                     }
                 }
                 GUILayout.EndHorizontal();
                 if (GUILayout.Button("dump战场"))
                 {
-                    ISKScripts iSKScripts6 = SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT) as ISKScripts;
+                    ISKScripts scripts = SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT) as ISKScripts;
                     string str2 = "if XYConsole ~= nil and XYConsole.dumpBattleCMD ~= nil then XYConsole.dumpBattleCMD() end";
-                    if (iSKScripts6 != null)
+                    if (scripts != null)
                     {
-                        iSKScripts6.doString(str2);
+                        scripts.doString(str2);
                     }
                 }
                 for (int i = 0; i < 3; i++)
@@ -232,12 +231,12 @@ public class XYProfilerTools : MonoBehaviour
                     if (GUILayout.Button(m_switch[i] + "(" + ((!m_switchStatus[i]) ? "关" : "开") + ")"))
                     {
                         m_switchStatus[i] = !m_switchStatus[i];
-                        ISKScripts iSKScripts7 = SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT) as ISKScripts;
-                        if (iSKScripts7 != null)
+                        ISKScripts scripts = SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT) as ISKScripts;
+                        if (scripts != null)
                         {
                             // Sends the switch index 0 to 2 in m_switch order, with 1 for on and 0
                             // for off.
-                            iSKScripts7.doString($"if XYConsole ~= nil and XYConsole.AdvanceCMD ~= nil then XYConsole.AdvanceCMD({i},{(m_switchStatus[i] ? 1 : 0)}) end");
+                            scripts.doString($"if XYConsole ~= nil and XYConsole.AdvanceCMD ~= nil then XYConsole.AdvanceCMD({i},{(m_switchStatus[i] ? 1 : 0)}) end");
                         }
                     }
                 }
