@@ -44,13 +44,13 @@ public class XYProfilerTools : MonoBehaviour
     public bool m_bVisible;
     private bool m_bAdvanceOption;
     private int m_speed = 1;
-    private string[] m_switch = new string[3]
+    private string[] m_switch = new string[SWITCH_MAX]
     {
         "模型",
         "动作",
         "特效"
     };
-    private bool[] m_switchStatus = new bool[3];
+    private bool[] m_switchStatus = new bool[SWITCH_MAX];
     private const int SWITCH_MAX = 3;
     /// <summary>
     /// Integer division, fixed when the object is built, e.g. height 1080 gives 72.
@@ -61,7 +61,7 @@ public class XYProfilerTools : MonoBehaviour
     /// Scale against a 580-pixel reference height, never below 1, e.g. 1160 gives 2 and a 24-point
     /// font below.
     /// </summary>
-    private float m_scaleFactor = Mathf.Max((float)Screen.height / 580f, 1f);
+    private float m_scaleFactor = Mathf.Max(Screen.height / 580f, 1f);
 
     private void Start()
     {
@@ -73,7 +73,7 @@ public class XYProfilerTools : MonoBehaviour
         style3.normal.textColor = Color.white;
         style3.fontSize = Mathf.CeilToInt(16f * m_scaleFactor);
         // All three switches start on, so the first press sends 0.
-        for (int i = 0; i < 3; i++)
+        for (int i = 0; i < SWITCH_MAX; i++)
         {
             m_switchStatus[i] = true;
         }
@@ -108,7 +108,7 @@ public class XYProfilerTools : MonoBehaviour
             // Averages over about 0.2 s, e.g. 12 frames each reading 60 give 60.
             if (timeleft <= 0.0)
             {
-                fps = accum / (float)frames;
+                fps = accum / frames;
                 timeleft = updateInterval;
                 accum = 0f;
                 frames = 0;
@@ -180,10 +180,9 @@ public class XYProfilerTools : MonoBehaviour
             if (GUILayout.Button("资源"))
             {
                 ISKScripts scripts = SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT) as ISKScripts;
-                string str = "if sk_assetManager ~= nil and sk_assetManager.dump ~= nil then sk_assetManager.dump() end";
                 if (scripts != null)
                 {
-                    scripts.doString(str);
+                    scripts.doString("if sk_assetManager ~= nil and sk_assetManager.dump ~= nil then sk_assetManager.dump() end");
                 }
             }
             GUILayout.EndHorizontal();
@@ -220,13 +219,12 @@ public class XYProfilerTools : MonoBehaviour
                 if (GUILayout.Button("dump战场"))
                 {
                     ISKScripts scripts = SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT) as ISKScripts;
-                    string str2 = "if XYConsole ~= nil and XYConsole.dumpBattleCMD ~= nil then XYConsole.dumpBattleCMD() end";
                     if (scripts != null)
                     {
-                        scripts.doString(str2);
+                        scripts.doString("if XYConsole ~= nil and XYConsole.dumpBattleCMD ~= nil then XYConsole.dumpBattleCMD() end");
                     }
                 }
-                for (int i = 0; i < 3; i++)
+                for (int i = 0; i < SWITCH_MAX; i++)
                 {
                     if (GUILayout.Button(m_switch[i] + "(" + ((!m_switchStatus[i]) ? "关" : "开") + ")"))
                     {
