@@ -58,23 +58,22 @@ public class ZipUtils
     private static void CompressFolderImp(string path, ZipOutputStream zipStream, int folderOffset)
     {
         string[] files = Directory.GetFiles(path);
-        string[] array = files;
-        for (int i = 0; i < array.Length; i++)
+        for (int i = 0; i < files.Length; i++)
         {
-            string text = array[i];
+            string file = files[i];
             // This matches the whole path, so a file is skipped if ".DS_Store" appears anywhere in
             // it.
-            if (!text.Contains(".DS_Store"))
+            if (!file.Contains(".DS_Store"))
             {
-                FileInfo fileInfo = new FileInfo(text);
-                string name = text.Substring(folderOffset);
+                FileInfo fileInfo = new FileInfo(file);
+                string name = file.Substring(folderOffset);
                 name = ZipEntry.CleanName(name);
                 ZipEntry zipEntry = new ZipEntry(name);
                 zipEntry.DateTime = fileInfo.LastWriteTime;
                 zipEntry.IsUnicodeText = true;
                 zipEntry.Size = fileInfo.Length;
                 zipStream.PutNextEntry(zipEntry);
-                using (FileStream source = File.OpenRead(text))
+                using (FileStream source = File.OpenRead(file))
                 {
                     StreamUtils.Copy(source, zipStream, _buffer);
                 }
@@ -82,11 +81,10 @@ public class ZipUtils
             }
         }
         string[] directories = Directory.GetDirectories(path);
-        string[] array2 = directories;
-        for (int i = 0; i < array2.Length; i++)
+        for (int i = 0; i < directories.Length; i++)
         {
-            string path2 = array2[i];
-            CompressFolderImp(path2, zipStream, folderOffset);
+            string directory = directories[i];
+            CompressFolderImp(directory, zipStream, folderOffset);
         }
     }
 
@@ -95,8 +93,8 @@ public class ZipUtils
     /// </summary>
     public static string loadTxtFilefromZip(string zipFileName, string fileName, string pass = "")
     {
-        byte[] array = loadFilefromZip(zipFileName, fileName, pass);
-        return Encoding.UTF8.GetString(array);
+        byte[] bytes = loadFilefromZip(zipFileName, fileName, pass);
+        return Encoding.UTF8.GetString(bytes);
     }
 
     /// <summary>
@@ -121,9 +119,9 @@ public class ZipUtils
             }
             System.IO.Stream inputStream = zipFile.GetInputStream(entry);
             // The buffer is sized from the entry's uncompressed size.
-            byte[] array = new byte[entry.Size];
-            inputStream.Read(array, 0, array.Length);
-            return array;
+            byte[] bytes = new byte[entry.Size];
+            inputStream.Read(bytes, 0, bytes.Length);
+            return bytes;
         }
         catch (Exception ex)
         {
