@@ -61,8 +61,8 @@ namespace XYFramework
 
 		public string readString ()
 		{
-			short l = readShort ();
-			return Encoding.UTF8.GetString (read (l));
+			short length = readShort ();
+			return Encoding.UTF8.GetString (read (length));
 		}
 
 		public byte readByte ()

@@ -177,11 +177,11 @@ namespace XYFramework
 
 				public string readString ()
 				{
-						short l = readShort ();
-						byte[] m = new byte[l];
-						mReceiveStream [curReceiveStreamIndex].Read (m, 0, (int)l);
-						string val2 = System.Text.Encoding.UTF8.GetString (m);
-						return val2;
+						short length = readShort ();
+						byte[] bytes = new byte[length];
+						mReceiveStream [curReceiveStreamIndex].Read (bytes, 0, length);
+						string val = System.Text.Encoding.UTF8.GetString (bytes);
+						return val;
 				}
 
 				public byte readByte ()
@@ -294,12 +294,12 @@ namespace XYFramework
 
 				private void connectCallback (IAsyncResult ar)
 				{
-						Socket s = (Socket)ar.AsyncState;
-						if (s.Connected) {
+						Socket socket = (Socket)ar.AsyncState;
+						if (socket.Connected) {
 								if (SKConfig.isDebugNetWork) {
 										SKLog.Log ("连接服务器成功!!", SKLog.LogType.NETWORK);
 								}
-								s.EndConnect (ar);
+								socket.EndConnect (ar);
 
 								for (int i = 0; i != BUFF_COUNT; ++i)
 										mReceiveStream [i].Position = 0;
@@ -313,7 +313,7 @@ namespace XYFramework
 										SKLog.LogError ("服务器连接失败!!", SKLog.LogType.NETWORK);
 								}
 								try {
-										s.EndConnect (ar);
+										socket.EndConnect (ar);
 								} catch (Exception e) {
 										if (mErrorCall != null) {
 												mErrorCall (e.Message);
@@ -420,7 +420,7 @@ namespace XYFramework
 						}
 
 						try {
-								IAsyncResult h = mSocket.BeginReceive (mReceiveBuffer, 0, mReceiveBuffer.Length, 
+								mSocket.BeginReceive (mReceiveBuffer, 0, mReceiveBuffer.Length, 
                         SocketFlags.None, 
                         new AsyncCallback ((IAsyncResult ar) => {
 										Socket mSocket = this.mSocket;
