@@ -151,9 +151,9 @@ namespace ZenreLor
 			release ();
 		}
 
-		public override void onUpdate (float time, float slice)
+		public override void onUpdate (float dt, float unscaledDt)
 		{
-			base.onUpdate (time, slice);
+			base.onUpdate (dt, unscaledDt);
 			int state = mState;
 			if (state == STATE_IDLE) {
 				return;

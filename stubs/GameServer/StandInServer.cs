@@ -41,10 +41,10 @@ namespace GameServer
 
 		public static int FreePort ()
 		{
-			TcpListener l = new TcpListener (IPAddress.Loopback, 0);
-			l.Start ();
-			int port = ((IPEndPoint)l.LocalEndpoint).Port;
-			l.Stop ();
+			TcpListener listener = new TcpListener (IPAddress.Loopback, 0);
+			listener.Start ();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop ();
 			return port;
 		}
 
