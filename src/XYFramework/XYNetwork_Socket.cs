@@ -544,22 +544,22 @@ namespace XYFramework
 								if (lastReadSteamLength + msgSize <= lengthData) {
 						
 										if (SKConfig.isDebugNetWorkInDeep) {
-												string sss = "DebugNetWorkInDeep : ";
-												byte[] __buffDebug = new byte[STREAM_BUFF_LEN];
-												int __len = mReceiveStream [curReceiveStreamIndex].Read (__buffDebug, 0, msgSize);
+												string debugText = "DebugNetWorkInDeep : ";
+												byte[] debugBuffer = new byte[STREAM_BUFF_LEN];
+												mReceiveStream [curReceiveStreamIndex].Read (debugBuffer, 0, msgSize);
 												mReceiveStream [curReceiveStreamIndex].Position = lastReadSteamLength;
 												Int16 msgId = 0;
 												msgId <<= 8;
-												msgId |= (Int16)(__buffDebug [3] & 0xFF);
+												msgId |= (Int16)(debugBuffer [3] & 0xFF);
 												msgId <<= 8;
-												msgId |= (Int16)(__buffDebug [4] & 0xFF);
+												msgId |= (Int16)(debugBuffer [4] & 0xFF);
 												UInt16 id = (UInt16)msgId;
-												sss += "msgId = " + id + " bytes = ";
-												for (int __i = 5; __i < msgSize; ++__i) {
-														sss += __buffDebug [__i].ToString ();
-														sss += ",";
+												debugText += "msgId = " + id + " bytes = ";
+												for (int i = 5; i < msgSize; ++i) {
+														debugText += debugBuffer [i].ToString ();
+														debugText += ",";
 												}
-												SKLog.Log (sss, SKLog.LogType.NETWORK);
+												SKLog.Log (debugText, SKLog.LogType.NETWORK);
 										}
 							
 										//分发消息
@@ -594,16 +594,16 @@ namespace XYFramework
 										SKLog.Log ("有不完整的信息,等待下次处理", SKLog.LogType.NETWORK);
 								}
 					
-								int lenFken = (int)(lengthData - lastReadSteamLength);
+								int remainLength = (int)(lengthData - lastReadSteamLength);
 					
 								int nextIndex = (curReceiveStreamIndex + 1) % BUFF_COUNT;
 					
-								mReceiveStreamLength [nextIndex] = lenFken;
+								mReceiveStreamLength [nextIndex] = remainLength;
 					
 								MemoryStream workMemStream = mReceiveStream [nextIndex];
 								workMemStream.Position = 0; 
 					
-								workMemStream.Write (mReceiveStream [curReceiveStreamIndex].GetBuffer (), lastReadSteamLength, lenFken);
+								workMemStream.Write (mReceiveStream [curReceiveStreamIndex].GetBuffer (), lastReadSteamLength, remainLength);
 					
 								curReceiveStreamIndex = nextIndex;
 					
