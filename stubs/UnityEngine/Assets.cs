@@ -44,8 +44,8 @@ namespace UnityEngine
         public static AssetBundle LoadFromFile(string path)
         {
             if (string.IsNullOrEmpty(path) || !File.Exists(path)) return null;
-            AssetBundle b = new AssetBundle();
-            b.name = Path.GetFileName(path);
+            AssetBundle bundle = new AssetBundle();
+            bundle.name = Path.GetFileName(path);
             try
             {
                 using (ZipArchive zip = ZipFile.OpenRead(path))
@@ -57,7 +57,7 @@ namespace UnityEngine
                         using (MemoryStream ms = new MemoryStream())
                         {
                             s.CopyTo(ms);
-                            b.mEntries.Add(new KeyValuePair<string, byte[]>(e.FullName, ms.ToArray()));
+                            bundle.mEntries.Add(new KeyValuePair<string, byte[]>(e.FullName, ms.ToArray()));
                         }
                     }
                 }
@@ -66,15 +66,15 @@ namespace UnityEngine
             {
                 return null;
             }
-            return b;
+            return bundle;
         }
 
         // One file as the only entry (Resources loads through it).
         internal static AssetBundle OfFile(string path)
         {
-            AssetBundle b = new AssetBundle();
-            b.mEntries.Add(new KeyValuePair<string, byte[]>(Path.GetFileName(path), File.ReadAllBytes(path)));
-            return b;
+            AssetBundle bundle = new AssetBundle();
+            bundle.mEntries.Add(new KeyValuePair<string, byte[]>(Path.GetFileName(path), File.ReadAllBytes(path)));
+            return bundle;
         }
 
         // An asset name matches the entry path, its file name, or its file name without extension (any case).
@@ -256,7 +256,7 @@ namespace UnityEngine
             {
                 Vector2 min = new Vector2(-pivot.x, -pivot.y) / pixelsPerUnit;
                 Vector2 size = rect.size / pixelsPerUnit;
-                return new Bounds((Vector3)(min + size * 0.5f), (Vector3)size);
+                return new Bounds(min + size * 0.5f, size);
             }
         }
 
@@ -264,18 +264,18 @@ namespace UnityEngine
 
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit)
         {
-            Sprite s = new Sprite();
-            s.texture = texture;
-            s.rect = rect;
-            s.pivot = new Vector2(pivot.x * rect.width, pivot.y * rect.height);
-            s.pixelsPerUnit = pixelsPerUnit;
-            if (texture != null) s.name = texture.name;
-            Bounds b = s.bounds;
-            s.mVertices = new[] { new Vector2(b.min.x, b.min.y), new Vector2(b.min.x, b.max.y), new Vector2(b.max.x, b.max.y), new Vector2(b.max.x, b.min.y) };
-            s.mTriangles = new ushort[] { 0, 1, 2, 2, 3, 0 };
+            Sprite sprite = new Sprite();
+            sprite.texture = texture;
+            sprite.rect = rect;
+            sprite.pivot = new Vector2(pivot.x * rect.width, pivot.y * rect.height);
+            sprite.pixelsPerUnit = pixelsPerUnit;
+            if (texture != null) sprite.name = texture.name;
+            Bounds bounds = sprite.bounds;
+            sprite.mVertices = new[] { new Vector2(bounds.min.x, bounds.min.y), new Vector2(bounds.min.x, bounds.max.y), new Vector2(bounds.max.x, bounds.max.y), new Vector2(bounds.max.x, bounds.min.y) };
+            sprite.mTriangles = new ushort[] { 0, 1, 2, 2, 3, 0 };
             float tw = texture != null && texture.width > 0 ? texture.width : 1f, th = texture != null && texture.height > 0 ? texture.height : 1f;
-            s.mUV = new[] { new Vector2(rect.xMin / tw, rect.yMin / th), new Vector2(rect.xMin / tw, rect.yMax / th), new Vector2(rect.xMax / tw, rect.yMax / th), new Vector2(rect.xMax / tw, rect.yMin / th) };
-            return s;
+            sprite.mUV = new[] { new Vector2(rect.xMin / tw, rect.yMin / th), new Vector2(rect.xMin / tw, rect.yMax / th), new Vector2(rect.xMax / tw, rect.yMax / th), new Vector2(rect.xMax / tw, rect.yMin / th) };
+            return sprite;
         }
     }
 
