@@ -17,7 +17,6 @@ public class PostEffectsBase : MonoBehaviour
         {
             return material;
         }
-        material = new Material(shader);
-        return material;
+        return new Material(shader);
     }
 }
