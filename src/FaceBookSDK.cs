@@ -1,6 +1,5 @@
 /// <summary>
-/// The game's Facebook wrapper: only its callback types are referenced (DelegateFactory). The code
-/// gives no parameters for the last five; these are chosen here.
+/// The game's Facebook wrapper: only its callback types are referenced (DelegateFactory).
 /// </summary>
 public class FaceBookSDK
 {
