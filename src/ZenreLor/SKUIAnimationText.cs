@@ -126,7 +126,7 @@ namespace ZenreLor
             // With no free slot the array grows by 64. A full array of length 10 becomes 74, the
             // clone takes slot 10, and slots 11 to 73 stay null for later reuse.
             int id = ui.animationText.Length;
-            Array.Resize(ref ui.animationText, ui.animationText.Length + 64);
+            Array.Resize(ref ui.animationText, ui.animationText.Length + SKUI.ARRAY_INCREASE_LENGTH);
             ui.animationText[id] = ui2;
             return id;
         }

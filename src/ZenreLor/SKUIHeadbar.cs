@@ -74,7 +74,7 @@ namespace ZenreLor
                 // the bar goes in slot 1.
                 int count = ui.headbars.Length;
                 //扩容
-                Array.Resize(ref ui.headbars, ui.headbars.Length + 64);
+                Array.Resize(ref ui.headbars, ui.headbars.Length + SKUI.ARRAY_INCREASE_LENGTH);
 
                 ui.headbars[count] = headbar;
                 return count;
@@ -326,7 +326,7 @@ namespace ZenreLor
             {
                 int count = ui.headbars.Length;
                 //扩容
-                Array.Resize(ref ui.headbars, ui.headbars.Length + 64);
+                Array.Resize(ref ui.headbars, ui.headbars.Length + SKUI.ARRAY_INCREASE_LENGTH);
 
                 ui.headbars[count] = headbar;
                 return count;
