@@ -92,42 +92,42 @@ namespace ZenreLor
             AnimationText item = ui.animationText[animationTextId];
             // The clone sits beside the template under the same parent, with its local transform
             // reset.
-            var item2 = GameObject.Instantiate(item.gameObject).transform as RectTransform;
-            item2.gameObject.SetActive(true);
-            item2.SetParent(item.transform.parent);
-            item2.localPosition = Vector3.zero;
-            item2.localRotation = Quaternion.identity;
-            item2.localScale = Vector3.one;
-            AnimationText ui2 = item2.GetComponent<AnimationText>();
+            var clone = GameObject.Instantiate(item.gameObject).transform as RectTransform;
+            clone.gameObject.SetActive(true);
+            clone.SetParent(item.transform.parent);
+            clone.localPosition = Vector3.zero;
+            clone.localRotation = Quaternion.identity;
+            clone.localScale = Vector3.one;
+            AnimationText cloneText = clone.GetComponent<AnimationText>();
 
             if (isSelf == false)
             {
-                Follow3DTarget f3d = item2.gameObject.GetComponent<Follow3DTarget>();
+                Follow3DTarget f3d = clone.gameObject.GetComponent<Follow3DTarget>();
                 f3d.target = target;
                 f3d.offset = new Vector3(0, height, 0);
                 f3d.enabled = true;
             }
 
             // Only the first empty slot is kept; later empty slots are ignored.
-            int less = -1;
+            int freeIndex = -1;
             for (int i = 0; i < ui.animationText.Length; i++)
             {
-                if (less < 0 && ui.animationText[i] == null)
+                if (freeIndex < 0 && ui.animationText[i] == null)
                 {
-                    less = i;
+                    freeIndex = i;
                 }
             }
 
-            if (less >= 0)
+            if (freeIndex >= 0)
             {
-                ui.animationText[less] = ui2;
-                return less;
+                ui.animationText[freeIndex] = cloneText;
+                return freeIndex;
             }
             // With no free slot the array grows by 64. A full array of length 10 becomes 74, the
             // clone takes slot 10, and slots 11 to 73 stay null for later reuse.
             int id = ui.animationText.Length;
             Array.Resize(ref ui.animationText, ui.animationText.Length + SKUI.ARRAY_INCREASE_LENGTH);
-            ui.animationText[id] = ui2;
+            ui.animationText[id] = cloneText;
             return id;
         }
     }

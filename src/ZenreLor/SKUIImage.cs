@@ -89,8 +89,8 @@ namespace ZenreLor
                         }
                         else if (image.fillMethod == Image.FillMethod.Vertical)
                         {
-                            float autoWidth = rt.rect.height / image.fillAmount;
-                            rt.SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical,  autoWidth * amount);
+                            float autoHeight = rt.rect.height / image.fillAmount;
+                            rt.SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical,  autoHeight * amount);
                         }
                         image.fillAmount = amount;
                     }
