@@ -52,8 +52,7 @@ public class ShrinkText : Text
     protected override void OnPopulateMesh(VertexHelper toFill)
     {
         // Early out if no font is set
-        if (null == font
-            )
+        if (null == font)
             return;
 
         m_DisableFontTextureRebuiltCallback = true;
@@ -80,8 +79,7 @@ public class ShrinkText : Text
         float unitsPerPixel = 1 / pixelsPerUnit;
 
         // number of vertice to compose a string is the number of characters X 4
-        int nCount;
-        nCount = verts.Count - 4;
+        int nCount = verts.Count - 4;
 
         toFill.Clear();     // It should after "cachedTextGenerator.Populate" in "_UseFitSettings" because it will crash if Populate after UIVertex.quad related functions.
 

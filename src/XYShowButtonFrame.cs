@@ -37,7 +37,6 @@ public class XYShowButtonFrame : MonoBehaviour
             Gizmos.color = Color.red;
             Vector2 pPosition = m_trans.position;
             Rect rect = m_trans.rect;
-            Vector3 localScale = base.transform.localScale;
             // Bottom-left corner from the pivot, e.g. width 100, scale 0.5 and pivot 0.5 put it 25
             // units left of the position.
             float pDx = pPosition.x - rect.width * w_scale.x * m_trans.pivot.x;

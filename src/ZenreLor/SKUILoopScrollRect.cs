@@ -164,9 +164,6 @@ namespace ZenreLor
 
             if (loopScroll != null)
             {
-                int last = loopScroll.GetCount();
-                int maxRow = loopScroll.totalCount / norCount + (loopScroll.totalCount % norCount == 0 ? 0 : 1);
-
                 int row = curIndex / norCount + (curIndex % norCount == 0 ? 0 : 1);
 
                 if (!isReverse)
