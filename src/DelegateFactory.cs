@@ -17,48 +17,48 @@ public partial class DelegateFactory
     /// Each static field below exists only to name a delegate type, so every slot starts null and
     /// this file never assigns or invokes one.
     /// </summary>
-    static System.Action kq;
-    static UnityEngine.Events.UnityAction kr;
-    static System.Predicate<int> ks;
-    static System.Action<int> kt;
-    static System.Comparison<int> ku;
-    static System.Func<int, int> kw;
+    static System.Action action;
+    static UnityEngine.Events.UnityAction unityAction;
+    static System.Predicate<int> predicateInt;
+    static System.Action<int> actionInt;
+    static System.Comparison<int> comparisonInt;
+    static System.Func<int, int> funcIntInt;
     /// <summary>
     /// DOTween tweens a value through a getter/setter pair of the same type, so each tweenable type
     /// below has a matching DOGetter and DOSetter slot.
     /// </summary>
-    static DG.Tweening.Core.DOGetter<float> kx;
-    static DG.Tweening.Core.DOSetter<float> ky;
-    static DG.Tweening.Core.DOGetter<double> kz;
-    static DG.Tweening.Core.DOSetter<double> la;
-    static DG.Tweening.Core.DOGetter<int> lb;
-    static DG.Tweening.Core.DOSetter<int> ld;
-    static DG.Tweening.Core.DOGetter<uint> le;
-    static DG.Tweening.Core.DOSetter<uint> lf;
-    static DG.Tweening.Core.DOGetter<long> lg;
-    static DG.Tweening.Core.DOSetter<long> lh;
-    static DG.Tweening.Core.DOGetter<ulong> li;
-    static DG.Tweening.Core.DOSetter<ulong> lj;
-    static DG.Tweening.Core.DOGetter<string> lk;
-    static DG.Tweening.Core.DOSetter<string> ll;
-    static DG.Tweening.Core.DOGetter<UnityEngine.Vector2> lm;
-    static DG.Tweening.Core.DOSetter<UnityEngine.Vector2> ln;
-    static DG.Tweening.Core.DOGetter<UnityEngine.Vector3> lo;
-    static DG.Tweening.Core.DOSetter<UnityEngine.Vector3> lq;
-    static DG.Tweening.Core.DOGetter<UnityEngine.Vector4> lr;
-    static DG.Tweening.Core.DOSetter<UnityEngine.Vector4> ls;
-    static DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> lt;
-    static DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> lu;
-    static DG.Tweening.Core.DOGetter<UnityEngine.Color> lv;
-    static DG.Tweening.Core.DOSetter<UnityEngine.Color> lw;
-    static DG.Tweening.Core.DOGetter<UnityEngine.Rect> lx;
-    static DG.Tweening.Core.DOSetter<UnityEngine.Rect> ly;
+    static DG.Tweening.Core.DOGetter<float> doGetterFloat;
+    static DG.Tweening.Core.DOSetter<float> doSetterFloat;
+    static DG.Tweening.Core.DOGetter<double> doGetterDouble;
+    static DG.Tweening.Core.DOSetter<double> doSetterDouble;
+    static DG.Tweening.Core.DOGetter<int> doGetterInt;
+    static DG.Tweening.Core.DOSetter<int> doSetterInt;
+    static DG.Tweening.Core.DOGetter<uint> doGetterUint;
+    static DG.Tweening.Core.DOSetter<uint> doSetterUint;
+    static DG.Tweening.Core.DOGetter<long> doGetterLong;
+    static DG.Tweening.Core.DOSetter<long> doSetterLong;
+    static DG.Tweening.Core.DOGetter<ulong> doGetterUlong;
+    static DG.Tweening.Core.DOSetter<ulong> doSetterUlong;
+    static DG.Tweening.Core.DOGetter<string> doGetterString;
+    static DG.Tweening.Core.DOSetter<string> doSetterString;
+    static DG.Tweening.Core.DOGetter<UnityEngine.Vector2> doGetterVector2;
+    static DG.Tweening.Core.DOSetter<UnityEngine.Vector2> doSetterVector2;
+    static DG.Tweening.Core.DOGetter<UnityEngine.Vector3> doGetterVector3;
+    static DG.Tweening.Core.DOSetter<UnityEngine.Vector3> doSetterVector3;
+    static DG.Tweening.Core.DOGetter<UnityEngine.Vector4> doGetterVector4;
+    static DG.Tweening.Core.DOSetter<UnityEngine.Vector4> doSetterVector4;
+    static DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> doGetterQuaternion;
+    static DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> doSetterQuaternion;
+    static DG.Tweening.Core.DOGetter<UnityEngine.Color> doGetterColor;
+    static DG.Tweening.Core.DOSetter<UnityEngine.Color> doSetterColor;
+    static DG.Tweening.Core.DOGetter<UnityEngine.Rect> doGetterRect;
+    static DG.Tweening.Core.DOSetter<UnityEngine.Rect> doSetterRect;
     /// <summary>
     /// RectOffset is a reference type, unlike the value types above, so a setter for it receives an
     /// object reference rather than a copy.
     /// </summary>
-    static DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> lz;
-    static DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> ma;
+    static DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> doGetterRectOffset;
+    static DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> doSetterRectOffset;
 
     #endregion
 
@@ -67,17 +67,17 @@ public partial class DelegateFactory
     /// <summary>
     /// Unity engine callback types; several are static events, such as low memory and log messages.
     /// </summary>
-    static UnityEngine.Camera.CameraCallback mb;
-    static UnityEngine.Application.LowMemoryCallback mc;
-    static UnityEngine.Application.AdvertisingIdentifierCallback md;
-    static UnityEngine.Application.LogCallback me;
+    static UnityEngine.Camera.CameraCallback cameraCallback;
+    static UnityEngine.Application.LowMemoryCallback lowMemoryCallback;
+    static UnityEngine.Application.AdvertisingIdentifierCallback advertisingIdentifierCallback;
+    static UnityEngine.Application.LogCallback logCallback;
     /// <summary>
     /// PCMReaderCallback fills a float sample buffer for a streamed AudioClip, and
     /// PCMSetPositionCallback reports the new sample position.
     /// </summary>
-    static UnityEngine.AudioClip.PCMReaderCallback mf;
-    static UnityEngine.AudioClip.PCMSetPositionCallback mg;
-    static System.Action<UnityEngine.AsyncOperation> mh;
+    static UnityEngine.AudioClip.PCMReaderCallback pcmReaderCallback;
+    static UnityEngine.AudioClip.PCMSetPositionCallback pcmSetPositionCallback;
+    static System.Action<UnityEngine.AsyncOperation> actionAsyncOperation;
     
     #endregion
 
@@ -86,46 +86,46 @@ public partial class DelegateFactory
     /// <summary>
     /// Callback types for asset creation, downloads, events, sockets, threads and archive progress.
     /// </summary>
-    static ZenreLor.SKAsset.AsyncCreateEndCall mi;
-    static ZenreLor.SKAssetManager.AsyncCreateAssetsEndCall mj;
-    static System.Action<ZenreLor.SKAssetsRequest> mk;
-    static ZenreLor.SKDestroySelf.DestroySelfCall ml;
-    static ZenreLor.SKDownload.DownloadProcessCall mm;
-    static ZenreLor.SKDownload.CompletedCall mn;
-    static ZenreLor.SKEventListener.EventCallBack mo;
+    static ZenreLor.SKAsset.AsyncCreateEndCall asyncCreateEndCall;
+    static ZenreLor.SKAssetManager.AsyncCreateAssetsEndCall asyncCreateAssetsEndCall;
+    static System.Action<ZenreLor.SKAssetsRequest> actionSKAssetsRequest;
+    static ZenreLor.SKDestroySelf.DestroySelfCall destroySelfCall;
+    static ZenreLor.SKDownload.DownloadProcessCall downloadProcessCall;
+    static ZenreLor.SKDownload.CompletedCall completedCall;
+    static ZenreLor.SKEventListener.EventCallBack eventCallBack;
     /// <summary>
     /// SKNetwork and XYNetwork each declare their own decode and socket callback types; they are
     /// separate delegate types even where the signatures match, so each needs its own slot.
     /// </summary>
-    static ZenreLor.SKNetwork.DecodeDelegate mp;
-    static ZenreLor.SKNetwork_Socket.ConnectOKCall mq;
-    static ZenreLor.SKNetwork_Socket.DisconnectCall mr;
-    static ZenreLor.SKNetwork_Socket.ReceivedCall ms;
-    static ZenreLor.SKNetwork_Socket.ErrorCall mt;
-    static ZenreLor.SKNetwork_WWW.WWWCompleteCall mu;
-    static ZenreLor.SKPlatformListener.PlatformCall mv;
-    static ZenreLor.SKThreadFunction.SKThreadVoidDelegate mw;
-    static ZenreLor.SKGzipArchiver.ProgressCallback mx;
-    static ZenreLor.SKGzipArchiver.FinishCallback my;
-    static ZenreLor.SKZipArchiver.ProgressCallback mz;
-    static ZenreLor.SKZipArchiver.FinishCallback na;
+    static ZenreLor.SKNetwork.DecodeDelegate skNetworkDecodeDelegate;
+    static ZenreLor.SKNetwork_Socket.ConnectOKCall skNetworkSocketConnectOKCall;
+    static ZenreLor.SKNetwork_Socket.DisconnectCall skNetworkSocketDisconnectCall;
+    static ZenreLor.SKNetwork_Socket.ReceivedCall skNetworkSocketReceivedCall;
+    static ZenreLor.SKNetwork_Socket.ErrorCall skNetworkSocketErrorCall;
+    static ZenreLor.SKNetwork_WWW.WWWCompleteCall wwwCompleteCall;
+    static ZenreLor.SKPlatformListener.PlatformCall platformCall;
+    static ZenreLor.SKThreadFunction.SKThreadVoidDelegate skThreadVoidDelegate;
+    static ZenreLor.SKGzipArchiver.ProgressCallback skGzipArchiverProgressCallback;
+    static ZenreLor.SKGzipArchiver.FinishCallback skGzipArchiverFinishCallback;
+    static ZenreLor.SKZipArchiver.ProgressCallback skZipArchiverProgressCallback;
+    static ZenreLor.SKZipArchiver.FinishCallback skZipArchiverFinishCallback;
 
     #endregion
 
     #region UnityEventHandler
 
-    static UnityEngine.Events.UnityAction<string> nb;
+    static UnityEngine.Events.UnityAction<string> unityActionString;
 
     #endregion
 
     #region Spine
 
-    static Spine.AnimationState.TrackEntryDelegate nc;
-    static Spine.AnimationState.TrackEntryEventDelegate nd;
-    static Spine.Unity.UpdateBonesDelegate ne;
-    static Spine.Unity.SkeletonRenderer.SkeletonRendererDelegate nf;
-    static Spine.Unity.MeshGeneratorDelegate ng;
-    static Spine.Unity.SkeletonRenderer.InstructionDelegate nh;
+    static Spine.AnimationState.TrackEntryDelegate trackEntryDelegate;
+    static Spine.AnimationState.TrackEntryEventDelegate trackEntryEventDelegate;
+    static Spine.Unity.UpdateBonesDelegate updateBonesDelegate;
+    static Spine.Unity.SkeletonRenderer.SkeletonRendererDelegate skeletonRendererDelegate;
+    static Spine.Unity.MeshGeneratorDelegate meshGeneratorDelegate;
+    static Spine.Unity.SkeletonRenderer.InstructionDelegate instructionDelegate;
 
     #endregion
 
@@ -135,42 +135,42 @@ public partial class DelegateFactory
     /// These three signatures match SceneManager.sceneLoaded, sceneUnloaded and activeSceneChanged,
     /// in that order.
     /// </summary>
-    static UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> ni;
-    static UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene> nj;
-    static UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene> nk;
+    static UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> unityActionSceneLoadSceneMode;
+    static UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene> unityActionScene;
+    static UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene> unityActionSceneScene;
 
     #endregion
 
     #region UnityEngine.UI
 
-    static UnityEngine.RectTransform.ReapplyDrivenProperties nl;
-    static UnityEngine.Canvas.WillRenderCanvases nm;
-    static UnityEngine.Events.UnityAction<float> nn;
+    static UnityEngine.RectTransform.ReapplyDrivenProperties reapplyDrivenProperties;
+    static UnityEngine.Canvas.WillRenderCanvases willRenderCanvases;
+    static UnityEngine.Events.UnityAction<float> unityActionFloat;
     /// <summary>
     /// InputField.OnValidateInput returns the character to insert, so a callback of this type can
     /// replace or reject typed input.
     /// </summary>
-    static UnityEngine.UI.InputField.OnValidateInput no;
-    static UnityEngine.Events.UnityAction<UnityEngine.EventSystems.BaseEventData> np;
-    static UnityEngine.UI.LoopScrollRect.OnScrollCellIndexChange nq;
-    static UnityEngine.Events.UnityAction<int, int, int> nr;
-    static UnityEngine.Events.UnityAction<UnityEngine.Vector2> ns;
+    static UnityEngine.UI.InputField.OnValidateInput onValidateInput;
+    static UnityEngine.Events.UnityAction<UnityEngine.EventSystems.BaseEventData> unityActionBaseEventData;
+    static UnityEngine.UI.LoopScrollRect.OnScrollCellIndexChange onScrollCellIndexChange;
+    static UnityEngine.Events.UnityAction<int, int, int> unityActionIntIntInt;
+    static UnityEngine.Events.UnityAction<UnityEngine.Vector2> unityActionVector2;
 
     #endregion
 
     #region UnityEngine.Video
 
-    static UnityEngine.Video.VideoPlayer.EventHandler nt;
-    static UnityEngine.Video.VideoPlayer.ErrorEventHandler nu;
-    static UnityEngine.Video.VideoPlayer.TimeEventHandler nv;
-    static UnityEngine.Video.VideoPlayer.FrameReadyEventHandler nw;
-    static UnityEngine.Events.UnityAction<bool> nx;
+    static UnityEngine.Video.VideoPlayer.EventHandler eventHandler;
+    static UnityEngine.Video.VideoPlayer.ErrorEventHandler errorEventHandler;
+    static UnityEngine.Video.VideoPlayer.TimeEventHandler timeEventHandler;
+    static UnityEngine.Video.VideoPlayer.FrameReadyEventHandler frameReadyEventHandler;
+    static UnityEngine.Events.UnityAction<bool> unityActionBool;
 
     #endregion 
 
     #region DOTween
 
-    static DG.Tweening.TweenCallback ny;
+    static DG.Tweening.TweenCallback tweenCallback;
 
     #endregion
 
@@ -180,15 +180,15 @@ public partial class DelegateFactory
     /// The tar archiver type is declared without a namespace, while the zip file archiver sits in
     /// ZenreLor even though both are listed under this region.
     /// </summary>
-    static XYTarArchiver.ProgressCallback nz;
-    static XYTarArchiver.FinishCallback oa;
-    static ZenreLor.SKZipFileArchiver.ProgressCallback ob;
-    static ZenreLor.SKZipFileArchiver.FinishCallback oc;
-    static XYFramework.XYNetwork.DecodeDelegate od;
-    static XYFramework.XYNetwork_Socket.ConnectOKCall oe;
-    static XYFramework.XYNetwork_Socket.DisconnectCall of;
-    static XYFramework.XYNetwork_Socket.ReceivedCall og;
-    static XYFramework.XYNetwork_Socket.ErrorCall oh;
+    static XYTarArchiver.ProgressCallback xyTarArchiverProgressCallback;
+    static XYTarArchiver.FinishCallback xyTarArchiverFinishCallback;
+    static ZenreLor.SKZipFileArchiver.ProgressCallback skZipFileArchiverProgressCallback;
+    static ZenreLor.SKZipFileArchiver.FinishCallback skZipFileArchiverFinishCallback;
+    static XYFramework.XYNetwork.DecodeDelegate xyNetworkDecodeDelegate;
+    static XYFramework.XYNetwork_Socket.ConnectOKCall xyNetworkSocketConnectOKCall;
+    static XYFramework.XYNetwork_Socket.DisconnectCall xyNetworkSocketDisconnectCall;
+    static XYFramework.XYNetwork_Socket.ReceivedCall xyNetworkSocketReceivedCall;
+    static XYFramework.XYNetwork_Socket.ErrorCall xyNetworkSocketErrorCall;
 
     #endregion
 
@@ -196,42 +196,42 @@ public partial class DelegateFactory
     /// <summary>
     /// Game-specific callback types for UI components, animation completion and collision triggers.
     /// </summary>
-    static UnityEngine.Events.UnityAction<int> oi;
-    static System.Func<string, string, UnityEngine.Sprite> oj;
-    static NodeShowInTurn.onAnimationComplete ok;
-    static ButtonEx.onLongPressedEvent ol;
-    static ButtonEx.onLongPressReleaseEvent om;
-    static ButtonEx.onClickEvent oo;
-    static TypeWritterEffect.TypeWritterEffectDelegate oq;
+    static UnityEngine.Events.UnityAction<int> unityActionInt;
+    static System.Func<string, string, UnityEngine.Sprite> funcStringStringSprite;
+    static NodeShowInTurn.onAnimationComplete onAnimationComplete;
+    static ButtonEx.onLongPressedEvent onLongPressedEvent;
+    static ButtonEx.onLongPressReleaseEvent onLongPressReleaseEvent;
+    static ButtonEx.onClickEvent onClickEvent;
+    static TypeWritterEffect.TypeWritterEffectDelegate typeWritterEffectDelegate;
     #endregion
 
-    static System.Action<string> os;
-    static JetCollider.onColliderTrigger ot;
+    static System.Action<string> actionString;
+    static JetCollider.onColliderTrigger onColliderTrigger;
     //----------- FB ---------- //
-    static FaceBookSDK.OnFBLoginSucced ou;
+    static FaceBookSDK.OnFBLoginSucced onFBLoginSucced;
     /// <summary>
     /// Facebook login, share, profile, friend and invite results each have a separate delegate
     /// type.
     /// </summary>
-    static FaceBookSDK.OnFBLoginFaild ov;
-    static FaceBookSDK.OnFBShareLinkSucced ow;
-    static FaceBookSDK.OnFBShareLinkFaild oz;
-    static FaceBookSDK.OnGotFBMyInfo pa;
-    static FaceBookSDK.OnGotFBFriendInGame pc;
-    static FaceBookSDK.OnFBInvitedSucceed pd;
+    static FaceBookSDK.OnFBLoginFaild onFBLoginFaild;
+    static FaceBookSDK.OnFBShareLinkSucced onFBShareLinkSucced;
+    static FaceBookSDK.OnFBShareLinkFaild onFBShareLinkFaild;
+    static FaceBookSDK.OnGotFBMyInfo onGotFBMyInfo;
+    static FaceBookSDK.OnGotFBFriendInGame onGotFBFriendInGame;
+    static FaceBookSDK.OnFBInvitedSucceed onFBInvitedSucceed;
 
     /// <summary>
     /// GooglePlayManager and GoogleLoginManager each declare a delegate named GPDelegate; these are
     /// distinct types, so both slots are kept.
     /// </summary>
-    static GooglePlayManager.GPDelegate pe;
-    static GoogleLoginManager.GPDelegate pf;
-    static GoogleIAPManager.GPIAPDelegate pg;
+    static GooglePlayManager.GPDelegate googlePlayManagerGPDelegate;
+    static GoogleLoginManager.GPDelegate googleLoginManagerGPDelegate;
+    static GoogleIAPManager.GPIAPDelegate gpIAPDelegate;
 
     /// <summary>
     /// Predicate and Comparison over strings, matching the int versions above, for use with list
     /// searches and sorts.
     /// </summary>
-    static System.Predicate<string> ph;
-    static System.Comparison<string> pi;
+    static System.Predicate<string> predicateString;
+    static System.Comparison<string> comparisonString;
 }
