@@ -6,31 +6,29 @@ public partial class DelegateFactory {
     /// self.
     /// </summary>
     public XYTarArchiver.FinishCallback XYTarArchiver_FinishCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        // Both sides are cast to LuaBaseRef, so any equality operator declared on LuaBaseRef
-        // decides what counts as null here, not one on LuaFunction.
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
+        if (func == null) {
             // A missing function never yields a null delegate. The caller gets a callback that
             // does nothing, so engine code can invoke it without a null check.
-            XYTarArchiver.FinishCallback a = new XYTarArchiver.FinishCallback(() => {
+            XYTarArchiver.FinishCallback fn = new XYTarArchiver.FinishCallback(() => {
                 return;
             } );
-            return a;
+            return fn;
         }
         // With flag false the self table is dropped even when it is not null. Only the true branch
         // gives self to the event object and binds CallWithSelf.
         if (!flag) {
-            DelegateFactory.XYTarArchiver_FinishCallback_Event b = new DelegateFactory.XYTarArchiver_FinishCallback_Event(func);
-            XYTarArchiver.FinishCallback c = new XYTarArchiver.FinishCallback(b.Call);
+            XYTarArchiver_FinishCallback_Event target = new XYTarArchiver_FinishCallback_Event(func);
+            XYTarArchiver.FinishCallback d = new XYTarArchiver.FinishCallback(target.Call);
             // Method is read from the delegate that was just built, so it names Call in this
             // branch and CallWithSelf in the other. Assigning it only after construction keeps the
             // recorded method matching the target the delegate actually invokes.
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.XYTarArchiver_FinishCallback_Event d = new DelegateFactory.XYTarArchiver_FinishCallback_Event(func, self);
-            XYTarArchiver.FinishCallback e = new XYTarArchiver.FinishCallback(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            XYTarArchiver_FinishCallback_Event target = new XYTarArchiver_FinishCallback_Event(func, self);
+            XYTarArchiver.FinishCallback d = new XYTarArchiver.FinishCallback(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -57,23 +55,23 @@ public partial class DelegateFactory {
     /// to the script, except in the no-op case.
     /// </summary>
     public ZenreLor.SKZipFileArchiver.ProgressCallback ZenreLor_SKZipFileArchiver_ProgressCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
+        if (func == null) {
             // With no function, progress reports are swallowed and the float argument is ignored.
-            ZenreLor.SKZipFileArchiver.ProgressCallback a = new ZenreLor.SKZipFileArchiver.ProgressCallback((float param0) => {
+            ZenreLor.SKZipFileArchiver.ProgressCallback fn = new ZenreLor.SKZipFileArchiver.ProgressCallback((float param0) => {
                 return;
             } );
-            return a;
+            return fn;
         }
         if (!flag) {
-            DelegateFactory.ZenreLor_SKZipFileArchiver_ProgressCallback_Event b = new DelegateFactory.ZenreLor_SKZipFileArchiver_ProgressCallback_Event(func);
-            ZenreLor.SKZipFileArchiver.ProgressCallback c = new ZenreLor.SKZipFileArchiver.ProgressCallback(b.Call);
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            ZenreLor_SKZipFileArchiver_ProgressCallback_Event target = new ZenreLor_SKZipFileArchiver_ProgressCallback_Event(func);
+            ZenreLor.SKZipFileArchiver.ProgressCallback d = new ZenreLor.SKZipFileArchiver.ProgressCallback(target.Call);
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.ZenreLor_SKZipFileArchiver_ProgressCallback_Event d = new DelegateFactory.ZenreLor_SKZipFileArchiver_ProgressCallback_Event(func, self);
-            ZenreLor.SKZipFileArchiver.ProgressCallback e = new ZenreLor.SKZipFileArchiver.ProgressCallback(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            ZenreLor_SKZipFileArchiver_ProgressCallback_Event target = new ZenreLor_SKZipFileArchiver_ProgressCallback_Event(func, self);
+            ZenreLor.SKZipFileArchiver.ProgressCallback d = new ZenreLor.SKZipFileArchiver.ProgressCallback(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -90,24 +88,24 @@ public partial class DelegateFactory {
     /// differ only in whether self is supplied.
     /// </summary>
     public ZenreLor.SKZipFileArchiver.FinishCallback ZenreLor_SKZipFileArchiver_FinishCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
+        if (func == null) {
             // With no function, completion of the extraction is not reported anywhere on the
             // script side.
-            ZenreLor.SKZipFileArchiver.FinishCallback a = new ZenreLor.SKZipFileArchiver.FinishCallback(() => {
+            ZenreLor.SKZipFileArchiver.FinishCallback fn = new ZenreLor.SKZipFileArchiver.FinishCallback(() => {
                 return;
             } );
-            return a;
+            return fn;
         }
         if (!flag) {
-            DelegateFactory.ZenreLor_SKZipFileArchiver_FinishCallback_Event b = new DelegateFactory.ZenreLor_SKZipFileArchiver_FinishCallback_Event(func);
-            ZenreLor.SKZipFileArchiver.FinishCallback c = new ZenreLor.SKZipFileArchiver.FinishCallback(b.Call);
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            ZenreLor_SKZipFileArchiver_FinishCallback_Event target = new ZenreLor_SKZipFileArchiver_FinishCallback_Event(func);
+            ZenreLor.SKZipFileArchiver.FinishCallback d = new ZenreLor.SKZipFileArchiver.FinishCallback(target.Call);
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.ZenreLor_SKZipFileArchiver_FinishCallback_Event d = new DelegateFactory.ZenreLor_SKZipFileArchiver_FinishCallback_Event(func, self);
-            ZenreLor.SKZipFileArchiver.FinishCallback e = new ZenreLor.SKZipFileArchiver.FinishCallback(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            ZenreLor_SKZipFileArchiver_FinishCallback_Event target = new ZenreLor_SKZipFileArchiver_FinishCallback_Event(func, self);
+            ZenreLor.SKZipFileArchiver.FinishCallback d = new ZenreLor.SKZipFileArchiver.FinishCallback(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -123,23 +121,23 @@ public partial class DelegateFactory {
     /// Builds the decode callback that receives an ISKMessage.
     /// </summary>
     public XYFramework.XYNetwork.DecodeDelegate XYFramework_XYNetwork_DecodeDelegate(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
+        if (func == null) {
             // With no function, each message is dropped without being inspected.
-            XYFramework.XYNetwork.DecodeDelegate a = new XYFramework.XYNetwork.DecodeDelegate((ZenreLor.ISKMessage param0) => {
+            XYFramework.XYNetwork.DecodeDelegate fn = new XYFramework.XYNetwork.DecodeDelegate((ZenreLor.ISKMessage param0) => {
                 return;
             } );
-            return a;
+            return fn;
         }
         if (!flag) {
-            DelegateFactory.XYFramework_XYNetwork_DecodeDelegate_Event b = new DelegateFactory.XYFramework_XYNetwork_DecodeDelegate_Event(func);
-            XYFramework.XYNetwork.DecodeDelegate c = new XYFramework.XYNetwork.DecodeDelegate(b.Call);
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            XYFramework_XYNetwork_DecodeDelegate_Event target = new XYFramework_XYNetwork_DecodeDelegate_Event(func);
+            XYFramework.XYNetwork.DecodeDelegate d = new XYFramework.XYNetwork.DecodeDelegate(target.Call);
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.XYFramework_XYNetwork_DecodeDelegate_Event d = new DelegateFactory.XYFramework_XYNetwork_DecodeDelegate_Event(func, self);
-            XYFramework.XYNetwork.DecodeDelegate e = new XYFramework.XYNetwork.DecodeDelegate(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            XYFramework_XYNetwork_DecodeDelegate_Event target = new XYFramework_XYNetwork_DecodeDelegate_Event(func, self);
+            XYFramework.XYNetwork.DecodeDelegate d = new XYFramework.XYNetwork.DecodeDelegate(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -155,24 +153,24 @@ public partial class DelegateFactory {
     /// Builds the socket connect callback. It takes no arguments.
     /// </summary>
     public XYFramework.XYNetwork_Socket.ConnectOKCall XYFramework_XYNetwork_Socket_ConnectOKCall(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
+        if (func == null) {
             // With no function, a successful connect is still signalled to the engine's caller but
             // produces no script work.
-            XYFramework.XYNetwork_Socket.ConnectOKCall a = new XYFramework.XYNetwork_Socket.ConnectOKCall(() => {
+            XYFramework.XYNetwork_Socket.ConnectOKCall fn = new XYFramework.XYNetwork_Socket.ConnectOKCall(() => {
                 return;
             } );
-            return a;
+            return fn;
         }
         if (!flag) {
-            DelegateFactory.XYFramework_XYNetwork_Socket_ConnectOKCall_Event b = new DelegateFactory.XYFramework_XYNetwork_Socket_ConnectOKCall_Event(func);
-            XYFramework.XYNetwork_Socket.ConnectOKCall c = new XYFramework.XYNetwork_Socket.ConnectOKCall(b.Call);
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            XYFramework_XYNetwork_Socket_ConnectOKCall_Event target = new XYFramework_XYNetwork_Socket_ConnectOKCall_Event(func);
+            XYFramework.XYNetwork_Socket.ConnectOKCall d = new XYFramework.XYNetwork_Socket.ConnectOKCall(target.Call);
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.XYFramework_XYNetwork_Socket_ConnectOKCall_Event d = new DelegateFactory.XYFramework_XYNetwork_Socket_ConnectOKCall_Event(func, self);
-            XYFramework.XYNetwork_Socket.ConnectOKCall e = new XYFramework.XYNetwork_Socket.ConnectOKCall(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            XYFramework_XYNetwork_Socket_ConnectOKCall_Event target = new XYFramework_XYNetwork_Socket_ConnectOKCall_Event(func, self);
+            XYFramework.XYNetwork_Socket.ConnectOKCall d = new XYFramework.XYNetwork_Socket.ConnectOKCall(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -188,24 +186,24 @@ public partial class DelegateFactory {
     /// Builds the socket disconnect callback. It takes no arguments.
     /// </summary>
     public XYFramework.XYNetwork_Socket.DisconnectCall XYFramework_XYNetwork_Socket_DisconnectCall(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
+        if (func == null) {
             // With no function, disconnects pass silently, so scripts get no notice that the
             // socket went away.
-            XYFramework.XYNetwork_Socket.DisconnectCall a = new XYFramework.XYNetwork_Socket.DisconnectCall(() => {
+            XYFramework.XYNetwork_Socket.DisconnectCall fn = new XYFramework.XYNetwork_Socket.DisconnectCall(() => {
                 return;
             } );
-            return a;
+            return fn;
         }
         if (!flag) {
-            DelegateFactory.XYFramework_XYNetwork_Socket_DisconnectCall_Event b = new DelegateFactory.XYFramework_XYNetwork_Socket_DisconnectCall_Event(func);
-            XYFramework.XYNetwork_Socket.DisconnectCall c = new XYFramework.XYNetwork_Socket.DisconnectCall(b.Call);
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            XYFramework_XYNetwork_Socket_DisconnectCall_Event target = new XYFramework_XYNetwork_Socket_DisconnectCall_Event(func);
+            XYFramework.XYNetwork_Socket.DisconnectCall d = new XYFramework.XYNetwork_Socket.DisconnectCall(target.Call);
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.XYFramework_XYNetwork_Socket_DisconnectCall_Event d = new DelegateFactory.XYFramework_XYNetwork_Socket_DisconnectCall_Event(func, self);
-            XYFramework.XYNetwork_Socket.DisconnectCall e = new XYFramework.XYNetwork_Socket.DisconnectCall(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            XYFramework_XYNetwork_Socket_DisconnectCall_Event target = new XYFramework_XYNetwork_Socket_DisconnectCall_Event(func, self);
+            XYFramework.XYNetwork_Socket.DisconnectCall d = new XYFramework.XYNetwork_Socket.DisconnectCall(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -221,24 +219,24 @@ public partial class DelegateFactory {
     /// Builds the receive callback, which gets a read stream and an int.
     /// </summary>
     public XYFramework.XYNetwork_Socket.ReceivedCall XYFramework_XYNetwork_Socket_ReceivedCall(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
+        if (func == null) {
             // With no function, the stream and the int are both ignored and nothing is read from
             // the stream.
-            XYFramework.XYNetwork_Socket.ReceivedCall a = new XYFramework.XYNetwork_Socket.ReceivedCall((ZenreLor.ISKReadStream param0, int param1) => {
+            XYFramework.XYNetwork_Socket.ReceivedCall fn = new XYFramework.XYNetwork_Socket.ReceivedCall((ZenreLor.ISKReadStream param0, int param1) => {
                 return;
             } );
-            return a;
+            return fn;
         }
         if (!flag) {
-            DelegateFactory.XYFramework_XYNetwork_Socket_ReceivedCall_Event b = new DelegateFactory.XYFramework_XYNetwork_Socket_ReceivedCall_Event(func);
-            XYFramework.XYNetwork_Socket.ReceivedCall c = new XYFramework.XYNetwork_Socket.ReceivedCall(b.Call);
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            XYFramework_XYNetwork_Socket_ReceivedCall_Event target = new XYFramework_XYNetwork_Socket_ReceivedCall_Event(func);
+            XYFramework.XYNetwork_Socket.ReceivedCall d = new XYFramework.XYNetwork_Socket.ReceivedCall(target.Call);
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.XYFramework_XYNetwork_Socket_ReceivedCall_Event d = new DelegateFactory.XYFramework_XYNetwork_Socket_ReceivedCall_Event(func, self);
-            XYFramework.XYNetwork_Socket.ReceivedCall e = new XYFramework.XYNetwork_Socket.ReceivedCall(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            XYFramework_XYNetwork_Socket_ReceivedCall_Event target = new XYFramework_XYNetwork_Socket_ReceivedCall_Event(func, self);
+            XYFramework.XYNetwork_Socket.ReceivedCall d = new XYFramework.XYNetwork_Socket.ReceivedCall(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -254,24 +252,24 @@ public partial class DelegateFactory {
     /// Builds the socket error callback, which receives a string.
     /// </summary>
     public XYFramework.XYNetwork_Socket.ErrorCall XYFramework_XYNetwork_Socket_ErrorCall(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
+        if (func == null) {
             // With no function, the error text is discarded, so socket errors do not reach
             // scripts.
-            XYFramework.XYNetwork_Socket.ErrorCall a = new XYFramework.XYNetwork_Socket.ErrorCall((string param0) => {
+            XYFramework.XYNetwork_Socket.ErrorCall fn = new XYFramework.XYNetwork_Socket.ErrorCall((string param0) => {
                 return;
             } );
-            return a;
+            return fn;
         }
         if (!flag) {
-            DelegateFactory.XYFramework_XYNetwork_Socket_ErrorCall_Event b = new DelegateFactory.XYFramework_XYNetwork_Socket_ErrorCall_Event(func);
-            XYFramework.XYNetwork_Socket.ErrorCall c = new XYFramework.XYNetwork_Socket.ErrorCall(b.Call);
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            XYFramework_XYNetwork_Socket_ErrorCall_Event target = new XYFramework_XYNetwork_Socket_ErrorCall_Event(func);
+            XYFramework.XYNetwork_Socket.ErrorCall d = new XYFramework.XYNetwork_Socket.ErrorCall(target.Call);
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.XYFramework_XYNetwork_Socket_ErrorCall_Event d = new DelegateFactory.XYFramework_XYNetwork_Socket_ErrorCall_Event(func, self);
-            XYFramework.XYNetwork_Socket.ErrorCall e = new XYFramework.XYNetwork_Socket.ErrorCall(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            XYFramework_XYNetwork_Socket_ErrorCall_Event target = new XYFramework_XYNetwork_Socket_ErrorCall_Event(func, self);
+            XYFramework.XYNetwork_Socket.ErrorCall d = new XYFramework.XYNetwork_Socket.ErrorCall(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -287,23 +285,23 @@ public partial class DelegateFactory {
     /// Builds a UnityAction&lt;int&gt; for Unity events that pass one int.
     /// </summary>
     public UnityEngine.Events.UnityAction<int> UnityEngine_Events_UnityAction_int(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
+        if (func == null) {
             // With no function, the int is ignored.
-            UnityEngine.Events.UnityAction<int> a = new UnityEngine.Events.UnityAction<int>((int param0) => {
+            UnityEngine.Events.UnityAction<int> fn = new UnityEngine.Events.UnityAction<int>((int param0) => {
                 return;
             } );
-            return a;
+            return fn;
         }
         if (!flag) {
-            DelegateFactory.UnityEngine_Events_UnityAction_int_Event b = new DelegateFactory.UnityEngine_Events_UnityAction_int_Event(func);
-            UnityEngine.Events.UnityAction<int> c = new UnityEngine.Events.UnityAction<int>(b.Call);
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            UnityEngine_Events_UnityAction_int_Event target = new UnityEngine_Events_UnityAction_int_Event(func);
+            UnityEngine.Events.UnityAction<int> d = new UnityEngine.Events.UnityAction<int>(target.Call);
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.UnityEngine_Events_UnityAction_int_Event d = new DelegateFactory.UnityEngine_Events_UnityAction_int_Event(func, self);
-            UnityEngine.Events.UnityAction<int> e = new UnityEngine.Events.UnityAction<int>(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            UnityEngine_Events_UnityAction_int_Event target = new UnityEngine_Events_UnityAction_int_Event(func, self);
+            UnityEngine.Events.UnityAction<int> d = new UnityEngine.Events.UnityAction<int>(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -320,25 +318,25 @@ public partial class DelegateFactory {
     /// something rather than just return.
     /// </summary>
     public System.Func<string, string, UnityEngine.Sprite> System_Func_string_string_UnityEngine_Sprite(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
-            System.Func<string, string, UnityEngine.Sprite> a = new System.Func<string, string, UnityEngine.Sprite>((string param0, string param1) => {
+        if (func == null) {
+            System.Func<string, string, UnityEngine.Sprite> fn = new System.Func<string, string, UnityEngine.Sprite>((string param0, string param1) => {
                 // When no function is given, this Func returns a null Sprite for any pair of
                 // strings. Callers must treat null as a possible result even when scripts are
                 // absent.
                 return null;
             } );
-            return a;
+            return fn;
         }
         if (!flag) {
-            DelegateFactory.System_Func_string_string_UnityEngine_Sprite_Event b = new DelegateFactory.System_Func_string_string_UnityEngine_Sprite_Event(func);
-            System.Func<string, string, UnityEngine.Sprite> c = new System.Func<string, string, UnityEngine.Sprite>(b.Call);
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            System_Func_string_string_UnityEngine_Sprite_Event target = new System_Func_string_string_UnityEngine_Sprite_Event(func);
+            System.Func<string, string, UnityEngine.Sprite> d = new System.Func<string, string, UnityEngine.Sprite>(target.Call);
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.System_Func_string_string_UnityEngine_Sprite_Event d = new DelegateFactory.System_Func_string_string_UnityEngine_Sprite_Event(func, self);
-            System.Func<string, string, UnityEngine.Sprite> e = new System.Func<string, string, UnityEngine.Sprite>(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            System_Func_string_string_UnityEngine_Sprite_Event target = new System_Func_string_string_UnityEngine_Sprite_Event(func, self);
+            System.Func<string, string, UnityEngine.Sprite> d = new System.Func<string, string, UnityEngine.Sprite>(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -354,23 +352,23 @@ public partial class DelegateFactory {
     /// Builds the NodeShowInTurn completion callback. It takes no arguments.
     /// </summary>
     public NodeShowInTurn.onAnimationComplete NodeShowInTurn_onAnimationComplete(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
+        if (func == null) {
             // With no function, animation completion triggers nothing on the script side.
-            NodeShowInTurn.onAnimationComplete a = new NodeShowInTurn.onAnimationComplete(() => {
+            NodeShowInTurn.onAnimationComplete fn = new NodeShowInTurn.onAnimationComplete(() => {
                 return;
             } );
-            return a;
+            return fn;
         }
         if (!flag) {
-            DelegateFactory.NodeShowInTurn_onAnimationComplete_Event b = new DelegateFactory.NodeShowInTurn_onAnimationComplete_Event(func);
-            NodeShowInTurn.onAnimationComplete c = new NodeShowInTurn.onAnimationComplete(b.Call);
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            NodeShowInTurn_onAnimationComplete_Event target = new NodeShowInTurn_onAnimationComplete_Event(func);
+            NodeShowInTurn.onAnimationComplete d = new NodeShowInTurn.onAnimationComplete(target.Call);
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.NodeShowInTurn_onAnimationComplete_Event d = new DelegateFactory.NodeShowInTurn_onAnimationComplete_Event(func, self);
-            NodeShowInTurn.onAnimationComplete e = new NodeShowInTurn.onAnimationComplete(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            NodeShowInTurn_onAnimationComplete_Event target = new NodeShowInTurn_onAnimationComplete_Event(func, self);
+            NodeShowInTurn.onAnimationComplete d = new NodeShowInTurn.onAnimationComplete(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -386,23 +384,23 @@ public partial class DelegateFactory {
     /// Builds the ButtonEx long-press callback. It takes no arguments.
     /// </summary>
     public ButtonEx.onLongPressedEvent ButtonEx_onLongPressedEvent(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
+        if (func == null) {
             // With no function, a long press is accepted and does nothing.
-            ButtonEx.onLongPressedEvent a = new ButtonEx.onLongPressedEvent(() => {
+            ButtonEx.onLongPressedEvent fn = new ButtonEx.onLongPressedEvent(() => {
                 return;
             } );
-            return a;
+            return fn;
         }
         if (!flag) {
-            DelegateFactory.ButtonEx_onLongPressedEvent_Event b = new DelegateFactory.ButtonEx_onLongPressedEvent_Event(func);
-            ButtonEx.onLongPressedEvent c = new ButtonEx.onLongPressedEvent(b.Call);
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            ButtonEx_onLongPressedEvent_Event target = new ButtonEx_onLongPressedEvent_Event(func);
+            ButtonEx.onLongPressedEvent d = new ButtonEx.onLongPressedEvent(target.Call);
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.ButtonEx_onLongPressedEvent_Event d = new DelegateFactory.ButtonEx_onLongPressedEvent_Event(func, self);
-            ButtonEx.onLongPressedEvent e = new ButtonEx.onLongPressedEvent(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            ButtonEx_onLongPressedEvent_Event target = new ButtonEx_onLongPressedEvent_Event(func, self);
+            ButtonEx.onLongPressedEvent d = new ButtonEx.onLongPressedEvent(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -419,23 +417,23 @@ public partial class DelegateFactory {
     /// each needs its own Lua function.
     /// </summary>
     public ButtonEx.onLongPressReleaseEvent ButtonEx_onLongPressReleaseEvent(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
+        if (func == null) {
             // With no function, the release is ignored even if a long-press function was given.
-            ButtonEx.onLongPressReleaseEvent a = new ButtonEx.onLongPressReleaseEvent(() => {
+            ButtonEx.onLongPressReleaseEvent fn = new ButtonEx.onLongPressReleaseEvent(() => {
                 return;
             } );
-            return a;
+            return fn;
         }
         if (!flag) {
-            DelegateFactory.ButtonEx_onLongPressReleaseEvent_Event b = new DelegateFactory.ButtonEx_onLongPressReleaseEvent_Event(func);
-            ButtonEx.onLongPressReleaseEvent c = new ButtonEx.onLongPressReleaseEvent(b.Call);
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            ButtonEx_onLongPressReleaseEvent_Event target = new ButtonEx_onLongPressReleaseEvent_Event(func);
+            ButtonEx.onLongPressReleaseEvent d = new ButtonEx.onLongPressReleaseEvent(target.Call);
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.ButtonEx_onLongPressReleaseEvent_Event d = new DelegateFactory.ButtonEx_onLongPressReleaseEvent_Event(func, self);
-            ButtonEx.onLongPressReleaseEvent e = new ButtonEx.onLongPressReleaseEvent(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            ButtonEx_onLongPressReleaseEvent_Event target = new ButtonEx_onLongPressReleaseEvent_Event(func, self);
+            ButtonEx.onLongPressReleaseEvent d = new ButtonEx.onLongPressReleaseEvent(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -451,23 +449,23 @@ public partial class DelegateFactory {
     /// Builds the ButtonEx click callback. It takes no arguments.
     /// </summary>
     public ButtonEx.onClickEvent ButtonEx_onClickEvent(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
+        if (func == null) {
             // With no function, clicks do nothing.
-            ButtonEx.onClickEvent a = new ButtonEx.onClickEvent(() => {
+            ButtonEx.onClickEvent fn = new ButtonEx.onClickEvent(() => {
                 return;
             } );
-            return a;
+            return fn;
         }
         if (!flag) {
-            DelegateFactory.ButtonEx_onClickEvent_Event b = new DelegateFactory.ButtonEx_onClickEvent_Event(func);
-            ButtonEx.onClickEvent c = new ButtonEx.onClickEvent(b.Call);
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            ButtonEx_onClickEvent_Event target = new ButtonEx_onClickEvent_Event(func);
+            ButtonEx.onClickEvent d = new ButtonEx.onClickEvent(target.Call);
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.ButtonEx_onClickEvent_Event d = new DelegateFactory.ButtonEx_onClickEvent_Event(func, self);
-            ButtonEx.onClickEvent e = new ButtonEx.onClickEvent(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            ButtonEx_onClickEvent_Event target = new ButtonEx_onClickEvent_Event(func, self);
+            ButtonEx.onClickEvent d = new ButtonEx.onClickEvent(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -483,23 +481,23 @@ public partial class DelegateFactory {
     /// Builds the TypeWritterEffect callback. It takes no arguments.
     /// </summary>
     public TypeWritterEffect.TypeWritterEffectDelegate TypeWritterEffect_TypeWritterEffectDelegate(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
+        if (func == null) {
             // With no function, the effect's callback fires into nothing.
-            TypeWritterEffect.TypeWritterEffectDelegate a = new TypeWritterEffect.TypeWritterEffectDelegate(() => {
+            TypeWritterEffect.TypeWritterEffectDelegate fn = new TypeWritterEffect.TypeWritterEffectDelegate(() => {
                 return;
             } );
-            return a;
+            return fn;
         }
         if (!flag) {
-            DelegateFactory.TypeWritterEffect_TypeWritterEffectDelegate_Event b = new DelegateFactory.TypeWritterEffect_TypeWritterEffectDelegate_Event(func);
-            TypeWritterEffect.TypeWritterEffectDelegate c = new TypeWritterEffect.TypeWritterEffectDelegate(b.Call);
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            TypeWritterEffect_TypeWritterEffectDelegate_Event target = new TypeWritterEffect_TypeWritterEffectDelegate_Event(func);
+            TypeWritterEffect.TypeWritterEffectDelegate d = new TypeWritterEffect.TypeWritterEffectDelegate(target.Call);
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.TypeWritterEffect_TypeWritterEffectDelegate_Event d = new DelegateFactory.TypeWritterEffect_TypeWritterEffectDelegate_Event(func, self);
-            TypeWritterEffect.TypeWritterEffectDelegate e = new TypeWritterEffect.TypeWritterEffectDelegate(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            TypeWritterEffect_TypeWritterEffectDelegate_Event target = new TypeWritterEffect_TypeWritterEffectDelegate_Event(func, self);
+            TypeWritterEffect.TypeWritterEffectDelegate d = new TypeWritterEffect.TypeWritterEffectDelegate(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -516,23 +514,23 @@ public partial class DelegateFactory {
     /// takes Action&lt;string&gt;.
     /// </summary>
     public System.Action<string> System_Action_string(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
+        if (func == null) {
             // With no function, the string is ignored.
-            System.Action<string> a = new System.Action<string>((string param0) => {
+            System.Action<string> fn = new System.Action<string>((string param0) => {
                 return;
             } );
-            return a;
+            return fn;
         }
         if (!flag) {
-            DelegateFactory.System_Action_string_Event b = new DelegateFactory.System_Action_string_Event(func);
-            System.Action<string> c = new System.Action<string>(b.Call);
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            System_Action_string_Event target = new System_Action_string_Event(func);
+            System.Action<string> d = new System.Action<string>(target.Call);
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.System_Action_string_Event d = new DelegateFactory.System_Action_string_Event(func, self);
-            System.Action<string> e = new System.Action<string>(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            System_Action_string_Event target = new System_Action_string_Event(func, self);
+            System.Action<string> d = new System.Action<string>(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -548,23 +546,23 @@ public partial class DelegateFactory {
     /// Builds the JetCollider trigger callback, which receives four ints.
     /// </summary>
     public JetCollider.onColliderTrigger JetCollider_onColliderTrigger(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
+        if (func == null) {
             // With no function, all four ints are ignored.
-            JetCollider.onColliderTrigger a = new JetCollider.onColliderTrigger((int param0, int param1, int param2, int param3) => {
+            JetCollider.onColliderTrigger fn = new JetCollider.onColliderTrigger((int param0, int param1, int param2, int param3) => {
                 return;
             } );
-            return a;
+            return fn;
         }
         if (!flag) {
-            DelegateFactory.JetCollider_onColliderTrigger_Event b = new DelegateFactory.JetCollider_onColliderTrigger_Event(func);
-            JetCollider.onColliderTrigger c = new JetCollider.onColliderTrigger(b.Call);
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            JetCollider_onColliderTrigger_Event target = new JetCollider_onColliderTrigger_Event(func);
+            JetCollider.onColliderTrigger d = new JetCollider.onColliderTrigger(target.Call);
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.JetCollider_onColliderTrigger_Event d = new DelegateFactory.JetCollider_onColliderTrigger_Event(func, self);
-            JetCollider.onColliderTrigger e = new JetCollider.onColliderTrigger(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            JetCollider_onColliderTrigger_Event target = new JetCollider_onColliderTrigger_Event(func, self);
+            JetCollider.onColliderTrigger d = new JetCollider.onColliderTrigger(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -580,23 +578,23 @@ public partial class DelegateFactory {
     /// Builds the login-success callback, which receives a Facebook.Unity.AccessToken.
     /// </summary>
     public FaceBookSDK.OnFBLoginSucced FaceBookSDK_OnFBLoginSucced(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
+        if (func == null) {
             // With no function, the access token is received and discarded, so no script sees it.
-            FaceBookSDK.OnFBLoginSucced a = new FaceBookSDK.OnFBLoginSucced((Facebook.Unity.AccessToken param0) => {
+            FaceBookSDK.OnFBLoginSucced fn = new FaceBookSDK.OnFBLoginSucced((Facebook.Unity.AccessToken param0) => {
                 return;
             } );
-            return a;
+            return fn;
         }
         if (!flag) {
-            DelegateFactory.FaceBookSDK_OnFBLoginSucced_Event b = new DelegateFactory.FaceBookSDK_OnFBLoginSucced_Event(func);
-            FaceBookSDK.OnFBLoginSucced c = new FaceBookSDK.OnFBLoginSucced(b.Call);
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            FaceBookSDK_OnFBLoginSucced_Event target = new FaceBookSDK_OnFBLoginSucced_Event(func);
+            FaceBookSDK.OnFBLoginSucced d = new FaceBookSDK.OnFBLoginSucced(target.Call);
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.FaceBookSDK_OnFBLoginSucced_Event d = new DelegateFactory.FaceBookSDK_OnFBLoginSucced_Event(func, self);
-            FaceBookSDK.OnFBLoginSucced e = new FaceBookSDK.OnFBLoginSucced(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            FaceBookSDK_OnFBLoginSucced_Event target = new FaceBookSDK_OnFBLoginSucced_Event(func, self);
+            FaceBookSDK.OnFBLoginSucced d = new FaceBookSDK.OnFBLoginSucced(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -612,23 +610,23 @@ public partial class DelegateFactory {
     /// Builds the login-failure callback, which receives a bool and a string.
     /// </summary>
     public FaceBookSDK.OnFBLoginFaild FaceBookSDK_OnFBLoginFaild(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
-        if ((LuaInterface.LuaBaseRef)func == (LuaInterface.LuaBaseRef)null) {
+        if (func == null) {
             // With no function, both the bool and the string are ignored.
-            FaceBookSDK.OnFBLoginFaild a = new FaceBookSDK.OnFBLoginFaild((bool param0, string param1) => {
+            FaceBookSDK.OnFBLoginFaild fn = new FaceBookSDK.OnFBLoginFaild((bool param0, string param1) => {
                 return;
             } );
-            return a;
+            return fn;
         }
         if (!flag) {
-            DelegateFactory.FaceBookSDK_OnFBLoginFaild_Event b = new DelegateFactory.FaceBookSDK_OnFBLoginFaild_Event(func);
-            FaceBookSDK.OnFBLoginFaild c = new FaceBookSDK.OnFBLoginFaild(b.Call);
-            b.method = ((System.Delegate)c).Method;
-            return c;
+            FaceBookSDK_OnFBLoginFaild_Event target = new FaceBookSDK_OnFBLoginFaild_Event(func);
+            FaceBookSDK.OnFBLoginFaild d = new FaceBookSDK.OnFBLoginFaild(target.Call);
+            target.method = d.Method;
+            return d;
         } else {
-            DelegateFactory.FaceBookSDK_OnFBLoginFaild_Event d = new DelegateFactory.FaceBookSDK_OnFBLoginFaild_Event(func, self);
-            FaceBookSDK.OnFBLoginFaild e = new FaceBookSDK.OnFBLoginFaild(d.CallWithSelf);
-            d.method = ((System.Delegate)e).Method;
-            return e;
+            FaceBookSDK_OnFBLoginFaild_Event target = new FaceBookSDK_OnFBLoginFaild_Event(func, self);
+            FaceBookSDK.OnFBLoginFaild d = new FaceBookSDK.OnFBLoginFaild(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
