@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using LuaInterface;
 
 /// <summary>
-/// What no DelegateFactory piece declares: the creator type, the registry, the instance that holds
-/// the factories, and one event class per registered delegate type. Each event class keeps the Lua
-/// function (and self for the self form); Call pushes the C# arguments and runs the function,
+/// What the other DelegateFactory files don't declare: the creator type, the registry, the instance
+/// that holds the factories, and one event class per registered delegate type. Each event class keeps
+/// the Lua function (and self for the self form); Call pushes the C# arguments and runs the function,
 /// CallWithSelf pushes self first. Delegates with a result read the function's first return value.
 /// </summary>
 public partial class DelegateFactory

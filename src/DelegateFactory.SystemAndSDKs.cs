@@ -2,7 +2,8 @@ using System;
 using LuaInterface;
 
 /// <summary>
-/// Factories, Check_ and Push_ for the registered delegate types that no other piece covers, in the
+/// Factories, Check_ and Push_ for the System delegate types, the DOTween getters and setters, and the
+/// Facebook, Google and string callbacks not in DelegateFactory.XYFrameworkAndGame.cs, in the
 /// order Register lists them. Same shape as the others: a null function gives a delegate that does
 /// nothing (and returns the default value), flag chooses between Call and CallWithSelf.
 /// </summary>
