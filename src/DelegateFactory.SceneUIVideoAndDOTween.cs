@@ -18,9 +18,9 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene(IntPtr L, UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene> o)
 	{
-		// The cast to Delegate picks ToLua's general delegate overload of Push. Each Push_ method
-		// in this file relies on that same cast.
-		ToLua.Push(L, (Delegate)o);
+		// ToLua's general delegate overload of Push takes the typed callback. Each Push_ method
+		// in this file relies on that same overload.
+		ToLua.Push(L, o);
 	}
 	
 	private bool Check_UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene(IntPtr L, int pos)
@@ -30,7 +30,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene(IntPtr L, UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -83,7 +83,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_RectTransform_ReapplyDrivenProperties(IntPtr L, UnityEngine.RectTransform.ReapplyDrivenProperties o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -123,7 +123,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Canvas_WillRenderCanvases(IntPtr L, UnityEngine.Canvas.WillRenderCanvases o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -162,7 +162,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Events_UnityAction_float(IntPtr L, UnityEngine.Events.UnityAction<float> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -202,7 +202,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_UI_InputField_OnValidateInput(IntPtr L, UnityEngine.UI.InputField.OnValidateInput o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -246,7 +246,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Events_UnityAction_UnityEngine_EventSystems_BaseEventData(IntPtr L, UnityEngine.Events.UnityAction<UnityEngine.EventSystems.BaseEventData> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -286,7 +286,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_UI_LoopScrollRect_OnScrollCellIndexChange(IntPtr L, UnityEngine.UI.LoopScrollRect.OnScrollCellIndexChange o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -326,7 +326,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Events_UnityAction_int_int_int(IntPtr L, UnityEngine.Events.UnityAction<int, int, int> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -365,7 +365,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Events_UnityAction_UnityEngine_Vector2(IntPtr L, UnityEngine.Events.UnityAction<UnityEngine.Vector2> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -405,7 +405,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Video_VideoPlayer_EventHandler(IntPtr L, UnityEngine.Video.VideoPlayer.EventHandler o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -444,7 +444,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Video_VideoPlayer_ErrorEventHandler(IntPtr L, UnityEngine.Video.VideoPlayer.ErrorEventHandler o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -484,7 +484,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Video_VideoPlayer_TimeEventHandler(IntPtr L, UnityEngine.Video.VideoPlayer.TimeEventHandler o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -524,7 +524,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Video_VideoPlayer_FrameReadyEventHandler(IntPtr L, UnityEngine.Video.VideoPlayer.FrameReadyEventHandler o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -564,7 +564,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Events_UnityAction_bool(IntPtr L, UnityEngine.Events.UnityAction<bool> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -603,7 +603,7 @@ public partial class DelegateFactory
 	
 	private void Push_DG_Tweening_TweenCallback(IntPtr L, DG.Tweening.TweenCallback o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -642,7 +642,7 @@ public partial class DelegateFactory
 	
 	private void Push_XYTarArchiver_ProgressCallback(IntPtr L, XYTarArchiver.ProgressCallback o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>

@@ -40,7 +40,7 @@ public partial class DelegateFactory
 
 	private void Push_System_Action(IntPtr L, System.Action o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public UnityEngine.Events.UnityAction UnityEngine_Events_UnityAction(LuaFunction func, LuaTable self, bool flag)
@@ -74,7 +74,7 @@ public partial class DelegateFactory
 
 	private void Push_UnityEngine_Events_UnityAction(IntPtr L, UnityEngine.Events.UnityAction o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public System.Predicate<int> System_Predicate_int(LuaFunction func, LuaTable self, bool flag)
@@ -108,7 +108,7 @@ public partial class DelegateFactory
 
 	private void Push_System_Predicate_int(IntPtr L, System.Predicate<int> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public System.Action<int> System_Action_int(LuaFunction func, LuaTable self, bool flag)
@@ -142,7 +142,7 @@ public partial class DelegateFactory
 
 	private void Push_System_Action_int(IntPtr L, System.Action<int> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public System.Comparison<int> System_Comparison_int(LuaFunction func, LuaTable self, bool flag)
@@ -176,7 +176,7 @@ public partial class DelegateFactory
 
 	private void Push_System_Comparison_int(IntPtr L, System.Comparison<int> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public System.Func<int, int> System_Func_int_int(LuaFunction func, LuaTable self, bool flag)
@@ -210,7 +210,7 @@ public partial class DelegateFactory
 
 	private void Push_System_Func_int_int(IntPtr L, System.Func<int, int> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOGetter<float> DG_Tweening_Core_DOGetter_float(LuaFunction func, LuaTable self, bool flag)
@@ -244,7 +244,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOGetter_float(IntPtr L, DG.Tweening.Core.DOGetter<float> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOSetter<float> DG_Tweening_Core_DOSetter_float(LuaFunction func, LuaTable self, bool flag)
@@ -278,7 +278,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOSetter_float(IntPtr L, DG.Tweening.Core.DOSetter<float> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOGetter<double> DG_Tweening_Core_DOGetter_double(LuaFunction func, LuaTable self, bool flag)
@@ -312,7 +312,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOGetter_double(IntPtr L, DG.Tweening.Core.DOGetter<double> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOSetter<double> DG_Tweening_Core_DOSetter_double(LuaFunction func, LuaTable self, bool flag)
@@ -346,7 +346,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOSetter_double(IntPtr L, DG.Tweening.Core.DOSetter<double> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOGetter<int> DG_Tweening_Core_DOGetter_int(LuaFunction func, LuaTable self, bool flag)
@@ -380,7 +380,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOGetter_int(IntPtr L, DG.Tweening.Core.DOGetter<int> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOSetter<int> DG_Tweening_Core_DOSetter_int(LuaFunction func, LuaTable self, bool flag)
@@ -414,7 +414,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOSetter_int(IntPtr L, DG.Tweening.Core.DOSetter<int> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOGetter<uint> DG_Tweening_Core_DOGetter_uint(LuaFunction func, LuaTable self, bool flag)
@@ -448,7 +448,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOGetter_uint(IntPtr L, DG.Tweening.Core.DOGetter<uint> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOSetter<uint> DG_Tweening_Core_DOSetter_uint(LuaFunction func, LuaTable self, bool flag)
@@ -482,7 +482,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOSetter_uint(IntPtr L, DG.Tweening.Core.DOSetter<uint> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOGetter<long> DG_Tweening_Core_DOGetter_long(LuaFunction func, LuaTable self, bool flag)
@@ -516,7 +516,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOGetter_long(IntPtr L, DG.Tweening.Core.DOGetter<long> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOSetter<long> DG_Tweening_Core_DOSetter_long(LuaFunction func, LuaTable self, bool flag)
@@ -550,7 +550,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOSetter_long(IntPtr L, DG.Tweening.Core.DOSetter<long> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOGetter<ulong> DG_Tweening_Core_DOGetter_ulong(LuaFunction func, LuaTable self, bool flag)
@@ -584,7 +584,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOGetter_ulong(IntPtr L, DG.Tweening.Core.DOGetter<ulong> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOSetter<ulong> DG_Tweening_Core_DOSetter_ulong(LuaFunction func, LuaTable self, bool flag)
@@ -618,7 +618,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOSetter_ulong(IntPtr L, DG.Tweening.Core.DOSetter<ulong> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOGetter<string> DG_Tweening_Core_DOGetter_string(LuaFunction func, LuaTable self, bool flag)
@@ -652,7 +652,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOGetter_string(IntPtr L, DG.Tweening.Core.DOGetter<string> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOSetter<string> DG_Tweening_Core_DOSetter_string(LuaFunction func, LuaTable self, bool flag)
@@ -686,7 +686,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOSetter_string(IntPtr L, DG.Tweening.Core.DOSetter<string> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOGetter<UnityEngine.Vector2> DG_Tweening_Core_DOGetter_UnityEngine_Vector2(LuaFunction func, LuaTable self, bool flag)
@@ -720,7 +720,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOGetter_UnityEngine_Vector2(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.Vector2> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOSetter<UnityEngine.Vector2> DG_Tweening_Core_DOSetter_UnityEngine_Vector2(LuaFunction func, LuaTable self, bool flag)
@@ -754,7 +754,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOSetter_UnityEngine_Vector2(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.Vector2> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOGetter<UnityEngine.Vector3> DG_Tweening_Core_DOGetter_UnityEngine_Vector3(LuaFunction func, LuaTable self, bool flag)
@@ -788,7 +788,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOGetter_UnityEngine_Vector3(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.Vector3> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOSetter<UnityEngine.Vector3> DG_Tweening_Core_DOSetter_UnityEngine_Vector3(LuaFunction func, LuaTable self, bool flag)
@@ -822,7 +822,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOSetter_UnityEngine_Vector3(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.Vector3> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOGetter<UnityEngine.Vector4> DG_Tweening_Core_DOGetter_UnityEngine_Vector4(LuaFunction func, LuaTable self, bool flag)
@@ -856,7 +856,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOGetter_UnityEngine_Vector4(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.Vector4> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOSetter<UnityEngine.Vector4> DG_Tweening_Core_DOSetter_UnityEngine_Vector4(LuaFunction func, LuaTable self, bool flag)
@@ -890,7 +890,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOSetter_UnityEngine_Vector4(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.Vector4> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> DG_Tweening_Core_DOGetter_UnityEngine_Quaternion(LuaFunction func, LuaTable self, bool flag)
@@ -924,7 +924,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOGetter_UnityEngine_Quaternion(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> DG_Tweening_Core_DOSetter_UnityEngine_Quaternion(LuaFunction func, LuaTable self, bool flag)
@@ -958,7 +958,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOSetter_UnityEngine_Quaternion(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOGetter<UnityEngine.Color> DG_Tweening_Core_DOGetter_UnityEngine_Color(LuaFunction func, LuaTable self, bool flag)
@@ -992,7 +992,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOGetter_UnityEngine_Color(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.Color> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOSetter<UnityEngine.Color> DG_Tweening_Core_DOSetter_UnityEngine_Color(LuaFunction func, LuaTable self, bool flag)
@@ -1026,7 +1026,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOSetter_UnityEngine_Color(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.Color> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOGetter<UnityEngine.Rect> DG_Tweening_Core_DOGetter_UnityEngine_Rect(LuaFunction func, LuaTable self, bool flag)
@@ -1060,7 +1060,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOGetter_UnityEngine_Rect(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.Rect> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOSetter<UnityEngine.Rect> DG_Tweening_Core_DOSetter_UnityEngine_Rect(LuaFunction func, LuaTable self, bool flag)
@@ -1094,7 +1094,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOSetter_UnityEngine_Rect(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.Rect> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> DG_Tweening_Core_DOGetter_UnityEngine_RectOffset(LuaFunction func, LuaTable self, bool flag)
@@ -1128,7 +1128,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOGetter_UnityEngine_RectOffset(IntPtr L, DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> DG_Tweening_Core_DOSetter_UnityEngine_RectOffset(LuaFunction func, LuaTable self, bool flag)
@@ -1162,7 +1162,7 @@ public partial class DelegateFactory
 
 	private void Push_DG_Tweening_Core_DOSetter_UnityEngine_RectOffset(IntPtr L, DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public FaceBookSDK.OnFBShareLinkSucced FaceBookSDK_OnFBShareLinkSucced(LuaFunction func, LuaTable self, bool flag)
@@ -1196,7 +1196,7 @@ public partial class DelegateFactory
 
 	private void Push_FaceBookSDK_OnFBShareLinkSucced(IntPtr L, FaceBookSDK.OnFBShareLinkSucced o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public FaceBookSDK.OnFBShareLinkFaild FaceBookSDK_OnFBShareLinkFaild(LuaFunction func, LuaTable self, bool flag)
@@ -1230,7 +1230,7 @@ public partial class DelegateFactory
 
 	private void Push_FaceBookSDK_OnFBShareLinkFaild(IntPtr L, FaceBookSDK.OnFBShareLinkFaild o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public FaceBookSDK.OnGotFBMyInfo FaceBookSDK_OnGotFBMyInfo(LuaFunction func, LuaTable self, bool flag)
@@ -1264,7 +1264,7 @@ public partial class DelegateFactory
 
 	private void Push_FaceBookSDK_OnGotFBMyInfo(IntPtr L, FaceBookSDK.OnGotFBMyInfo o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public FaceBookSDK.OnGotFBFriendInGame FaceBookSDK_OnGotFBFriendInGame(LuaFunction func, LuaTable self, bool flag)
@@ -1298,7 +1298,7 @@ public partial class DelegateFactory
 
 	private void Push_FaceBookSDK_OnGotFBFriendInGame(IntPtr L, FaceBookSDK.OnGotFBFriendInGame o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public FaceBookSDK.OnFBInvitedSucceed FaceBookSDK_OnFBInvitedSucceed(LuaFunction func, LuaTable self, bool flag)
@@ -1332,7 +1332,7 @@ public partial class DelegateFactory
 
 	private void Push_FaceBookSDK_OnFBInvitedSucceed(IntPtr L, FaceBookSDK.OnFBInvitedSucceed o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public GooglePlayManager.GPDelegate GooglePlayManager_GPDelegate(LuaFunction func, LuaTable self, bool flag)
@@ -1366,7 +1366,7 @@ public partial class DelegateFactory
 
 	private void Push_GooglePlayManager_GPDelegate(IntPtr L, GooglePlayManager.GPDelegate o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public GoogleLoginManager.GPDelegate GoogleLoginManager_GPDelegate(LuaFunction func, LuaTable self, bool flag)
@@ -1400,7 +1400,7 @@ public partial class DelegateFactory
 
 	private void Push_GoogleLoginManager_GPDelegate(IntPtr L, GoogleLoginManager.GPDelegate o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public GoogleIAPManager.GPIAPDelegate GoogleIAPManager_GPIAPDelegate(LuaFunction func, LuaTable self, bool flag)
@@ -1434,7 +1434,7 @@ public partial class DelegateFactory
 
 	private void Push_GoogleIAPManager_GPIAPDelegate(IntPtr L, GoogleIAPManager.GPIAPDelegate o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public System.Predicate<string> System_Predicate_string(LuaFunction func, LuaTable self, bool flag)
@@ -1468,7 +1468,7 @@ public partial class DelegateFactory
 
 	private void Push_System_Predicate_string(IntPtr L, System.Predicate<string> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 	public System.Comparison<string> System_Comparison_string(LuaFunction func, LuaTable self, bool flag)
@@ -1502,7 +1502,7 @@ public partial class DelegateFactory
 
 	private void Push_System_Comparison_string(IntPtr L, System.Comparison<string> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 
 }

@@ -45,9 +45,9 @@ public partial class DelegateFactory {
     /// Pushes the callback onto the stack of state L. All Push methods below do the same.
     /// </summary>
     private void Push_XYTarArchiver_FinishCallback(System.IntPtr L, XYTarArchiver.FinishCallback o) {
-        // The cast to System.Delegate selects the general delegate overload of ToLua.Push. No
-        // overload specific to this callback type is used.
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        // The general delegate overload of ToLua.Push takes the callback. No overload specific to
+        // this callback type is used.
+        LuaInterface.ToLua.Push(L, o);
     }
 
     /// <summary>
@@ -80,7 +80,7 @@ public partial class DelegateFactory {
     }
 
     private void Push_ZenreLor_SKZipFileArchiver_ProgressCallback(System.IntPtr L, ZenreLor.SKZipFileArchiver.ProgressCallback o) {
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        LuaInterface.ToLua.Push(L, o);
     }
 
     /// <summary>
@@ -114,7 +114,7 @@ public partial class DelegateFactory {
     }
 
     private void Push_ZenreLor_SKZipFileArchiver_FinishCallback(System.IntPtr L, ZenreLor.SKZipFileArchiver.FinishCallback o) {
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        LuaInterface.ToLua.Push(L, o);
     }
 
     /// <summary>
@@ -146,7 +146,7 @@ public partial class DelegateFactory {
     }
 
     private void Push_XYFramework_XYNetwork_DecodeDelegate(System.IntPtr L, XYFramework.XYNetwork.DecodeDelegate o) {
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        LuaInterface.ToLua.Push(L, o);
     }
 
     /// <summary>
@@ -179,7 +179,7 @@ public partial class DelegateFactory {
     }
 
     private void Push_XYFramework_XYNetwork_Socket_ConnectOKCall(System.IntPtr L, XYFramework.XYNetwork_Socket.ConnectOKCall o) {
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        LuaInterface.ToLua.Push(L, o);
     }
 
     /// <summary>
@@ -212,7 +212,7 @@ public partial class DelegateFactory {
     }
 
     private void Push_XYFramework_XYNetwork_Socket_DisconnectCall(System.IntPtr L, XYFramework.XYNetwork_Socket.DisconnectCall o) {
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        LuaInterface.ToLua.Push(L, o);
     }
 
     /// <summary>
@@ -245,7 +245,7 @@ public partial class DelegateFactory {
     }
 
     private void Push_XYFramework_XYNetwork_Socket_ReceivedCall(System.IntPtr L, XYFramework.XYNetwork_Socket.ReceivedCall o) {
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        LuaInterface.ToLua.Push(L, o);
     }
 
     /// <summary>
@@ -278,7 +278,7 @@ public partial class DelegateFactory {
     }
 
     private void Push_XYFramework_XYNetwork_Socket_ErrorCall(System.IntPtr L, XYFramework.XYNetwork_Socket.ErrorCall o) {
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        LuaInterface.ToLua.Push(L, o);
     }
 
     /// <summary>
@@ -310,7 +310,7 @@ public partial class DelegateFactory {
     }
 
     private void Push_UnityEngine_Events_UnityAction_int(System.IntPtr L, UnityEngine.Events.UnityAction<int> o) {
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        LuaInterface.ToLua.Push(L, o);
     }
 
     /// <summary>
@@ -345,7 +345,7 @@ public partial class DelegateFactory {
     }
 
     private void Push_System_Func_string_string_UnityEngine_Sprite(System.IntPtr L, System.Func<string, string, UnityEngine.Sprite> o) {
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        LuaInterface.ToLua.Push(L, o);
     }
 
     /// <summary>
@@ -377,7 +377,7 @@ public partial class DelegateFactory {
     }
 
     private void Push_NodeShowInTurn_onAnimationComplete(System.IntPtr L, NodeShowInTurn.onAnimationComplete o) {
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        LuaInterface.ToLua.Push(L, o);
     }
 
     /// <summary>
@@ -409,7 +409,7 @@ public partial class DelegateFactory {
     }
 
     private void Push_ButtonEx_onLongPressedEvent(System.IntPtr L, ButtonEx.onLongPressedEvent o) {
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        LuaInterface.ToLua.Push(L, o);
     }
 
     /// <summary>
@@ -442,7 +442,7 @@ public partial class DelegateFactory {
     }
 
     private void Push_ButtonEx_onLongPressReleaseEvent(System.IntPtr L, ButtonEx.onLongPressReleaseEvent o) {
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        LuaInterface.ToLua.Push(L, o);
     }
 
     /// <summary>
@@ -474,7 +474,7 @@ public partial class DelegateFactory {
     }
 
     private void Push_ButtonEx_onClickEvent(System.IntPtr L, ButtonEx.onClickEvent o) {
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        LuaInterface.ToLua.Push(L, o);
     }
 
     /// <summary>
@@ -506,7 +506,7 @@ public partial class DelegateFactory {
     }
 
     private void Push_TypeWritterEffect_TypeWritterEffectDelegate(System.IntPtr L, TypeWritterEffect.TypeWritterEffectDelegate o) {
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        LuaInterface.ToLua.Push(L, o);
     }
 
     /// <summary>
@@ -539,7 +539,7 @@ public partial class DelegateFactory {
     }
 
     private void Push_System_Action_string(System.IntPtr L, System.Action<string> o) {
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        LuaInterface.ToLua.Push(L, o);
     }
 
     /// <summary>
@@ -571,7 +571,7 @@ public partial class DelegateFactory {
     }
 
     private void Push_JetCollider_onColliderTrigger(System.IntPtr L, JetCollider.onColliderTrigger o) {
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        LuaInterface.ToLua.Push(L, o);
     }
 
     /// <summary>
@@ -603,7 +603,7 @@ public partial class DelegateFactory {
     }
 
     private void Push_FaceBookSDK_OnFBLoginSucced(System.IntPtr L, FaceBookSDK.OnFBLoginSucced o) {
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        LuaInterface.ToLua.Push(L, o);
     }
 
     /// <summary>
@@ -635,6 +635,6 @@ public partial class DelegateFactory {
     }
 
     private void Push_FaceBookSDK_OnFBLoginFaild(System.IntPtr L, FaceBookSDK.OnFBLoginFaild o) {
-        LuaInterface.ToLua.Push(L, (System.Delegate)o);
+        LuaInterface.ToLua.Push(L, o);
     }
 }

@@ -59,9 +59,8 @@ public partial class DelegateFactory
     /// </summary>
     private void Push_ZenreLor_SKNetwork_Socket_ErrorCall(IntPtr L, ZenreLor.SKNetwork_Socket.ErrorCall o)
     {
-        // The cast to Delegate makes the compiler pick ToLua.Push's Delegate overload for this
-        // typed callback.
-        ToLua.Push(L, (Delegate)o);
+        // ToLua.Push's Delegate overload takes this typed callback.
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// Same three-way split as the ErrorCall factory: null gives a no-op, flag false binds Call,
@@ -98,7 +97,7 @@ public partial class DelegateFactory
     }
     private void Push_ZenreLor_SKNetwork_WWW_WWWCompleteCall(IntPtr L, ZenreLor.SKNetwork_WWW.WWWCompleteCall o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// Builds a PlatformCall for platform events, with the same null, plain and self branches as
@@ -135,7 +134,7 @@ public partial class DelegateFactory
     }
     private void Push_ZenreLor_SKPlatformListener_PlatformCall(IntPtr L, ZenreLor.SKPlatformListener.PlatformCall o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// Builds an SKThreadVoidDelegate. The null branch still returns a one-argument stub, so a
@@ -172,7 +171,7 @@ public partial class DelegateFactory
     }
     private void Push_ZenreLor_SKThreadFunction_SKThreadVoidDelegate(IntPtr L, ZenreLor.SKThreadFunction.SKThreadVoidDelegate o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// Gzip progress callbacks take two arguments, so both the stub and the wrapped Call or
@@ -211,7 +210,7 @@ public partial class DelegateFactory
     }
     private void Push_ZenreLor_SKGzipArchiver_ProgressCallback(IntPtr L, ZenreLor.SKGzipArchiver.ProgressCallback o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// FinishCallback takes no arguments, so the null branch returns an empty parameterless lambda.
@@ -248,7 +247,7 @@ public partial class DelegateFactory
     }
     private void Push_ZenreLor_SKGzipArchiver_FinishCallback(IntPtr L, ZenreLor.SKGzipArchiver.FinishCallback o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// Same shape as the Gzip ProgressCallback factory, but for the SKZipArchiver type. The two are
@@ -285,7 +284,7 @@ public partial class DelegateFactory
     }
     private void Push_ZenreLor_SKZipArchiver_ProgressCallback(IntPtr L, ZenreLor.SKZipArchiver.ProgressCallback o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// SKZipArchiver FinishCallback, parameterless like the Gzip one. A Gzip FinishCallback cannot
@@ -322,7 +321,7 @@ public partial class DelegateFactory
     }
     private void Push_ZenreLor_SKZipArchiver_FinishCallback(IntPtr L, ZenreLor.SKZipArchiver.FinishCallback o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// The method name flattens the generic argument, so UnityAction&lt;string&gt; becomes
@@ -361,7 +360,7 @@ public partial class DelegateFactory
     }
     private void Push_UnityEngine_Events_UnityAction_string(IntPtr L, UnityEngine.Events.UnityAction<string> o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// Builds a Spine TrackEntryDelegate, which takes a single argument. The event-carrying variant
@@ -398,7 +397,7 @@ public partial class DelegateFactory
     }
     private void Push_Spine_AnimationState_TrackEntryDelegate(IntPtr L, Spine.AnimationState.TrackEntryDelegate o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// TrackEntryEventDelegate has two parameters, unlike TrackEntryDelegate above, so its no-op
@@ -435,7 +434,7 @@ public partial class DelegateFactory
     }
     private void Push_Spine_AnimationState_TrackEntryEventDelegate(IntPtr L, Spine.AnimationState.TrackEntryEventDelegate o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// Builds an UpdateBonesDelegate, with the same null, plain and self branches as the factories
@@ -472,7 +471,7 @@ public partial class DelegateFactory
     }
     private void Push_Spine_Unity_UpdateBonesDelegate(IntPtr L, Spine.Unity.UpdateBonesDelegate o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// SkeletonRendererDelegate is nested in SkeletonRenderer, which is why its method name carries
@@ -509,7 +508,7 @@ public partial class DelegateFactory
     }
     private void Push_Spine_Unity_SkeletonRenderer_SkeletonRendererDelegate(IntPtr L, Spine.Unity.SkeletonRenderer.SkeletonRendererDelegate o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// MeshGeneratorDelegate sits directly in Spine.Unity, so its name has no class segment, unlike
@@ -546,7 +545,7 @@ public partial class DelegateFactory
     }
     private void Push_Spine_Unity_MeshGeneratorDelegate(IntPtr L, Spine.Unity.MeshGeneratorDelegate o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// InstructionDelegate is a second delegate nested in SkeletonRenderer. It is a separate type
@@ -583,7 +582,7 @@ public partial class DelegateFactory
     }
     private void Push_Spine_Unity_SkeletonRenderer_InstructionDelegate(IntPtr L, Spine.Unity.SkeletonRenderer.InstructionDelegate o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// Scene-loaded style callback with two arguments, Scene and LoadSceneMode. Both generic
@@ -624,7 +623,7 @@ public partial class DelegateFactory
     }
     private void Push_UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode(IntPtr L, UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// One-argument UnityAction&lt;Scene&gt;. It has its own wrapper class, separate from the
