@@ -1,7 +1,6 @@
 using System;
 using LuaInterface;
 using UnityEngine;
-using ActionType = System.Action;
 
 
 public partial class DelegateFactory
@@ -44,11 +43,11 @@ public partial class DelegateFactory
 		// caller always gets a non-null delegate it can add or invoke.
 		if(func == null)
 		{
-			UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene> ua = (UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.Scene param1) =>
+			UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene> fn = (UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.Scene param1) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		// When flag is false, self is ignored even if it was passed, and the wrapper holds only
@@ -94,11 +93,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.RectTransform.ReapplyDrivenProperties ua = (UnityEngine.RectTransform param0) =>
+			UnityEngine.RectTransform.ReapplyDrivenProperties fn = (UnityEngine.RectTransform param0) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -133,11 +132,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Canvas.WillRenderCanvases ua = () =>
+			UnityEngine.Canvas.WillRenderCanvases fn = () =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -173,11 +172,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Events.UnityAction<float> ua = (float param0) =>
+			UnityEngine.Events.UnityAction<float> fn = (float param0) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -213,7 +212,7 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.UI.InputField.OnValidateInput ua = (string param0, int param1, char param2) =>
+			UnityEngine.UI.InputField.OnValidateInput fn = (string param0, int param1, char param2) =>
 			{
 				// default(char) is '\0', and Unity's InputField discards a typed character when
 				// the validator returns '\0', so this fallback rejects every keystroke instead of
@@ -221,7 +220,7 @@ public partial class DelegateFactory
 				return default(char);
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -257,11 +256,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Events.UnityAction<UnityEngine.EventSystems.BaseEventData> ua = (UnityEngine.EventSystems.BaseEventData param0) =>
+			UnityEngine.Events.UnityAction<UnityEngine.EventSystems.BaseEventData> fn = (UnityEngine.EventSystems.BaseEventData param0) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -297,11 +296,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.UI.LoopScrollRect.OnScrollCellIndexChange ua = (UnityEngine.UI.LoopScrollRect param0, UnityEngine.UI.LoopScrollCell param1, int param2) =>
+			UnityEngine.UI.LoopScrollRect.OnScrollCellIndexChange fn = (UnityEngine.UI.LoopScrollRect param0, UnityEngine.UI.LoopScrollCell param1, int param2) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -336,11 +335,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Events.UnityAction<int, int, int> ua = (int param0, int param1, int param2) =>
+			UnityEngine.Events.UnityAction<int, int, int> fn = (int param0, int param1, int param2) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -376,11 +375,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Events.UnityAction<UnityEngine.Vector2> ua = (UnityEngine.Vector2 param0) =>
+			UnityEngine.Events.UnityAction<UnityEngine.Vector2> fn = (UnityEngine.Vector2 param0) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -415,11 +414,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Video.VideoPlayer.EventHandler ua = (UnityEngine.Video.VideoPlayer param0) =>
+			UnityEngine.Video.VideoPlayer.EventHandler fn = (UnityEngine.Video.VideoPlayer param0) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -455,11 +454,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Video.VideoPlayer.ErrorEventHandler ua = (UnityEngine.Video.VideoPlayer param0, string param1) =>
+			UnityEngine.Video.VideoPlayer.ErrorEventHandler fn = (UnityEngine.Video.VideoPlayer param0, string param1) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -495,11 +494,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Video.VideoPlayer.TimeEventHandler ua = (UnityEngine.Video.VideoPlayer param0, double param1) =>
+			UnityEngine.Video.VideoPlayer.TimeEventHandler fn = (UnityEngine.Video.VideoPlayer param0, double param1) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -535,11 +534,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Video.VideoPlayer.FrameReadyEventHandler ua = (UnityEngine.Video.VideoPlayer param0, long param1) =>
+			UnityEngine.Video.VideoPlayer.FrameReadyEventHandler fn = (UnityEngine.Video.VideoPlayer param0, long param1) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -574,11 +573,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Events.UnityAction<bool> ua = (bool param0) =>
+			UnityEngine.Events.UnityAction<bool> fn = (bool param0) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -613,11 +612,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			DG.Tweening.TweenCallback ua = () =>
+			DG.Tweening.TweenCallback fn = () =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -653,11 +652,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			XYTarArchiver.ProgressCallback ua = (long param0, long param1) =>
+			XYTarArchiver.ProgressCallback fn = (long param0, long param1) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)

@@ -16,10 +16,10 @@ public partial class DelegateFactory
         // without checking for null. The stub ignores its argument and does nothing.
         if (func == null)
         {
-            ZenreLor.SKNetwork_Socket.ErrorCall _event0 = (param0) =>
+            ZenreLor.SKNetwork_Socket.ErrorCall fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         // When flag is false, self is ignored even if it is not null. The wrapper holds only func,
@@ -70,10 +70,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            ZenreLor.SKNetwork_WWW.WWWCompleteCall _event0 = (param0) =>
+            ZenreLor.SKNetwork_WWW.WWWCompleteCall fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -107,10 +107,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            ZenreLor.SKPlatformListener.PlatformCall _event0 = (param0) =>
+            ZenreLor.SKPlatformListener.PlatformCall fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -144,10 +144,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            ZenreLor.SKThreadFunction.SKThreadVoidDelegate _event0 = (param0) =>
+            ZenreLor.SKThreadFunction.SKThreadVoidDelegate fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -183,10 +183,10 @@ public partial class DelegateFactory
         {
             // The stub takes param0 and param1 and discards both. Its parameter count must match
             // the delegate, or this assignment will not compile.
-            ZenreLor.SKGzipArchiver.ProgressCallback _event0 = (param0, param1) =>
+            ZenreLor.SKGzipArchiver.ProgressCallback fn = (param0, param1) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -220,10 +220,10 @@ public partial class DelegateFactory
         if (func == null)
         {
             // Parameterless no-op. Invoking it has no effect and needs no arguments.
-            ZenreLor.SKGzipArchiver.FinishCallback _event0 = () =>
+            ZenreLor.SKGzipArchiver.FinishCallback fn = () =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -257,10 +257,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            ZenreLor.SKZipArchiver.ProgressCallback _event0 = (param0, param1) =>
+            ZenreLor.SKZipArchiver.ProgressCallback fn = (param0, param1) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -294,10 +294,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            ZenreLor.SKZipArchiver.FinishCallback _event0 = () =>
+            ZenreLor.SKZipArchiver.FinishCallback fn = () =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -331,10 +331,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            UnityEngine.Events.UnityAction<string> _event0 = (param0) =>
+            UnityEngine.Events.UnityAction<string> fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -370,10 +370,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            Spine.AnimationState.TrackEntryDelegate _event0 = (param0) =>
+            Spine.AnimationState.TrackEntryDelegate fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -407,10 +407,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            Spine.AnimationState.TrackEntryEventDelegate _event0 = (param0, param1) =>
+            Spine.AnimationState.TrackEntryEventDelegate fn = (param0, param1) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -444,10 +444,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            Spine.Unity.UpdateBonesDelegate _event0 = (param0) =>
+            Spine.Unity.UpdateBonesDelegate fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -481,10 +481,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            Spine.Unity.SkeletonRenderer.SkeletonRendererDelegate _event0 = (param0) =>
+            Spine.Unity.SkeletonRenderer.SkeletonRendererDelegate fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -518,10 +518,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            Spine.Unity.MeshGeneratorDelegate _event0 = (param0) =>
+            Spine.Unity.MeshGeneratorDelegate fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -555,10 +555,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            Spine.Unity.SkeletonRenderer.InstructionDelegate _event0 = (param0) =>
+            Spine.Unity.SkeletonRenderer.InstructionDelegate fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -594,10 +594,10 @@ public partial class DelegateFactory
         {
             // Two-parameter no-op matching UnityAction<Scene, LoadSceneMode>. Both arguments are
             // ignored.
-            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> _event0 = (param0, param1) =>
+            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> fn = (param0, param1) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -635,10 +635,10 @@ public partial class DelegateFactory
         {
             // Single-parameter no-op. It must stay distinct from the two-parameter stub above,
             // because the delegate types differ.
-            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene> _event0 = (param0) =>
+            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene> fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
