@@ -195,7 +195,7 @@ public class ButtonExWrap
 			// anything else raises a Lua error.
 			ButtonEx.onLongPressedEvent arg0 = (ButtonEx.onLongPressedEvent)ToLua.CheckDelegate<ButtonEx.onLongPressedEvent>(L, 2);
 			// Plain assignment replaces any handler already set instead of adding to it.
-			obj.onLongPressed = (ButtonEx.onLongPressedEvent)arg0;
+			obj.onLongPressed = arg0;
 			return 0;
 		}
 		catch(Exception e)
@@ -214,7 +214,7 @@ public class ButtonExWrap
 			o = ToLua.ToObject(L, 1);
 			ButtonEx obj = (ButtonEx)o;
 			ButtonEx.onLongPressReleaseEvent arg0 = (ButtonEx.onLongPressReleaseEvent)ToLua.CheckDelegate<ButtonEx.onLongPressReleaseEvent>(L, 2);
-			obj.onLongPressRelease = (ButtonEx.onLongPressReleaseEvent)arg0;
+			obj.onLongPressRelease = arg0;
 			return 0;
 		}
 		catch(Exception e)
@@ -233,7 +233,7 @@ public class ButtonExWrap
 			o = ToLua.ToObject(L, 1);
 			ButtonEx obj = (ButtonEx)o;
 			ButtonEx.onClickEvent arg0 = (ButtonEx.onClickEvent)ToLua.CheckDelegate<ButtonEx.onClickEvent>(L, 2);
-			obj.onClick = (ButtonEx.onClickEvent)arg0;
+			obj.onClick = arg0;
 			return 0;
 		}
 		catch(Exception e)

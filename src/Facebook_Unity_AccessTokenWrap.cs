@@ -10,7 +10,7 @@ public class Facebook_Unity_AccessTokenWrap {
     public static void Register(LuaState L) {
         // Registers AccessToken with a plain object base; every property is read-only because each
         // setter slot is null.
-        L.BeginClass(typeof(Facebook.Unity.AccessToken), typeof(System.Object), (System.String)null);
+        L.BeginClass(typeof(Facebook.Unity.AccessToken), typeof(System.Object), null);
         L.RegFunction("ToString", (LuaCSFunction)ToString);
         // __tostring uses the generic ToLua conversion, while ToString calls the token's own
         // override through a checked argument.

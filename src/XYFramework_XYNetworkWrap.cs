@@ -76,9 +76,7 @@ public class XYFramework_XYNetworkWrap
 			ToLua.CheckArgsCount(L, 2);
 			XYFramework.XYNetwork obj = (XYFramework.XYNetwork)ToLua.CheckObject<XYFramework.XYNetwork>(L, 1);
 			string arg0 = ToLua.CheckString(L, 2);
-			// The cast to SKObject calls the base-class onRegister, so an XYNetwork member hiding
-			// that name would not run from Lua.
-			bool o = ((ZenreLor.SKObject)obj).onRegister(arg0);
+			bool o = obj.onRegister(arg0);
 			LuaDLL.lua_pushboolean(L, o);
 			return 1;
 		}
@@ -219,7 +217,7 @@ public class XYFramework_XYNetworkWrap
 			// Both values are narrowed from Lua's double to float before being forwarded.
 			float arg0 = (float)LuaDLL.luaL_checknumber(L, 2);
 			float arg1 = (float)LuaDLL.luaL_checknumber(L, 3);
-			((ZenreLor.SKObject)obj).onUpdate(arg0, arg1);
+			obj.onUpdate(arg0, arg1);
 			return 0;
 		}
 		catch (Exception e)
@@ -270,7 +268,7 @@ public class XYFramework_XYNetworkWrap
 		{
 			ToLua.CheckArgsCount(L, 1);
 			XYFramework.XYNetwork obj = (XYFramework.XYNetwork)ToLua.CheckObject<XYFramework.XYNetwork>(L, 1);
-			((ZenreLor.SKObject)obj).onUnregister();
+			obj.onUnregister();
 			return 0;
 		}
 		catch (Exception e)
@@ -286,7 +284,7 @@ public class XYFramework_XYNetworkWrap
 		{
 			ToLua.CheckArgsCount(L, 1);
 			XYFramework.XYNetwork obj = (XYFramework.XYNetwork)ToLua.CheckObject<XYFramework.XYNetwork>(L, 1);
-			((ZenreLor.SKObject)obj).onReset();
+			obj.onReset();
 			return 0;
 		}
 		catch (Exception e)

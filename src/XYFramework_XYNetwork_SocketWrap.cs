@@ -15,7 +15,7 @@ public class XYFramework_XYNetwork_SocketWrap
 	{
 		// The class is registered with object as its base, so Lua sees no socket base type above
 		// it.
-		L.BeginClass(typeof(XYFramework.XYNetwork_Socket), typeof(object), (string)null);
+		L.BeginClass(typeof(XYFramework.XYNetwork_Socket), typeof(object), null);
 		L.RegFunction("write", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.write);
 		L.RegFunction("getBuffer", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.getBuffer);
 		L.RegFunction("getLength", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.getLength);
@@ -76,7 +76,7 @@ public class XYFramework_XYNetwork_SocketWrap
 			// error.
 			if (num == 0)
 			{
-				ToLua.PushObject(L, (object)new XYFramework.XYNetwork_Socket());
+				ToLua.PushObject(L, new XYFramework.XYNetwork_Socket());
 				return 1;
 			}
 			return LuaDLL.luaL_throw(L, "invalid arguments to ctor method: XYFramework.XYNetwork_Socket.New");
@@ -581,7 +581,7 @@ public class XYFramework_XYNetwork_SocketWrap
 			o = ToLua.ToObject(L, 1);
 			XYFramework.XYNetwork_Socket xYNetwork_Socket = (XYFramework.XYNetwork_Socket)o;
 			XYFramework.XYNetwork_Socket.ConnectOKCall mConnectOKCall = xYNetwork_Socket.mConnectOKCall;
-			ToLua.Push(L, (Delegate)mConnectOKCall);
+			ToLua.Push(L, mConnectOKCall);
 			return 1;
 		}
 		catch (Exception e)
@@ -599,7 +599,7 @@ public class XYFramework_XYNetwork_SocketWrap
 			o = ToLua.ToObject(L, 1);
 			XYFramework.XYNetwork_Socket xYNetwork_Socket = (XYFramework.XYNetwork_Socket)o;
 			XYFramework.XYNetwork_Socket.DisconnectCall mDisconnectCall = xYNetwork_Socket.mDisconnectCall;
-			ToLua.Push(L, (Delegate)mDisconnectCall);
+			ToLua.Push(L, mDisconnectCall);
 			return 1;
 		}
 		catch (Exception e)
@@ -617,7 +617,7 @@ public class XYFramework_XYNetwork_SocketWrap
 			o = ToLua.ToObject(L, 1);
 			XYFramework.XYNetwork_Socket xYNetwork_Socket = (XYFramework.XYNetwork_Socket)o;
 			XYFramework.XYNetwork_Socket.ReceivedCall mReceivedCall = xYNetwork_Socket.mReceivedCall;
-			ToLua.Push(L, (Delegate)mReceivedCall);
+			ToLua.Push(L, mReceivedCall);
 			return 1;
 		}
 		catch (Exception e)
@@ -635,7 +635,7 @@ public class XYFramework_XYNetwork_SocketWrap
 			o = ToLua.ToObject(L, 1);
 			XYFramework.XYNetwork_Socket xYNetwork_Socket = (XYFramework.XYNetwork_Socket)o;
 			XYFramework.XYNetwork_Socket.ErrorCall mErrorCall = xYNetwork_Socket.mErrorCall;
-			ToLua.Push(L, (Delegate)mErrorCall);
+			ToLua.Push(L, mErrorCall);
 			return 1;
 		}
 		catch (Exception e)

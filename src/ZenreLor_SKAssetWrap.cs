@@ -112,9 +112,8 @@ public class ZenreLor_SKAssetWrap
 		{
 			ToLua.CheckArgsCount(L, 1);
 			SKAsset obj = (SKAsset)ToLua.CheckObject<SKAsset>(L, 1);
-			// The cast selects the increaseRef inherited from SKReferenceObject. The new reference
-			// count is returned to Lua.
-			int o = ((SKReferenceObject)obj).increaseRef();
+			// The new reference count is returned to Lua.
+			int o = obj.increaseRef();
 			LuaDLL.lua_pushinteger(L, o);
 			return 1;
 		}
@@ -598,7 +597,7 @@ public class ZenreLor_SKAssetWrap
 		{
 			int count = LuaDLL.lua_gettop(L);
 			// The first argument must always be a function, even when a second argument follows.
-			LuaFunction arg0 = (LuaFunction)ToLua.CheckLuaFunction(L, 1);
+			LuaFunction arg0 = ToLua.CheckLuaFunction(L, 1);
 
 			if (count == 1)
 			{

@@ -9,7 +9,7 @@ public class ZenreLor_SKThreadWrap
 
 	public static void Register(LuaState L)
 	{
-		L.BeginClass(typeof(ZenreLor.SKThread), typeof(ZenreLor.SKObject), (string)null);
+		L.BeginClass(typeof(ZenreLor.SKThread), typeof(ZenreLor.SKObject), null);
 		L.RegFunction("startThread", (LuaCSFunction)startThread);
 		L.RegFunction("sStartThread", (LuaCSFunction)sStartThread);
 		L.RegFunction("onUpdate", (LuaCSFunction)onUpdate);
@@ -100,7 +100,7 @@ public class ZenreLor_SKThreadWrap
 			ZenreLor.SKThread obj = (ZenreLor.SKThread)ToLua.CheckObject<ZenreLor.SKThread>(L, 1);
 			float arg0 = (float)LuaDLL.luaL_checknumber(L, 2);
 			float arg1 = (float)LuaDLL.luaL_checknumber(L, 3);
-			((ZenreLor.SKObject)obj).onUpdate(arg0, arg1);
+			obj.onUpdate(arg0, arg1);
 			return 0;
 		}
 		catch (Exception e)
