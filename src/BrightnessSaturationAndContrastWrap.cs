@@ -38,9 +38,9 @@ public class BrightnessSaturationAndContrastWrap
 			ToLua.CheckArgsCount(L, 2);
 			// ToObject rather than CheckObject lets either side be nil without raising an argument
 			// error.
-			UnityEngine.Object gameObject = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object gameObject2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool b = gameObject == gameObject2;
+			UnityEngine.Object arg0 = (UnityEngine.Object)ToLua.ToObject(L, 1);
+			UnityEngine.Object arg1 = (UnityEngine.Object)ToLua.ToObject(L, 2);
+			bool b = arg0 == arg1;
 			LuaDLL.lua_pushboolean(L, b);
 			result = 1;
 		}

@@ -30,12 +30,12 @@ public class ClientAsyncHttpWrap
 			// Exactly four arguments are required, so a Lua call that omits the trailing timeout
 			// fails here; pass nil instead.
 			LuaInterface.ToLua.CheckArgsCount(L, 4);
-			System.String a1 = LuaInterface.ToLua.CheckString(L, 1);
-			System.String a2 = LuaInterface.ToLua.CheckString(L, 2);
-			System.Action<System.String> a3 = (System.Action<System.String>)LuaInterface.ToLua.CheckDelegate<System.Action<System.String>>(L, 3);
+			System.String arg0 = LuaInterface.ToLua.CheckString(L, 1);
+			System.String arg1 = LuaInterface.ToLua.CheckString(L, 2);
+			System.Action<System.String> arg2 = (System.Action<System.String>)LuaInterface.ToLua.CheckDelegate<System.Action<System.String>>(L, 3);
 			// Nil becomes a null timeout, and any number becomes its value.
-			System.Nullable<System.Single> a4 = LuaInterface.ToLua.CheckNullable<System.Single>(L, 4);
-			ClientAsyncHttp o = ClientAsyncHttp.Create(a1, a2, a3, a4);
+			System.Nullable<System.Single> arg3 = LuaInterface.ToLua.CheckNullable<System.Single>(L, 4);
+			ClientAsyncHttp o = ClientAsyncHttp.Create(arg0, arg1, arg2, arg3);
 			LuaInterface.ToLua.Push(L, o);
 			// The return value counts the results pushed for Lua: one object here, none in the
 			// setters.
@@ -56,8 +56,8 @@ public class ClientAsyncHttpWrap
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			// Argument 1 is the instance, so Lua must call this as obj:Request(url).
 			ClientAsyncHttp obj = (ClientAsyncHttp)LuaInterface.ToLua.CheckObject<ClientAsyncHttp>(L, 1);
-			System.String a0 = LuaInterface.ToLua.CheckString(L, 2);
-			obj.Request(a0);
+			System.String arg0 = LuaInterface.ToLua.CheckString(L, 2);
+			obj.Request(arg0);
 			return 0;
 		}
 		catch (System.Exception e)
