@@ -42,10 +42,10 @@ public class XYFramework_XYNetwork_SocketWrap
 		L.RegFunction("processReceive", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.processReceive);
 		L.RegFunction("New", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap._CreateXYFramework_XYNetwork_Socket);
 		L.RegFunction("__tostring", (LuaCSFunction)ToLua.op_ToString);
-		// These are literal values copied into Lua once at registration. 409600 is 400 * 1024.
-		// Changing the C# class does not update them unless this wrapper is changed to match.
-		L.RegConstant("STREAM_BUFF_LEN", (double)409600f);
-		L.RegConstant("BUFF_COUNT", (double)2f);
+		// The socket's constants, copied into Lua once at registration (STREAM_BUFF_LEN is
+		// 400 * 1024).
+		L.RegConstant("STREAM_BUFF_LEN", XYFramework.XYNetwork_Socket.STREAM_BUFF_LEN);
+		L.RegConstant("BUFF_COUNT", XYFramework.XYNetwork_Socket.BUFF_COUNT);
 		L.RegVar("mConnectOKCall", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.get_mConnectOKCall, (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.set_mConnectOKCall);
 		L.RegVar("mDisconnectCall", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.get_mDisconnectCall, (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.set_mDisconnectCall);
 		L.RegVar("mReceivedCall", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.get_mReceivedCall, (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.set_mReceivedCall);

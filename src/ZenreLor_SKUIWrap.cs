@@ -41,9 +41,8 @@ public class ZenreLor_SKUIWrap
 		L.RegFunction("AddButton", new LuaCSFunction(ZenreLor_SKUIWrap.AddButton));
 		L.RegFunction("__eq", new LuaCSFunction(ZenreLor_SKUIWrap.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
-		// ARRAY_INCREASE_LENGTH reaches Lua as the number 64, read-only. Changing it here changes
-		// only what scripts see, not any value used on the C# side.
-		L.RegConstant("ARRAY_INCREASE_LENGTH", 64.0);
+		// ARRAY_INCREASE_LENGTH reaches Lua as a read-only number, copied from SKUI's constant.
+		L.RegConstant("ARRAY_INCREASE_LENGTH", SKUI.ARRAY_INCREASE_LENGTH);
 		// id is registered with a getter and a null setter, so Lua can read it but cannot assign
 		// it.
 		L.RegVar("id", new LuaCSFunction(ZenreLor_SKUIWrap.get_id), null);

@@ -68,7 +68,7 @@ public class ZenreLor_SKUnityToolsWrap
 		L.RegFunction("setRenderQueue", new LuaCSFunction(ZenreLor_SKUnityToolsWrap.setRenderQueue));
 		// 1048576 is 1024 × 1024. For example, a byte count of 3145728 from
 		// getTotalAllocatedMemory divided by KBSIZE gives 3.
-		L.RegConstant("KBSIZE", 1048576.0);
+		L.RegConstant("KBSIZE", SKUnityTools.KBSIZE);
 		L.EndStaticLibs();
 	}
 
