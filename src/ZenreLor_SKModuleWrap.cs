@@ -2,9 +2,6 @@ using LuaInterface;
 
 public class ZenreLor_SKModuleWrap
 {
-    static LuaCSFunction firstCachedFunction = null;
-    static LuaCSFunction secondCachedFunction = null;
-
     public static void Register(LuaState L)
     {
         L.BeginClass(typeof(ZenreLor.SKModule), typeof(ZenreLor.SKObject), null);
