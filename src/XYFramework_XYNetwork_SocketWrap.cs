@@ -156,7 +156,7 @@ public class XYFramework_XYNetwork_SocketWrap
 			ToLua.CheckArgsCount(L, 1);
 			XYFramework.XYNetwork_Socket xYNetwork_Socket = (XYFramework.XYNetwork_Socket)ToLua.CheckObject<XYFramework.XYNetwork_Socket>(L, 1);
 			byte[] netRecvBytes = xYNetwork_Socket.getBuffer();
-			ToLua.Push(L, (Array)netRecvBytes);
+			ToLua.Push(L, netRecvBytes);
 			return 1;
 		}
 		catch (Exception e)
@@ -410,7 +410,7 @@ public class XYFramework_XYNetwork_SocketWrap
 				// three, a caller-supplied buffer is filled.
 				int length = (int)LuaDLL.luaL_checknumber(L, 2);
 				byte[] array = xYNetwork_Socket.read(length);
-				ToLua.Push(L, (Array)array);
+				ToLua.Push(L, array);
 				return 1;
 			}
 			else if (num == 3)
@@ -422,7 +422,7 @@ public class XYFramework_XYNetwork_SocketWrap
 				// returned array, because the argument it passed may no longer be the one that was
 				// filled.
 				xYNetwork_Socket.read(ref array2, length2);
-				ToLua.Push(L, (Array)array2);
+				ToLua.Push(L, array2);
 				return 1;
 			}
 			// Reached for any argument count other than 2 or 3.

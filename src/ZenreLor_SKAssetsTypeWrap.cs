@@ -23,8 +23,8 @@ public class ZenreLor_SKAssetsTypeWrap
 
 	static void Push(IntPtr L, ZenreLor.SKAssetsType arg)
 	{
-		// Boxing to Enum selects ToLua's enum overload rather than pushing a plain number.
-		ToLua.Push(L, (Enum)arg);
+		// ToLua's enum overload pushes the value as an enum rather than as a plain number.
+		ToLua.Push(L, arg);
 	}
 
 	static bool CheckType(IntPtr L, int pos)

@@ -29,7 +29,7 @@ public class ZenreLor_SKUIElementTypeWrap
 
 	static void Push(IntPtr L, ZenreLor.SKUIElementType arg)
 	{
-		ToLua.Push(L, (Enum)arg);
+		ToLua.Push(L, arg);
 	}
 
 	static bool CheckType(IntPtr L, int pos)

@@ -436,9 +436,7 @@ public class ZenreLor_SKUIWrap
 			// ToLua.CheckObject is asked for SKUIElementType.
 			SKUIElementType type = (SKUIElementType)ToLua.CheckObject(L, 2, typeof(SKUIElementType));
 			Component[] uIElementArrayByType = sKUI.GetUIElementArrayByType(type);
-			// The cast to Array selects the ToLua.Push overload that pushes an array, rather than
-			// the one for a single object.
-			ToLua.Push(L, (Array)uIElementArrayByType);
+			ToLua.Push(L, uIElementArrayByType);
 			result = 1;
 		}
 		catch (Exception e)
