@@ -34,9 +34,9 @@ public class ZenreLor_SKUIToggleWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			// Lua numbers arrive as doubles, and the cast truncates toward zero, so 2.9 selects 2.
-			int num = (int)LuaDLL.luaL_checknumber(L, 1);
-			int num2 = (int)LuaDLL.luaL_checknumber(L, 2);
-			Toggle obj = SKUIToggle.Get(num, num2);
+			int uiId = (int)LuaDLL.luaL_checknumber(L, 1);
+			int itemId = (int)LuaDLL.luaL_checknumber(L, 2);
+			Toggle obj = SKUIToggle.Get(uiId, itemId);
 			ToLua.Push(L, obj);
 			result = 1;
 		}
@@ -56,10 +56,10 @@ public class ZenreLor_SKUIToggleWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 3);
-			int index = (int)LuaDLL.luaL_checknumber(L, 1);
-			int num = (int)LuaDLL.luaL_checknumber(L, 2);
+			int uiId = (int)LuaDLL.luaL_checknumber(L, 1);
+			int itemId = (int)LuaDLL.luaL_checknumber(L, 2);
 			bool value = LuaDLL.luaL_checkboolean(L, 3);
-			SKUIToggle.SetIsOn(index, num, value);
+			SKUIToggle.SetIsOn(uiId, itemId, value);
 			// Nothing is pushed, so the Lua caller receives no results.
 			result = 0;
 		}
@@ -77,9 +77,9 @@ public class ZenreLor_SKUIToggleWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
-			int index = (int)LuaDLL.luaL_checknumber(L, 1);
-			int num = (int)LuaDLL.luaL_checknumber(L, 2);
-			bool b = SKUIToggle.GetIsOn(index, num);
+			int uiId = (int)LuaDLL.luaL_checknumber(L, 1);
+			int itemId = (int)LuaDLL.luaL_checknumber(L, 2);
+			bool b = SKUIToggle.GetIsOn(uiId, itemId);
 			LuaDLL.lua_pushboolean(L, b);
 			result = 1;
 		}
@@ -97,10 +97,10 @@ public class ZenreLor_SKUIToggleWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 3);
-			int index = (int)LuaDLL.luaL_checknumber(L, 1);
-			int num = (int)LuaDLL.luaL_checknumber(L, 2);
+			int uiId = (int)LuaDLL.luaL_checknumber(L, 1);
+			int itemId = (int)LuaDLL.luaL_checknumber(L, 2);
 			bool active = LuaDLL.luaL_checkboolean(L, 3);
-			SKUIToggle.SetActive(index, num, active);
+			SKUIToggle.SetActive(uiId, itemId, active);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -117,10 +117,10 @@ public class ZenreLor_SKUIToggleWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 3);
-			int index = (int)LuaDLL.luaL_checknumber(L, 1);
-			int num = (int)LuaDLL.luaL_checknumber(L, 2);
+			int uiId = (int)LuaDLL.luaL_checknumber(L, 1);
+			int itemId = (int)LuaDLL.luaL_checknumber(L, 2);
 			bool active = LuaDLL.luaL_checkboolean(L, 3);
-			SKUIToggle.SetInteractable(index, num, active);
+			SKUIToggle.SetInteractable(uiId, itemId, active);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -137,9 +137,9 @@ public class ZenreLor_SKUIToggleWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
-			int index = (int)LuaDLL.luaL_checknumber(L, 1);
-			int num = (int)LuaDLL.luaL_checknumber(L, 2);
-			bool b = SKUIToggle.GetInteractable(index, num);
+			int uiId = (int)LuaDLL.luaL_checknumber(L, 1);
+			int itemId = (int)LuaDLL.luaL_checknumber(L, 2);
+			bool b = SKUIToggle.GetInteractable(uiId, itemId);
 			LuaDLL.lua_pushboolean(L, b);
 			result = 1;
 		}
