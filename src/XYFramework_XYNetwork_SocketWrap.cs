@@ -15,7 +15,7 @@ public class XYFramework_XYNetwork_SocketWrap
 	{
 		// The class is registered with object as its base, so Lua sees no socket base type above
 		// it.
-		L.BeginClass(typeof(XYFramework.XYNetwork_Socket), typeof(object), (string)null);
+		L.BeginClass(typeof(XYFramework.XYNetwork_Socket), typeof(object), null);
 		L.RegFunction("write", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.write);
 		L.RegFunction("getBuffer", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.getBuffer);
 		L.RegFunction("getLength", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.getLength);
@@ -42,10 +42,10 @@ public class XYFramework_XYNetwork_SocketWrap
 		L.RegFunction("processReceive", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.processReceive);
 		L.RegFunction("New", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap._CreateXYFramework_XYNetwork_Socket);
 		L.RegFunction("__tostring", (LuaCSFunction)ToLua.op_ToString);
-		// These are literal values copied into Lua once at registration. 409600 is 400 * 1024.
-		// Changing the C# class does not update them unless this wrapper is changed to match.
-		L.RegConstant("STREAM_BUFF_LEN", (double)409600f);
-		L.RegConstant("BUFF_COUNT", (double)2f);
+		// The socket's constants, copied into Lua once at registration (STREAM_BUFF_LEN is
+		// 400 * 1024).
+		L.RegConstant("STREAM_BUFF_LEN", XYFramework.XYNetwork_Socket.STREAM_BUFF_LEN);
+		L.RegConstant("BUFF_COUNT", XYFramework.XYNetwork_Socket.BUFF_COUNT);
 		L.RegVar("mConnectOKCall", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.get_mConnectOKCall, (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.set_mConnectOKCall);
 		L.RegVar("mDisconnectCall", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.get_mDisconnectCall, (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.set_mDisconnectCall);
 		L.RegVar("mReceivedCall", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.get_mReceivedCall, (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.set_mReceivedCall);
@@ -76,7 +76,7 @@ public class XYFramework_XYNetwork_SocketWrap
 			// error.
 			if (num == 0)
 			{
-				ToLua.PushObject(L, (object)new XYFramework.XYNetwork_Socket());
+				ToLua.PushObject(L, new XYFramework.XYNetwork_Socket());
 				return 1;
 			}
 			return LuaDLL.luaL_throw(L, "invalid arguments to ctor method: XYFramework.XYNetwork_Socket.New");
@@ -156,7 +156,7 @@ public class XYFramework_XYNetwork_SocketWrap
 			ToLua.CheckArgsCount(L, 1);
 			XYFramework.XYNetwork_Socket xYNetwork_Socket = (XYFramework.XYNetwork_Socket)ToLua.CheckObject<XYFramework.XYNetwork_Socket>(L, 1);
 			byte[] netRecvBytes = xYNetwork_Socket.getBuffer();
-			ToLua.Push(L, (Array)netRecvBytes);
+			ToLua.Push(L, netRecvBytes);
 			return 1;
 		}
 		catch (Exception e)
@@ -410,7 +410,7 @@ public class XYFramework_XYNetwork_SocketWrap
 				// three, a caller-supplied buffer is filled.
 				int length = (int)LuaDLL.luaL_checknumber(L, 2);
 				byte[] array = xYNetwork_Socket.read(length);
-				ToLua.Push(L, (Array)array);
+				ToLua.Push(L, array);
 				return 1;
 			}
 			else if (num == 3)
@@ -422,7 +422,7 @@ public class XYFramework_XYNetwork_SocketWrap
 				// returned array, because the argument it passed may no longer be the one that was
 				// filled.
 				xYNetwork_Socket.read(ref array2, length2);
-				ToLua.Push(L, (Array)array2);
+				ToLua.Push(L, array2);
 				return 1;
 			}
 			// Reached for any argument count other than 2 or 3.
@@ -581,7 +581,7 @@ public class XYFramework_XYNetwork_SocketWrap
 			o = ToLua.ToObject(L, 1);
 			XYFramework.XYNetwork_Socket xYNetwork_Socket = (XYFramework.XYNetwork_Socket)o;
 			XYFramework.XYNetwork_Socket.ConnectOKCall mConnectOKCall = xYNetwork_Socket.mConnectOKCall;
-			ToLua.Push(L, (Delegate)mConnectOKCall);
+			ToLua.Push(L, mConnectOKCall);
 			return 1;
 		}
 		catch (Exception e)
@@ -599,7 +599,7 @@ public class XYFramework_XYNetwork_SocketWrap
 			o = ToLua.ToObject(L, 1);
 			XYFramework.XYNetwork_Socket xYNetwork_Socket = (XYFramework.XYNetwork_Socket)o;
 			XYFramework.XYNetwork_Socket.DisconnectCall mDisconnectCall = xYNetwork_Socket.mDisconnectCall;
-			ToLua.Push(L, (Delegate)mDisconnectCall);
+			ToLua.Push(L, mDisconnectCall);
 			return 1;
 		}
 		catch (Exception e)
@@ -617,7 +617,7 @@ public class XYFramework_XYNetwork_SocketWrap
 			o = ToLua.ToObject(L, 1);
 			XYFramework.XYNetwork_Socket xYNetwork_Socket = (XYFramework.XYNetwork_Socket)o;
 			XYFramework.XYNetwork_Socket.ReceivedCall mReceivedCall = xYNetwork_Socket.mReceivedCall;
-			ToLua.Push(L, (Delegate)mReceivedCall);
+			ToLua.Push(L, mReceivedCall);
 			return 1;
 		}
 		catch (Exception e)
@@ -635,7 +635,7 @@ public class XYFramework_XYNetwork_SocketWrap
 			o = ToLua.ToObject(L, 1);
 			XYFramework.XYNetwork_Socket xYNetwork_Socket = (XYFramework.XYNetwork_Socket)o;
 			XYFramework.XYNetwork_Socket.ErrorCall mErrorCall = xYNetwork_Socket.mErrorCall;
-			ToLua.Push(L, (Delegate)mErrorCall);
+			ToLua.Push(L, mErrorCall);
 			return 1;
 		}
 		catch (Exception e)

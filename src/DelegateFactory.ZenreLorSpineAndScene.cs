@@ -16,10 +16,10 @@ public partial class DelegateFactory
         // without checking for null. The stub ignores its argument and does nothing.
         if (func == null)
         {
-            ZenreLor.SKNetwork_Socket.ErrorCall _event0 = (param0) =>
+            ZenreLor.SKNetwork_Socket.ErrorCall fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         // When flag is false, self is ignored even if it is not null. The wrapper holds only func,
@@ -59,9 +59,8 @@ public partial class DelegateFactory
     /// </summary>
     private void Push_ZenreLor_SKNetwork_Socket_ErrorCall(IntPtr L, ZenreLor.SKNetwork_Socket.ErrorCall o)
     {
-        // The cast to Delegate makes the compiler pick ToLua.Push's Delegate overload for this
-        // typed callback.
-        ToLua.Push(L, (Delegate)o);
+        // ToLua.Push's Delegate overload takes this typed callback.
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// Same three-way split as the ErrorCall factory: null gives a no-op, flag false binds Call,
@@ -71,10 +70,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            ZenreLor.SKNetwork_WWW.WWWCompleteCall _event0 = (param0) =>
+            ZenreLor.SKNetwork_WWW.WWWCompleteCall fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -98,7 +97,7 @@ public partial class DelegateFactory
     }
     private void Push_ZenreLor_SKNetwork_WWW_WWWCompleteCall(IntPtr L, ZenreLor.SKNetwork_WWW.WWWCompleteCall o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// Builds a PlatformCall for platform events, with the same null, plain and self branches as
@@ -108,10 +107,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            ZenreLor.SKPlatformListener.PlatformCall _event0 = (param0) =>
+            ZenreLor.SKPlatformListener.PlatformCall fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -135,7 +134,7 @@ public partial class DelegateFactory
     }
     private void Push_ZenreLor_SKPlatformListener_PlatformCall(IntPtr L, ZenreLor.SKPlatformListener.PlatformCall o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// Builds an SKThreadVoidDelegate. The null branch still returns a one-argument stub, so a
@@ -145,10 +144,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            ZenreLor.SKThreadFunction.SKThreadVoidDelegate _event0 = (param0) =>
+            ZenreLor.SKThreadFunction.SKThreadVoidDelegate fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -172,7 +171,7 @@ public partial class DelegateFactory
     }
     private void Push_ZenreLor_SKThreadFunction_SKThreadVoidDelegate(IntPtr L, ZenreLor.SKThreadFunction.SKThreadVoidDelegate o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// Gzip progress callbacks take two arguments, so both the stub and the wrapped Call or
@@ -184,10 +183,10 @@ public partial class DelegateFactory
         {
             // The stub takes param0 and param1 and discards both. Its parameter count must match
             // the delegate, or this assignment will not compile.
-            ZenreLor.SKGzipArchiver.ProgressCallback _event0 = (param0, param1) =>
+            ZenreLor.SKGzipArchiver.ProgressCallback fn = (param0, param1) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -211,7 +210,7 @@ public partial class DelegateFactory
     }
     private void Push_ZenreLor_SKGzipArchiver_ProgressCallback(IntPtr L, ZenreLor.SKGzipArchiver.ProgressCallback o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// FinishCallback takes no arguments, so the null branch returns an empty parameterless lambda.
@@ -221,10 +220,10 @@ public partial class DelegateFactory
         if (func == null)
         {
             // Parameterless no-op. Invoking it has no effect and needs no arguments.
-            ZenreLor.SKGzipArchiver.FinishCallback _event0 = () =>
+            ZenreLor.SKGzipArchiver.FinishCallback fn = () =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -248,7 +247,7 @@ public partial class DelegateFactory
     }
     private void Push_ZenreLor_SKGzipArchiver_FinishCallback(IntPtr L, ZenreLor.SKGzipArchiver.FinishCallback o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// Same shape as the Gzip ProgressCallback factory, but for the SKZipArchiver type. The two are
@@ -258,10 +257,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            ZenreLor.SKZipArchiver.ProgressCallback _event0 = (param0, param1) =>
+            ZenreLor.SKZipArchiver.ProgressCallback fn = (param0, param1) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -285,7 +284,7 @@ public partial class DelegateFactory
     }
     private void Push_ZenreLor_SKZipArchiver_ProgressCallback(IntPtr L, ZenreLor.SKZipArchiver.ProgressCallback o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// SKZipArchiver FinishCallback, parameterless like the Gzip one. A Gzip FinishCallback cannot
@@ -295,10 +294,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            ZenreLor.SKZipArchiver.FinishCallback _event0 = () =>
+            ZenreLor.SKZipArchiver.FinishCallback fn = () =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -322,7 +321,7 @@ public partial class DelegateFactory
     }
     private void Push_ZenreLor_SKZipArchiver_FinishCallback(IntPtr L, ZenreLor.SKZipArchiver.FinishCallback o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// The method name flattens the generic argument, so UnityAction&lt;string&gt; becomes
@@ -332,10 +331,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            UnityEngine.Events.UnityAction<string> _event0 = (param0) =>
+            UnityEngine.Events.UnityAction<string> fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -361,7 +360,7 @@ public partial class DelegateFactory
     }
     private void Push_UnityEngine_Events_UnityAction_string(IntPtr L, UnityEngine.Events.UnityAction<string> o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// Builds a Spine TrackEntryDelegate, which takes a single argument. The event-carrying variant
@@ -371,10 +370,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            Spine.AnimationState.TrackEntryDelegate _event0 = (param0) =>
+            Spine.AnimationState.TrackEntryDelegate fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -398,7 +397,7 @@ public partial class DelegateFactory
     }
     private void Push_Spine_AnimationState_TrackEntryDelegate(IntPtr L, Spine.AnimationState.TrackEntryDelegate o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// TrackEntryEventDelegate has two parameters, unlike TrackEntryDelegate above, so its no-op
@@ -408,10 +407,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            Spine.AnimationState.TrackEntryEventDelegate _event0 = (param0, param1) =>
+            Spine.AnimationState.TrackEntryEventDelegate fn = (param0, param1) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -435,7 +434,7 @@ public partial class DelegateFactory
     }
     private void Push_Spine_AnimationState_TrackEntryEventDelegate(IntPtr L, Spine.AnimationState.TrackEntryEventDelegate o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// Builds an UpdateBonesDelegate, with the same null, plain and self branches as the factories
@@ -445,10 +444,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            Spine.Unity.UpdateBonesDelegate _event0 = (param0) =>
+            Spine.Unity.UpdateBonesDelegate fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -472,7 +471,7 @@ public partial class DelegateFactory
     }
     private void Push_Spine_Unity_UpdateBonesDelegate(IntPtr L, Spine.Unity.UpdateBonesDelegate o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// SkeletonRendererDelegate is nested in SkeletonRenderer, which is why its method name carries
@@ -482,10 +481,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            Spine.Unity.SkeletonRenderer.SkeletonRendererDelegate _event0 = (param0) =>
+            Spine.Unity.SkeletonRenderer.SkeletonRendererDelegate fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -509,7 +508,7 @@ public partial class DelegateFactory
     }
     private void Push_Spine_Unity_SkeletonRenderer_SkeletonRendererDelegate(IntPtr L, Spine.Unity.SkeletonRenderer.SkeletonRendererDelegate o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// MeshGeneratorDelegate sits directly in Spine.Unity, so its name has no class segment, unlike
@@ -519,10 +518,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            Spine.Unity.MeshGeneratorDelegate _event0 = (param0) =>
+            Spine.Unity.MeshGeneratorDelegate fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -546,7 +545,7 @@ public partial class DelegateFactory
     }
     private void Push_Spine_Unity_MeshGeneratorDelegate(IntPtr L, Spine.Unity.MeshGeneratorDelegate o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// InstructionDelegate is a second delegate nested in SkeletonRenderer. It is a separate type
@@ -556,10 +555,10 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            Spine.Unity.SkeletonRenderer.InstructionDelegate _event0 = (param0) =>
+            Spine.Unity.SkeletonRenderer.InstructionDelegate fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -583,7 +582,7 @@ public partial class DelegateFactory
     }
     private void Push_Spine_Unity_SkeletonRenderer_InstructionDelegate(IntPtr L, Spine.Unity.SkeletonRenderer.InstructionDelegate o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// Scene-loaded style callback with two arguments, Scene and LoadSceneMode. Both generic
@@ -595,10 +594,10 @@ public partial class DelegateFactory
         {
             // Two-parameter no-op matching UnityAction<Scene, LoadSceneMode>. Both arguments are
             // ignored.
-            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> _event0 = (param0, param1) =>
+            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> fn = (param0, param1) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)
@@ -624,7 +623,7 @@ public partial class DelegateFactory
     }
     private void Push_UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode(IntPtr L, UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> o)
     {
-        ToLua.Push(L, (Delegate)o);
+        ToLua.Push(L, o);
     }
     /// <summary>
     /// One-argument UnityAction&lt;Scene&gt;. It has its own wrapper class, separate from the
@@ -636,10 +635,10 @@ public partial class DelegateFactory
         {
             // Single-parameter no-op. It must stay distinct from the two-parameter stub above,
             // because the delegate types differ.
-            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene> _event0 = (param0) =>
+            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene> fn = (param0) =>
             {
             };
-            return _event0;
+            return fn;
         }
 
         if (!flag)

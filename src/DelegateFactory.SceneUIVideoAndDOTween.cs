@@ -1,7 +1,6 @@
 using System;
 using LuaInterface;
 using UnityEngine;
-using ActionType = System.Action;
 
 
 public partial class DelegateFactory
@@ -18,9 +17,9 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene(IntPtr L, UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene> o)
 	{
-		// The cast to Delegate picks ToLua's general delegate overload of Push. Each Push_ method
-		// in this file relies on that same cast.
-		ToLua.Push(L, (Delegate)o);
+		// ToLua's general delegate overload of Push takes the typed callback. Each Push_ method
+		// in this file relies on that same overload.
+		ToLua.Push(L, o);
 	}
 	
 	private bool Check_UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene(IntPtr L, int pos)
@@ -30,7 +29,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene(IntPtr L, UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -44,11 +43,11 @@ public partial class DelegateFactory
 		// caller always gets a non-null delegate it can add or invoke.
 		if(func == null)
 		{
-			UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene> ua = (UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.Scene param1) =>
+			UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene> fn = (UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.Scene param1) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		// When flag is false, self is ignored even if it was passed, and the wrapper holds only
@@ -83,7 +82,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_RectTransform_ReapplyDrivenProperties(IntPtr L, UnityEngine.RectTransform.ReapplyDrivenProperties o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -94,11 +93,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.RectTransform.ReapplyDrivenProperties ua = (UnityEngine.RectTransform param0) =>
+			UnityEngine.RectTransform.ReapplyDrivenProperties fn = (UnityEngine.RectTransform param0) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -123,7 +122,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Canvas_WillRenderCanvases(IntPtr L, UnityEngine.Canvas.WillRenderCanvases o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -133,11 +132,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Canvas.WillRenderCanvases ua = () =>
+			UnityEngine.Canvas.WillRenderCanvases fn = () =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -162,7 +161,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Events_UnityAction_float(IntPtr L, UnityEngine.Events.UnityAction<float> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -173,11 +172,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Events.UnityAction<float> ua = (float param0) =>
+			UnityEngine.Events.UnityAction<float> fn = (float param0) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -202,7 +201,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_UI_InputField_OnValidateInput(IntPtr L, UnityEngine.UI.InputField.OnValidateInput o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -213,7 +212,7 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.UI.InputField.OnValidateInput ua = (string param0, int param1, char param2) =>
+			UnityEngine.UI.InputField.OnValidateInput fn = (string param0, int param1, char param2) =>
 			{
 				// default(char) is '\0', and Unity's InputField discards a typed character when
 				// the validator returns '\0', so this fallback rejects every keystroke instead of
@@ -221,7 +220,7 @@ public partial class DelegateFactory
 				return default(char);
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -246,7 +245,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Events_UnityAction_UnityEngine_EventSystems_BaseEventData(IntPtr L, UnityEngine.Events.UnityAction<UnityEngine.EventSystems.BaseEventData> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -257,11 +256,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Events.UnityAction<UnityEngine.EventSystems.BaseEventData> ua = (UnityEngine.EventSystems.BaseEventData param0) =>
+			UnityEngine.Events.UnityAction<UnityEngine.EventSystems.BaseEventData> fn = (UnityEngine.EventSystems.BaseEventData param0) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -286,7 +285,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_UI_LoopScrollRect_OnScrollCellIndexChange(IntPtr L, UnityEngine.UI.LoopScrollRect.OnScrollCellIndexChange o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -297,11 +296,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.UI.LoopScrollRect.OnScrollCellIndexChange ua = (UnityEngine.UI.LoopScrollRect param0, UnityEngine.UI.LoopScrollCell param1, int param2) =>
+			UnityEngine.UI.LoopScrollRect.OnScrollCellIndexChange fn = (UnityEngine.UI.LoopScrollRect param0, UnityEngine.UI.LoopScrollCell param1, int param2) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -326,7 +325,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Events_UnityAction_int_int_int(IntPtr L, UnityEngine.Events.UnityAction<int, int, int> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -336,11 +335,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Events.UnityAction<int, int, int> ua = (int param0, int param1, int param2) =>
+			UnityEngine.Events.UnityAction<int, int, int> fn = (int param0, int param1, int param2) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -365,7 +364,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Events_UnityAction_UnityEngine_Vector2(IntPtr L, UnityEngine.Events.UnityAction<UnityEngine.Vector2> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -376,11 +375,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Events.UnityAction<UnityEngine.Vector2> ua = (UnityEngine.Vector2 param0) =>
+			UnityEngine.Events.UnityAction<UnityEngine.Vector2> fn = (UnityEngine.Vector2 param0) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -405,7 +404,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Video_VideoPlayer_EventHandler(IntPtr L, UnityEngine.Video.VideoPlayer.EventHandler o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -415,11 +414,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Video.VideoPlayer.EventHandler ua = (UnityEngine.Video.VideoPlayer param0) =>
+			UnityEngine.Video.VideoPlayer.EventHandler fn = (UnityEngine.Video.VideoPlayer param0) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -444,7 +443,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Video_VideoPlayer_ErrorEventHandler(IntPtr L, UnityEngine.Video.VideoPlayer.ErrorEventHandler o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -455,11 +454,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Video.VideoPlayer.ErrorEventHandler ua = (UnityEngine.Video.VideoPlayer param0, string param1) =>
+			UnityEngine.Video.VideoPlayer.ErrorEventHandler fn = (UnityEngine.Video.VideoPlayer param0, string param1) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -484,7 +483,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Video_VideoPlayer_TimeEventHandler(IntPtr L, UnityEngine.Video.VideoPlayer.TimeEventHandler o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -495,11 +494,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Video.VideoPlayer.TimeEventHandler ua = (UnityEngine.Video.VideoPlayer param0, double param1) =>
+			UnityEngine.Video.VideoPlayer.TimeEventHandler fn = (UnityEngine.Video.VideoPlayer param0, double param1) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -524,7 +523,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Video_VideoPlayer_FrameReadyEventHandler(IntPtr L, UnityEngine.Video.VideoPlayer.FrameReadyEventHandler o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -535,11 +534,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Video.VideoPlayer.FrameReadyEventHandler ua = (UnityEngine.Video.VideoPlayer param0, long param1) =>
+			UnityEngine.Video.VideoPlayer.FrameReadyEventHandler fn = (UnityEngine.Video.VideoPlayer param0, long param1) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -564,7 +563,7 @@ public partial class DelegateFactory
 	
 	private void Push_UnityEngine_Events_UnityAction_bool(IntPtr L, UnityEngine.Events.UnityAction<bool> o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -574,11 +573,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			UnityEngine.Events.UnityAction<bool> ua = (bool param0) =>
+			UnityEngine.Events.UnityAction<bool> fn = (bool param0) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -603,7 +602,7 @@ public partial class DelegateFactory
 	
 	private void Push_DG_Tweening_TweenCallback(IntPtr L, DG.Tweening.TweenCallback o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -613,11 +612,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			DG.Tweening.TweenCallback ua = () =>
+			DG.Tweening.TweenCallback fn = () =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
@@ -642,7 +641,7 @@ public partial class DelegateFactory
 	
 	private void Push_XYTarArchiver_ProgressCallback(IntPtr L, XYTarArchiver.ProgressCallback o)
 	{
-		ToLua.Push(L, (Delegate)o);
+		ToLua.Push(L, o);
 	}
 	
 	/// <summary>
@@ -653,11 +652,11 @@ public partial class DelegateFactory
 	{
 		if(func == null)
 		{
-			XYTarArchiver.ProgressCallback ua = (long param0, long param1) =>
+			XYTarArchiver.ProgressCallback fn = (long param0, long param1) =>
 			{
 			};
 			
-			return ua;
+			return fn;
 		}
 		
 		if(!flag)
