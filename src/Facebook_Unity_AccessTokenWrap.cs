@@ -11,16 +11,16 @@ public class Facebook_Unity_AccessTokenWrap {
         // Registers AccessToken with a plain object base; every property is read-only because each
         // setter slot is null.
         L.BeginClass(typeof(Facebook.Unity.AccessToken), typeof(System.Object), null);
-        L.RegFunction("ToString", (LuaCSFunction)ToString);
+        L.RegFunction("ToString", ToString);
         // __tostring uses the generic ToLua conversion, while ToString calls the token's own
         // override through a checked argument.
-        L.RegFunction("__tostring", (LuaCSFunction)LuaInterface.ToLua.op_ToString);
-        L.RegVar("CurrentAccessToken", (LuaCSFunction)get_CurrentAccessToken, (LuaCSFunction)null);
-        L.RegVar("TokenString", (LuaCSFunction)get_TokenString, (LuaCSFunction)null);
-        L.RegVar("ExpirationTime", (LuaCSFunction)get_ExpirationTime, (LuaCSFunction)null);
-        L.RegVar("Permissions", (LuaCSFunction)get_Permissions, (LuaCSFunction)null);
-        L.RegVar("UserId", (LuaCSFunction)get_UserId, (LuaCSFunction)null);
-        L.RegVar("LastRefresh", (LuaCSFunction)get_LastRefresh, (LuaCSFunction)null);
+        L.RegFunction("__tostring", LuaInterface.ToLua.op_ToString);
+        L.RegVar("CurrentAccessToken", get_CurrentAccessToken, null);
+        L.RegVar("TokenString", get_TokenString, null);
+        L.RegVar("ExpirationTime", get_ExpirationTime, null);
+        L.RegVar("Permissions", get_Permissions, null);
+        L.RegVar("UserId", get_UserId, null);
+        L.RegVar("LastRefresh", get_LastRefresh, null);
         L.EndClass();
     }
 

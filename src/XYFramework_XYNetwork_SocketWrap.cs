@@ -16,49 +16,49 @@ public class XYFramework_XYNetwork_SocketWrap
 		// The class is registered with object as its base, so Lua sees no socket base type above
 		// it.
 		L.BeginClass(typeof(XYFramework.XYNetwork_Socket), typeof(object), null);
-		L.RegFunction("write", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.write);
-		L.RegFunction("getBuffer", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.getBuffer);
-		L.RegFunction("getLength", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.getLength);
-		L.RegFunction("readFloat", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.readFloat);
-		L.RegFunction("readShort", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.readShort);
-		L.RegFunction("readInt", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.readInt);
-		L.RegFunction("readLong", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.readLong);
-		L.RegFunction("readDouble", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.readDouble);
-		L.RegFunction("readString", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.readString);
-		L.RegFunction("readByte", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.readByte);
-		L.RegFunction("readChar", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.readChar);
-		L.RegFunction("readBool", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.readBool);
-		L.RegFunction("readUshort", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.readUshort);
-		L.RegFunction("readUint", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.readUint);
-		L.RegFunction("readUlong", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.readUlong);
-		L.RegFunction("read", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.read);
-		L.RegFunction("needSend", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.needSend);
-		L.RegFunction("isConnected", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.isConnected);
-		L.RegFunction("connection", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.connection);
-		L.RegFunction("disconnect", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.disconnect);
-		L.RegFunction("closeNet", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.closeNet);
-		L.RegFunction("onSend", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.onSend);
-		L.RegFunction("onReceive", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.onReceive);
-		L.RegFunction("processReceive", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.processReceive);
-		L.RegFunction("New", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap._CreateXYFramework_XYNetwork_Socket);
-		L.RegFunction("__tostring", (LuaCSFunction)ToLua.op_ToString);
+		L.RegFunction("write", XYFramework_XYNetwork_SocketWrap.write);
+		L.RegFunction("getBuffer", XYFramework_XYNetwork_SocketWrap.getBuffer);
+		L.RegFunction("getLength", XYFramework_XYNetwork_SocketWrap.getLength);
+		L.RegFunction("readFloat", XYFramework_XYNetwork_SocketWrap.readFloat);
+		L.RegFunction("readShort", XYFramework_XYNetwork_SocketWrap.readShort);
+		L.RegFunction("readInt", XYFramework_XYNetwork_SocketWrap.readInt);
+		L.RegFunction("readLong", XYFramework_XYNetwork_SocketWrap.readLong);
+		L.RegFunction("readDouble", XYFramework_XYNetwork_SocketWrap.readDouble);
+		L.RegFunction("readString", XYFramework_XYNetwork_SocketWrap.readString);
+		L.RegFunction("readByte", XYFramework_XYNetwork_SocketWrap.readByte);
+		L.RegFunction("readChar", XYFramework_XYNetwork_SocketWrap.readChar);
+		L.RegFunction("readBool", XYFramework_XYNetwork_SocketWrap.readBool);
+		L.RegFunction("readUshort", XYFramework_XYNetwork_SocketWrap.readUshort);
+		L.RegFunction("readUint", XYFramework_XYNetwork_SocketWrap.readUint);
+		L.RegFunction("readUlong", XYFramework_XYNetwork_SocketWrap.readUlong);
+		L.RegFunction("read", XYFramework_XYNetwork_SocketWrap.read);
+		L.RegFunction("needSend", XYFramework_XYNetwork_SocketWrap.needSend);
+		L.RegFunction("isConnected", XYFramework_XYNetwork_SocketWrap.isConnected);
+		L.RegFunction("connection", XYFramework_XYNetwork_SocketWrap.connection);
+		L.RegFunction("disconnect", XYFramework_XYNetwork_SocketWrap.disconnect);
+		L.RegFunction("closeNet", XYFramework_XYNetwork_SocketWrap.closeNet);
+		L.RegFunction("onSend", XYFramework_XYNetwork_SocketWrap.onSend);
+		L.RegFunction("onReceive", XYFramework_XYNetwork_SocketWrap.onReceive);
+		L.RegFunction("processReceive", XYFramework_XYNetwork_SocketWrap.processReceive);
+		L.RegFunction("New", XYFramework_XYNetwork_SocketWrap._CreateXYFramework_XYNetwork_Socket);
+		L.RegFunction("__tostring", ToLua.op_ToString);
 		// The socket's constants, copied into Lua once at registration (STREAM_BUFF_LEN is
 		// 400 * 1024).
 		L.RegConstant("STREAM_BUFF_LEN", XYFramework.XYNetwork_Socket.STREAM_BUFF_LEN);
 		L.RegConstant("BUFF_COUNT", XYFramework.XYNetwork_Socket.BUFF_COUNT);
-		L.RegVar("mConnectOKCall", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.get_mConnectOKCall, (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.set_mConnectOKCall);
-		L.RegVar("mDisconnectCall", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.get_mDisconnectCall, (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.set_mDisconnectCall);
-		L.RegVar("mReceivedCall", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.get_mReceivedCall, (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.set_mReceivedCall);
-		L.RegVar("mErrorCall", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.get_mErrorCall, (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.set_mErrorCall);
-		L.RegVar("MessageLenthTypeLen", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.get_MessageLenthTypeLen, (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.set_MessageLenthTypeLen);
-		L.RegVar("mUseNagle", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.get_mUseNagle, (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.set_mUseNagle);
+		L.RegVar("mConnectOKCall", XYFramework_XYNetwork_SocketWrap.get_mConnectOKCall, XYFramework_XYNetwork_SocketWrap.set_mConnectOKCall);
+		L.RegVar("mDisconnectCall", XYFramework_XYNetwork_SocketWrap.get_mDisconnectCall, XYFramework_XYNetwork_SocketWrap.set_mDisconnectCall);
+		L.RegVar("mReceivedCall", XYFramework_XYNetwork_SocketWrap.get_mReceivedCall, XYFramework_XYNetwork_SocketWrap.set_mReceivedCall);
+		L.RegVar("mErrorCall", XYFramework_XYNetwork_SocketWrap.get_mErrorCall, XYFramework_XYNetwork_SocketWrap.set_mErrorCall);
+		L.RegVar("MessageLenthTypeLen", XYFramework_XYNetwork_SocketWrap.get_MessageLenthTypeLen, XYFramework_XYNetwork_SocketWrap.set_MessageLenthTypeLen);
+		L.RegVar("mUseNagle", XYFramework_XYNetwork_SocketWrap.get_mUseNagle, XYFramework_XYNetwork_SocketWrap.set_mUseNagle);
 		// These register constructors that wrap a Lua function, optionally with a self table, into
 		// the socket's delegate types. The delegate can then be assigned to the matching m...Call
 		// field.
-		L.RegFunction("ErrorCall", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.XYFramework_XYNetwork_Socket_ErrorCall);
-		L.RegFunction("ReceivedCall", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.XYFramework_XYNetwork_Socket_ReceivedCall);
-		L.RegFunction("DisconnectCall", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.XYFramework_XYNetwork_Socket_DisconnectCall);
-		L.RegFunction("ConnectOKCall", (LuaCSFunction)XYFramework_XYNetwork_SocketWrap.XYFramework_XYNetwork_Socket_ConnectOKCall);
+		L.RegFunction("ErrorCall", XYFramework_XYNetwork_SocketWrap.XYFramework_XYNetwork_Socket_ErrorCall);
+		L.RegFunction("ReceivedCall", XYFramework_XYNetwork_SocketWrap.XYFramework_XYNetwork_Socket_ReceivedCall);
+		L.RegFunction("DisconnectCall", XYFramework_XYNetwork_SocketWrap.XYFramework_XYNetwork_Socket_DisconnectCall);
+		L.RegFunction("ConnectOKCall", XYFramework_XYNetwork_SocketWrap.XYFramework_XYNetwork_Socket_ConnectOKCall);
 		L.EndClass();
 	}
 

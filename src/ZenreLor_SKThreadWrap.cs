@@ -10,11 +10,11 @@ public class ZenreLor_SKThreadWrap
 	public static void Register(LuaState L)
 	{
 		L.BeginClass(typeof(ZenreLor.SKThread), typeof(ZenreLor.SKObject), null);
-		L.RegFunction("startThread", (LuaCSFunction)startThread);
-		L.RegFunction("sStartThread", (LuaCSFunction)sStartThread);
-		L.RegFunction("onUpdate", (LuaCSFunction)onUpdate);
-		L.RegFunction("New", (LuaCSFunction)_CreateZenreLor_SKThread);
-		L.RegFunction("__tostring", (LuaCSFunction)ToLua.op_ToString);
+		L.RegFunction("startThread", startThread);
+		L.RegFunction("sStartThread", sStartThread);
+		L.RegFunction("onUpdate", onUpdate);
+		L.RegFunction("New", _CreateZenreLor_SKThread);
+		L.RegFunction("__tostring", ToLua.op_ToString);
 		L.EndClass();
 	}
 
