@@ -13,14 +13,14 @@ public partial class DelegateFactory
 	/// </summary>
 	public static void Register()
 	{
-		// Clearing first lets Register run again on a later startup without stale entries. If dict
-		// is a Dictionary, Add throws on a key it already holds, so without this clear a second
-		// call would fail on the first entry.
+		// Clearing first lets Register run again on a later startup without stale entries. Add
+		// throws on a key the dictionary already holds, so without this clear a second call would
+		// fail on the first entry.
 		dict.Clear();
 		// Keys are exact closed Type objects, so a lookup for a delegate type works only if that
 		// exact type is listed here. Action<int> and UnityAction<int> are separate keys even
-		// though their signatures match. If dict is a Dictionary, listing the same type twice in
-		// this block throws when the second Add runs and stops the rest of registration.
+		// though their signatures match. Listing the same type twice in this block throws when the
+		// second Add runs and stops the rest of registration.
 		dict.Add(typeof(System.Action), new DelegateCreate(factory.System_Action));
 		dict.Add(typeof(UnityEngine.Events.UnityAction), new DelegateCreate(factory.UnityEngine_Events_UnityAction));
 		dict.Add(typeof(System.Predicate<System.Int32>), new DelegateCreate(factory.System_Predicate_int));
