@@ -59,10 +59,10 @@ public class ZenreLor_SKUIWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Overloads are chosen by argument count. With two arguments isAuto defaults to true,
 			// and with three it is read from the stack.
-			if (num == 2)
+			if (count == 2)
 			{
 				GameObject obj = (GameObject)ToLua.CheckObject(L, 1, typeof(GameObject));
 				LuaTable targetTable = ToLua.CheckLuaTable(L, 2);
@@ -70,13 +70,13 @@ public class ZenreLor_SKUIWrap
 				ToLua.Push(L, o);
 				result = 1;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
-				GameObject obj2 = (GameObject)ToLua.CheckObject(L, 1, typeof(GameObject));
-				LuaTable targetTable2 = ToLua.CheckLuaTable(L, 2);
+				GameObject obj = (GameObject)ToLua.CheckObject(L, 1, typeof(GameObject));
+				LuaTable targetTable = ToLua.CheckLuaTable(L, 2);
 				bool isAuto = LuaDLL.luaL_checkboolean(L, 3);
-				SKBehaviour o2 = SKUI.link(obj2, targetTable2, isAuto);
-				ToLua.Push(L, o2);
+				SKBehaviour o = SKUI.link(obj, targetTable, isAuto);
+				ToLua.Push(L, o);
 				result = 1;
 			}
 			else
@@ -105,8 +105,8 @@ public class ZenreLor_SKUIWrap
 			// Lua numbers are doubles, and the cast truncates toward zero, so 3.9 becomes id 3.
 			// The other id and order arguments behave the same way.
 			int id = (int)LuaDLL.luaL_checknumber(L, 1);
-			SKUI uI = SKUI.GetUI(id);
-			ToLua.Push(L, uI);
+			SKUI o = SKUI.GetUI(id);
+			ToLua.Push(L, o);
 			result = 1;
 		}
 		catch (Exception e)
@@ -124,8 +124,8 @@ public class ZenreLor_SKUIWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			int id = (int)LuaDLL.luaL_checknumber(L, 1);
-			bool flag = LuaDLL.luaL_checkboolean(L, 2);
-			SKUI.SetUIVisible(id, flag);
+			bool visible = LuaDLL.luaL_checkboolean(L, 2);
+			SKUI.SetUIVisible(id, visible);
 			result = 0;
 		}
 		catch (Exception e)
@@ -145,8 +145,8 @@ public class ZenreLor_SKUIWrap
 			AssetBundle bundle = (AssetBundle)ToLua.CheckObject(L, 1, typeof(AssetBundle));
 			// The returned int is what Lua keeps as the handle for the cached bundle.
 			// ClearAssetBundle later takes an int id in the same argument position.
-			int num = SKUI.CacheAssetBundle(bundle);
-			LuaDLL.lua_pushinteger(L, num);
+			int o = SKUI.CacheAssetBundle(bundle);
+			LuaDLL.lua_pushinteger(L, o);
 			result = 1;
 		}
 		catch (Exception e)
@@ -199,8 +199,8 @@ public class ZenreLor_SKUIWrap
 		{
 			ToLua.CheckArgsCount(L, 1);
 			int id = (int)LuaDLL.luaL_checknumber(L, 1);
-			int num = SKUI.Copy(id);
-			LuaDLL.lua_pushinteger(L, num);
+			int o = SKUI.Copy(id);
+			LuaDLL.lua_pushinteger(L, o);
 			result = 1;
 		}
 		catch (Exception e)
@@ -221,8 +221,8 @@ public class ZenreLor_SKUIWrap
 			// This argument is named "name" but is read as a number, so a Lua string that is not
 			// numeric fails luaL_checknumber.
 			int name = (int)LuaDLL.luaL_checknumber(L, 2);
-			int num = SKUI.CopyChild(id, name);
-			LuaDLL.lua_pushinteger(L, num);
+			int o = SKUI.CopyChild(id, name);
+			LuaDLL.lua_pushinteger(L, o);
 			result = 1;
 		}
 		catch (Exception e)
@@ -238,24 +238,24 @@ public class ZenreLor_SKUIWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Two arguments can mean either a static call by id or an instance call on an SKUI.
 			// CheckTypes tests the exact types before the lua_to* reads, which do no checking of
 			// their own. If both tests fail, the call falls through to the throw.
-			if (num == 2 && TypeChecker.CheckTypes<int, bool>(L, 1))
+			if (count == 2 && TypeChecker.CheckTypes<int, bool>(L, 1))
 			{
 				int id = (int)LuaDLL.lua_tonumber(L, 1);
 				bool isEnable = LuaDLL.lua_toboolean(L, 2);
 				SKUI.SetInputEnable(id, isEnable);
 				result = 0;
 			}
-			else if (num == 2 && TypeChecker.CheckTypes<SKUI, bool>(L, 1))
+			else if (count == 2 && TypeChecker.CheckTypes<SKUI, bool>(L, 1))
 			{
 				// ToObject is enough here because CheckTypes has already confirmed that slot 1 is
 				// an SKUI.
-				SKUI sKUI = (SKUI)ToLua.ToObject(L, 1);
-				bool isEnable2 = LuaDLL.lua_toboolean(L, 2);
-				sKUI.SetInputEnable(isEnable2);
+				SKUI obj = (SKUI)ToLua.ToObject(L, 1);
+				bool isEnable = LuaDLL.lua_toboolean(L, 2);
+				obj.SetInputEnable(isEnable);
 				result = 0;
 			}
 			else
@@ -276,22 +276,22 @@ public class ZenreLor_SKUIWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2)
 			{
 				// With two arguments isAuto defaults to true, matching the two-argument form of
 				// link.
-				SKUI sKUI = (SKUI)ToLua.CheckObject<SKUI>(L, 1);
+				SKUI obj = (SKUI)ToLua.CheckObject<SKUI>(L, 1);
 				LuaTable targetTable = ToLua.CheckLuaTable(L, 2);
-				sKUI.attachScript(targetTable, true);
+				obj.attachScript(targetTable, true);
 				result = 0;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
-				SKUI sKUI2 = (SKUI)ToLua.CheckObject<SKUI>(L, 1);
-				LuaTable targetTable2 = ToLua.CheckLuaTable(L, 2);
+				SKUI obj = (SKUI)ToLua.CheckObject<SKUI>(L, 1);
+				LuaTable targetTable = ToLua.CheckLuaTable(L, 2);
 				bool isAuto = LuaDLL.luaL_checkboolean(L, 3);
-				sKUI2.attachScript(targetTable2, isAuto);
+				obj.attachScript(targetTable, isAuto);
 				result = 0;
 			}
 			else
@@ -313,10 +313,10 @@ public class ZenreLor_SKUIWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 3);
-			SKUI sKUI = (SKUI)ToLua.CheckObject<SKUI>(L, 1);
+			SKUI obj = (SKUI)ToLua.CheckObject<SKUI>(L, 1);
 			int layerDepth = (int)LuaDLL.luaL_checknumber(L, 2);
 			int layerOrder = (int)LuaDLL.luaL_checknumber(L, 3);
-			sKUI.SetLayerAndOrder(layerDepth, layerOrder);
+			obj.SetLayerAndOrder(layerDepth, layerOrder);
 			result = 0;
 		}
 		catch (Exception e)
@@ -333,10 +333,10 @@ public class ZenreLor_SKUIWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 3);
-			SKUI sKUI = (SKUI)ToLua.CheckObject<SKUI>(L, 1);
+			SKUI obj = (SKUI)ToLua.CheckObject<SKUI>(L, 1);
 			string layerName = ToLua.CheckString(L, 2);
 			int layerOrder = (int)LuaDLL.luaL_checknumber(L, 3);
-			sKUI.SetLayerNameAndOrder(layerName, layerOrder);
+			obj.SetLayerNameAndOrder(layerName, layerOrder);
 			result = 0;
 		}
 		catch (Exception e)
@@ -412,9 +412,9 @@ public class ZenreLor_SKUIWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
-			SKUI sKUI = (SKUI)ToLua.CheckObject<SKUI>(L, 1);
+			SKUI obj = (SKUI)ToLua.CheckObject<SKUI>(L, 1);
 			AnimationEvent animEvent = (AnimationEvent)ToLua.CheckObject(L, 2, typeof(AnimationEvent));
-			sKUI.AnimationEventCallback(animEvent);
+			obj.AnimationEventCallback(animEvent);
 			result = 0;
 		}
 		catch (Exception e)
@@ -431,12 +431,12 @@ public class ZenreLor_SKUIWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
-			SKUI sKUI = (SKUI)ToLua.CheckObject<SKUI>(L, 1);
+			SKUI obj = (SKUI)ToLua.CheckObject<SKUI>(L, 1);
 			// The element type comes in as a boxed enum object, not a plain number, because
 			// ToLua.CheckObject is asked for SKUIElementType.
 			SKUIElementType type = (SKUIElementType)ToLua.CheckObject(L, 2, typeof(SKUIElementType));
-			Component[] uIElementArrayByType = sKUI.GetUIElementArrayByType(type);
-			ToLua.Push(L, uIElementArrayByType);
+			Component[] o = obj.GetUIElementArrayByType(type);
+			ToLua.Push(L, o);
 			result = 1;
 		}
 		catch (Exception e)
@@ -453,11 +453,11 @@ public class ZenreLor_SKUIWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 3);
-			SKUI sKUI = (SKUI)ToLua.CheckObject<SKUI>(L, 1);
+			SKUI obj = (SKUI)ToLua.CheckObject<SKUI>(L, 1);
 			SKUIElementType type = (SKUIElementType)ToLua.CheckObject(L, 2, typeof(SKUIElementType));
 			int id = (int)LuaDLL.luaL_checknumber(L, 3);
-			Component uIElementById = sKUI.GetUIElementById(type, id);
-			ToLua.Push(L, uIElementById);
+			Component o = obj.GetUIElementById(type, id);
+			ToLua.Push(L, o);
 			result = 1;
 		}
 		catch (Exception e)
@@ -473,48 +473,48 @@ public class ZenreLor_SKUIWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// The three-argument forms are told apart only by their types, and they are tried in
 			// this order. Slot 2 as a string picks the first form, a Component picks the second,
 			// and an SKUI in slot 1 picks the third. Reordering them changes which overload wins
 			// only when an argument could match more than one form.
-			if (num == 3 && TypeChecker.CheckTypes<int, string, SKUIElementType>(L, 1))
+			if (count == 3 && TypeChecker.CheckTypes<int, string, SKUIElementType>(L, 1))
 			{
 				int parentId = (int)LuaDLL.lua_tonumber(L, 1);
-				string txt = ToLua.ToString(L, 2);
+				string path = ToLua.ToString(L, 2);
 				SKUIElementType type = (SKUIElementType)ToLua.ToObject(L, 3);
-				int num2 = SKUI.AddUIElement(parentId, txt, type);
-				LuaDLL.lua_pushinteger(L, num2);
+				int o = SKUI.AddUIElement(parentId, path, type);
+				LuaDLL.lua_pushinteger(L, o);
 				result = 1;
 			}
-			else if (num == 3 && TypeChecker.CheckTypes<int, Component, string>(L, 1))
+			else if (count == 3 && TypeChecker.CheckTypes<int, Component, string>(L, 1))
 			{
-				int parentId2 = (int)LuaDLL.lua_tonumber(L, 1);
+				int parentId = (int)LuaDLL.lua_tonumber(L, 1);
 				Component comp = (Component)ToLua.ToObject(L, 2);
-				string txt2 = ToLua.ToString(L, 3);
-				int num3 = SKUI.AddUIElement(parentId2, comp, txt2);
-				LuaDLL.lua_pushinteger(L, num3);
+				string typeName = ToLua.ToString(L, 3);
+				int o = SKUI.AddUIElement(parentId, comp, typeName);
+				LuaDLL.lua_pushinteger(L, o);
 				result = 1;
 			}
-			else if (num == 3 && TypeChecker.CheckTypes<SKUI, string, SKUIElementType>(L, 1))
+			else if (count == 3 && TypeChecker.CheckTypes<SKUI, string, SKUIElementType>(L, 1))
 			{
-				SKUI sKUI = (SKUI)ToLua.ToObject(L, 1);
-				string txt3 = ToLua.ToString(L, 2);
-				SKUIElementType type2 = (SKUIElementType)ToLua.ToObject(L, 3);
-				int num4 = sKUI.AddUIElement(txt3, type2);
-				LuaDLL.lua_pushinteger(L, num4);
+				SKUI obj = (SKUI)ToLua.ToObject(L, 1);
+				string path = ToLua.ToString(L, 2);
+				SKUIElementType type = (SKUIElementType)ToLua.ToObject(L, 3);
+				int o = obj.AddUIElement(path, type);
+				LuaDLL.lua_pushinteger(L, o);
 				result = 1;
 			}
-			else if (num == 4)
+			else if (count == 4)
 			{
 				// Argument order is parent id, cell id, then two strings. The strings are passed
 				// positionally, so swapping them swaps their meaning in SKUI.AddUIElement.
-				int parentId3 = (int)LuaDLL.luaL_checknumber(L, 1);
+				int parentId = (int)LuaDLL.luaL_checknumber(L, 1);
 				int cellId = (int)LuaDLL.luaL_checknumber(L, 2);
-				string txt4 = ToLua.CheckString(L, 3);
-				string txt5 = ToLua.CheckString(L, 4);
-				int num5 = SKUI.AddUIElement(parentId3, cellId, txt4, txt5);
-				LuaDLL.lua_pushinteger(L, num5);
+				string path = ToLua.CheckString(L, 3);
+				string typeName = ToLua.CheckString(L, 4);
+				int o = SKUI.AddUIElement(parentId, cellId, path, typeName);
+				LuaDLL.lua_pushinteger(L, o);
 				result = 1;
 			}
 			else
@@ -536,13 +536,13 @@ public class ZenreLor_SKUIWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 4);
-			SKUI sKUI = (SKUI)ToLua.CheckObject<SKUI>(L, 1);
+			SKUI obj = (SKUI)ToLua.CheckObject<SKUI>(L, 1);
 			int cellId = (int)LuaDLL.luaL_checknumber(L, 2);
 			// The element type must match how the cell was added. It is passed through as given,
 			// together with the cell id.
 			SKUIElementType type = (SKUIElementType)ToLua.CheckObject(L, 3, typeof(SKUIElementType));
-			string txt = ToLua.CheckString(L, 4);
-			sKUI.SetCallNameForCell(cellId, type, txt);
+			string callName = ToLua.CheckString(L, 4);
+			obj.SetCallNameForCell(cellId, type, callName);
 			result = 0;
 		}
 		catch (Exception e)
@@ -559,11 +559,11 @@ public class ZenreLor_SKUIWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 4);
-			SKUI sKUI = (SKUI)ToLua.CheckObject<SKUI>(L, 1);
+			SKUI obj = (SKUI)ToLua.CheckObject<SKUI>(L, 1);
 			int cellId = (int)LuaDLL.luaL_checknumber(L, 2);
 			SKUIElementType type = (SKUIElementType)ToLua.CheckObject(L, 3, typeof(SKUIElementType));
 			int soundId = (int)LuaDLL.luaL_checknumber(L, 4);
-			sKUI.SetSoundIdForCell(cellId, type, soundId);
+			obj.SetSoundIdForCell(cellId, type, soundId);
 			result = 0;
 		}
 		catch (Exception e)
@@ -581,11 +581,11 @@ public class ZenreLor_SKUIWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			int cellId = (int)LuaDLL.luaL_checknumber(L, 1);
-			string txt = ToLua.CheckString(L, 2);
+			string path = ToLua.CheckString(L, 2);
 			// AddTransform, AddText and AddButton share a shape: cell id plus a string in, and an
 			// int handle pushed back for Lua.
-			int num = SKUI.AddTransform(cellId, txt);
-			LuaDLL.lua_pushinteger(L, num);
+			int o = SKUI.AddTransform(cellId, path);
+			LuaDLL.lua_pushinteger(L, o);
 			result = 1;
 		}
 		catch (Exception e)
@@ -603,9 +603,9 @@ public class ZenreLor_SKUIWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			int cellId = (int)LuaDLL.luaL_checknumber(L, 1);
-			string txt = ToLua.CheckString(L, 2);
-			int num = SKUI.AddText(cellId, txt);
-			LuaDLL.lua_pushinteger(L, num);
+			string path = ToLua.CheckString(L, 2);
+			int o = SKUI.AddText(cellId, path);
+			LuaDLL.lua_pushinteger(L, o);
 			result = 1;
 		}
 		catch (Exception e)
@@ -623,9 +623,9 @@ public class ZenreLor_SKUIWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			int cellId = (int)LuaDLL.luaL_checknumber(L, 1);
-			string txt = ToLua.CheckString(L, 2);
-			int num = SKUI.AddButton(cellId, txt);
-			LuaDLL.lua_pushinteger(L, num);
+			string path = ToLua.CheckString(L, 2);
+			int o = SKUI.AddButton(cellId, path);
+			LuaDLL.lua_pushinteger(L, o);
 			result = 1;
 		}
 		catch (Exception e)
@@ -644,9 +644,9 @@ public class ZenreLor_SKUIWrap
 			ToLua.CheckArgsCount(L, 2);
 			// The cast fails for a non-Unity value, and that exception is reported to Lua by the
 			// catch below.
-			UnityEngine.Object obj = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object obj2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool b = obj == obj2;
+			UnityEngine.Object arg0 = (UnityEngine.Object)ToLua.ToObject(L, 1);
+			UnityEngine.Object arg1 = (UnityEngine.Object)ToLua.ToObject(L, 2);
+			bool b = arg0 == arg1;
 			LuaDLL.lua_pushboolean(L, b);
 			result = 1;
 		}
@@ -667,8 +667,8 @@ public class ZenreLor_SKUIWrap
 		try
 		{
 			obj = ToLua.ToObject(L, 1);
-			SKUI sKUI = (SKUI)obj;
-			int id = sKUI.id;
+			SKUI ui = (SKUI)obj;
+			int id = ui.id;
 			LuaDLL.lua_pushinteger(L, id);
 			result = 1;
 		}

@@ -87,11 +87,11 @@ namespace ZenreLor
             return allUIs[id];
         }
 
-        public static void SetUIVisible(int id, bool flag)
+        public static void SetUIVisible(int id, bool visible)
         {
             SKUI ui = GetUI(id);
             if (ui != null)
-                ui.gameObject.SetActive(flag);
+                ui.gameObject.SetActive(visible);
         }
 
         public static int CacheAssetBundle(AssetBundle bundle)
@@ -206,33 +206,33 @@ namespace ZenreLor
                 g.material = individual ? GameObject.Instantiate(mat) : mat;
         }
 
-        public static int AddUIElement(int parentId, string txt, SKUIElementType type)
+        public static int AddUIElement(int parentId, string path, SKUIElementType type)
         {
             SKUI ui = GetUI(parentId);
             if (ui == null)
                 return -1;
-            return ui.AddUIElement(txt, type);
+            return ui.AddUIElement(path, type);
         }
 
         /// <summary>
-        /// Adds the element of kind txt (an SKUIElementType name) on comp's object.
+        /// Adds the element of kind typeName (an SKUIElementType name) on comp's object.
         /// </summary>
-        public static int AddUIElement(int parentId, Component comp, string txt)
+        public static int AddUIElement(int parentId, Component comp, string typeName)
         {
             SKUI ui = GetUI(parentId);
             if (ui == null || comp == null)
                 return -1;
             SKUIElementType type;
-            if (!ParseType(txt, out type))
+            if (!ParseType(typeName, out type))
                 return -1;
             return ui.AddElement(comp.transform, type);
         }
 
         /// <summary>
-        /// Adds the element of kind txt2 (an SKUIElementType name) found at path txt under the
+        /// Adds the element of kind typeName (an SKUIElementType name) found at path under the
         /// transform element cellId.
         /// </summary>
-        public static int AddUIElement(int parentId, int cellId, string txt, string txt2)
+        public static int AddUIElement(int parentId, int cellId, string path, string typeName)
         {
             SKUI ui = GetUI(parentId);
             if (ui == null)
@@ -244,33 +244,33 @@ namespace ZenreLor
                 return -1;
             }
             SKUIElementType type;
-            if (!ParseType(txt2, out type))
+            if (!ParseType(typeName, out type))
                 return -1;
-            return ui.AddElementAt(cell.transform, txt, type);
+            return ui.AddElementAt(cell.transform, path, type);
         }
 
         // An SKUIElementType name; an unknown one is logged.
-        static bool ParseType(string txt, out SKUIElementType type)
+        static bool ParseType(string typeName, out SKUIElementType type)
         {
-            if (Enum.TryParse(txt, out type))
+            if (Enum.TryParse(typeName, out type))
                 return true;
-            SKLog.LogError("未知控件类型:" + txt);
+            SKLog.LogError("未知控件类型:" + typeName);
             return false;
         }
 
-        public static int AddTransform(int cellId, string txt)
+        public static int AddTransform(int cellId, string path)
         {
-            return AddUIElement(cellId, txt, SKUIElementType.Transform);
+            return AddUIElement(cellId, path, SKUIElementType.Transform);
         }
 
-        public static int AddText(int cellId, string txt)
+        public static int AddText(int cellId, string path)
         {
-            return AddUIElement(cellId, txt, SKUIElementType.Label);
+            return AddUIElement(cellId, path, SKUIElementType.Label);
         }
 
-        public static int AddButton(int cellId, string txt)
+        public static int AddButton(int cellId, string path)
         {
-            return AddUIElement(cellId, txt, SKUIElementType.Button);
+            return AddUIElement(cellId, path, SKUIElementType.Button);
         }
 
         #endregion
@@ -367,20 +367,20 @@ namespace ZenreLor
         }
 
         /// <summary>
-        /// Adds the element of the given kind found at path txt under the screen (empty: the
+        /// Adds the element of the given kind found at path under the screen (empty: the
         /// screen's root) and returns its index, or -1 (logged) when it is not there.
         /// </summary>
-        public int AddUIElement(string txt, SKUIElementType type)
+        public int AddUIElement(string path, SKUIElementType type)
         {
-            return AddElementAt(transform, txt, type);
+            return AddElementAt(transform, path, type);
         }
 
-        int AddElementAt(Transform parent, string txt, SKUIElementType type)
+        int AddElementAt(Transform parent, string path, SKUIElementType type)
         {
-            Transform t = string.IsNullOrEmpty(txt) ? parent : parent.Find(txt);
+            Transform t = string.IsNullOrEmpty(path) ? parent : parent.Find(path);
             if (t == null)
             {
-                SKLog.LogError(string.Format("无法找到控件路径uiId:{0}, path:{1}", mId, txt));
+                SKLog.LogError(string.Format("无法找到控件路径uiId:{0}, path:{1}", mId, path));
                 return -1;
             }
             return AddElement(t, type);
@@ -422,11 +422,11 @@ namespace ZenreLor
             return n;
         }
 
-        public void SetCallNameForCell(int cellId, SKUIElementType type, string txt)
+        public void SetCallNameForCell(int cellId, SKUIElementType type, string callName)
         {
             EventTriggerCell cell = CheckCell(cellId, type);
             if (cell != null)
-                cell.callName = txt;
+                cell.callName = callName;
         }
 
         public void SetSoundIdForCell(int cellId, SKUIElementType type, int soundId)
