@@ -84,37 +84,37 @@ public class ZenreLor_SKUnityToolsWrap
 		{
 			// The overload is picked by the argument count and then by the Lua types. The bool
 			// test comes before the string test, so a single argument goes to exactly one of them.
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// With no arguments the object is created inactive.
-			if (num == 0)
+			if (count == 0)
 			{
 				UnityEngine.GameObject o = SKUnityTools.createGameObject(false);
 				ToLua.PushSealed<UnityEngine.GameObject>(L, o);
 				result = 1;
 			}
-			else if (num == 1 && TypeChecker.CheckTypes<bool>(L, 1))
+			else if (count == 1 && TypeChecker.CheckTypes<bool>(L, 1))
 			{
 				bool active = LuaDLL.lua_toboolean(L, 1);
-				UnityEngine.GameObject o2 = SKUnityTools.createGameObject(active);
-				ToLua.PushSealed<UnityEngine.GameObject>(L, o2);
+				UnityEngine.GameObject o = SKUnityTools.createGameObject(active);
+				ToLua.PushSealed<UnityEngine.GameObject>(L, o);
 				result = 1;
 			}
-			else if (num == 1 && TypeChecker.CheckTypes<string>(L, 1))
+			else if (count == 1 && TypeChecker.CheckTypes<string>(L, 1))
 			{
 				string name = ToLua.ToString(L, 1);
 				// A name given without a flag also creates the object inactive.
-				UnityEngine.GameObject o3 = SKUnityTools.createGameObject(name, false);
-				ToLua.PushSealed<UnityEngine.GameObject>(L, o3);
+				UnityEngine.GameObject o = SKUnityTools.createGameObject(name, false);
+				ToLua.PushSealed<UnityEngine.GameObject>(L, o);
 				result = 1;
 			}
-			else if (num == 2)
+			else if (count == 2)
 			{
 				// The two-argument form checks its types strictly and raises a Lua error on a
 				// mismatch, where the one-argument forms fall through to the throw below.
-				string name2 = ToLua.CheckString(L, 1);
-				bool active2 = LuaDLL.luaL_checkboolean(L, 2);
-				UnityEngine.GameObject o4 = SKUnityTools.createGameObject(name2, active2);
-				ToLua.PushSealed<UnityEngine.GameObject>(L, o4);
+				string name = ToLua.CheckString(L, 1);
+				bool active = LuaDLL.luaL_checkboolean(L, 2);
+				UnityEngine.GameObject o = SKUnityTools.createGameObject(name, active);
+				ToLua.PushSealed<UnityEngine.GameObject>(L, o);
 				result = 1;
 			}
 			else
@@ -179,16 +179,16 @@ public class ZenreLor_SKUnityToolsWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// The general Object test runs first, so any object that passes it never reaches the
 			// next branch.
-			if (num == 1 && TypeChecker.CheckTypes<UnityEngine.Object>(L, 1))
+			if (count == 1 && TypeChecker.CheckTypes<UnityEngine.Object>(L, 1))
 			{
 				UnityEngine.Object target = (UnityEngine.Object)ToLua.ToObject(L, 1);
 				SKUnityTools.dontDestroyOnLoad(target);
 				result = 0;
 			}
-			else if (num == 1 && TypeChecker.CheckTypes<UnityEngine.GameObject>(L, 1))
+			else if (count == 1 && TypeChecker.CheckTypes<UnityEngine.GameObject>(L, 1))
 			{
 				UnityEngine.GameObject go = (UnityEngine.GameObject)ToLua.ToObject(L, 1);
 				SKUnityTools.dontDestroyOnLoad(go);
@@ -212,43 +212,43 @@ public class ZenreLor_SKUnityToolsWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// The overload is chosen by count alone. Three arguments mean position and rotation,
 			// and four mean name, position and rotation.
-			if (num == 1)
+			if (count == 1)
 			{
 				UnityEngine.Object srcObj = (UnityEngine.Object)ToLua.CheckObject<UnityEngine.Object>(L, 1);
 				UnityEngine.Object o = SKUnityTools.instantiate(srcObj);
 				ToLua.Push(L, o);
 				result = 1;
 			}
-			else if (num == 2)
+			else if (count == 2)
 			{
-				UnityEngine.Object srcObj2 = (UnityEngine.Object)ToLua.CheckObject<UnityEngine.Object>(L, 1);
+				UnityEngine.Object srcObj = (UnityEngine.Object)ToLua.CheckObject<UnityEngine.Object>(L, 1);
 				string name = ToLua.CheckString(L, 2);
-				UnityEngine.Object o2 = SKUnityTools.instantiate(srcObj2, name);
-				ToLua.Push(L, o2);
+				UnityEngine.Object o = SKUnityTools.instantiate(srcObj, name);
+				ToLua.Push(L, o);
 				result = 1;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
-				UnityEngine.Object srcObj3 = (UnityEngine.Object)ToLua.CheckObject<UnityEngine.Object>(L, 1);
+				UnityEngine.Object srcObj = (UnityEngine.Object)ToLua.CheckObject<UnityEngine.Object>(L, 1);
 				// ToVector3 and ToQuaternion read the values without a strict type check, unlike
 				// CheckObject and CheckString.
 				UnityEngine.Vector3 position = ToLua.ToVector3(L, 2);
 				UnityEngine.Quaternion rotation = ToLua.ToQuaternion(L, 3);
-				UnityEngine.Object o3 = SKUnityTools.instantiate(srcObj3, position, rotation);
-				ToLua.Push(L, o3);
+				UnityEngine.Object o = SKUnityTools.instantiate(srcObj, position, rotation);
+				ToLua.Push(L, o);
 				result = 1;
 			}
-			else if (num == 4)
+			else if (count == 4)
 			{
-				UnityEngine.Object srcObj4 = (UnityEngine.Object)ToLua.CheckObject<UnityEngine.Object>(L, 1);
-				string name2 = ToLua.CheckString(L, 2);
-				UnityEngine.Vector3 position2 = ToLua.ToVector3(L, 3);
-				UnityEngine.Quaternion rotation2 = ToLua.ToQuaternion(L, 4);
-				UnityEngine.Object o4 = SKUnityTools.instantiate(srcObj4, name2, position2, rotation2);
-				ToLua.Push(L, o4);
+				UnityEngine.Object srcObj = (UnityEngine.Object)ToLua.CheckObject<UnityEngine.Object>(L, 1);
+				string name = ToLua.CheckString(L, 2);
+				UnityEngine.Vector3 position = ToLua.ToVector3(L, 3);
+				UnityEngine.Quaternion rotation = ToLua.ToQuaternion(L, 4);
+				UnityEngine.Object o = SKUnityTools.instantiate(srcObj, name, position, rotation);
+				ToLua.Push(L, o);
 				result = 1;
 			}
 			else
@@ -287,19 +287,19 @@ public class ZenreLor_SKUnityToolsWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// A GameObject or a Transform is accepted as the parent. Anything else goes to the
 			// throw.
-			if (num == 1 && TypeChecker.CheckTypes<UnityEngine.GameObject>(L, 1))
+			if (count == 1 && TypeChecker.CheckTypes<UnityEngine.GameObject>(L, 1))
 			{
 				UnityEngine.GameObject parent = (UnityEngine.GameObject)ToLua.ToObject(L, 1);
 				SKUnityTools.deleteChildObjects(parent);
 				result = 0;
 			}
-			else if (num == 1 && TypeChecker.CheckTypes<UnityEngine.Transform>(L, 1))
+			else if (count == 1 && TypeChecker.CheckTypes<UnityEngine.Transform>(L, 1))
 			{
-				UnityEngine.Transform parent2 = (UnityEngine.Transform)ToLua.ToObject(L, 1);
-				SKUnityTools.deleteChildObjects(parent2);
+				UnityEngine.Transform parent = (UnityEngine.Transform)ToLua.ToObject(L, 1);
+				SKUnityTools.deleteChildObjects(parent);
 				result = 0;
 			}
 			else
@@ -320,20 +320,20 @@ public class ZenreLor_SKUnityToolsWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// With one argument the default of the single-argument deleteObjImmediate applies.
 			// Only the two-argument form lets the caller choose includeChildren.
-			if (num == 1)
+			if (count == 1)
 			{
 				UnityEngine.Object go = (UnityEngine.Object)ToLua.CheckObject<UnityEngine.Object>(L, 1);
 				SKUnityTools.deleteObjImmediate(go);
 				result = 0;
 			}
-			else if (num == 2)
+			else if (count == 2)
 			{
-				UnityEngine.Object go2 = (UnityEngine.Object)ToLua.CheckObject<UnityEngine.Object>(L, 1);
+				UnityEngine.Object go = (UnityEngine.Object)ToLua.CheckObject<UnityEngine.Object>(L, 1);
 				bool includeChildren = LuaDLL.luaL_checkboolean(L, 2);
-				SKUnityTools.deleteObjImmediate(go2, includeChildren);
+				SKUnityTools.deleteObjImmediate(go, includeChildren);
 				result = 0;
 			}
 			else
@@ -409,10 +409,10 @@ public class ZenreLor_SKUnityToolsWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// The path is resolved from either a GameObject or a Transform root. The result is
 			// pushed as-is, so a failed lookup reaches Lua as whatever getTransform returns.
-			if (num == 2 && TypeChecker.CheckTypes<UnityEngine.GameObject, string>(L, 1))
+			if (count == 2 && TypeChecker.CheckTypes<UnityEngine.GameObject, string>(L, 1))
 			{
 				UnityEngine.GameObject go = (UnityEngine.GameObject)ToLua.ToObject(L, 1);
 				string path = ToLua.ToString(L, 2);
@@ -420,12 +420,12 @@ public class ZenreLor_SKUnityToolsWrap
 				ToLua.Push(L, obj);
 				result = 1;
 			}
-			else if (num == 2 && TypeChecker.CheckTypes<UnityEngine.Transform, string>(L, 1))
+			else if (count == 2 && TypeChecker.CheckTypes<UnityEngine.Transform, string>(L, 1))
 			{
 				UnityEngine.Transform trans = (UnityEngine.Transform)ToLua.ToObject(L, 1);
-				string path2 = ToLua.ToString(L, 2);
-				UnityEngine.Transform obj2 = SKUnityTools.getTransform(trans, path2);
-				ToLua.Push(L, obj2);
+				string path = ToLua.ToString(L, 2);
+				UnityEngine.Transform obj = SKUnityTools.getTransform(trans, path);
+				ToLua.Push(L, obj);
 				result = 1;
 			}
 			else
@@ -446,8 +446,8 @@ public class ZenreLor_SKUnityToolsWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2 && TypeChecker.CheckTypes<UnityEngine.GameObject, string>(L, 1))
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2 && TypeChecker.CheckTypes<UnityEngine.GameObject, string>(L, 1))
 			{
 				UnityEngine.GameObject go = (UnityEngine.GameObject)ToLua.ToObject(L, 1);
 				string path = ToLua.ToString(L, 2);
@@ -455,12 +455,12 @@ public class ZenreLor_SKUnityToolsWrap
 				ToLua.PushSealed<UnityEngine.GameObject>(L, o);
 				result = 1;
 			}
-			else if (num == 2 && TypeChecker.CheckTypes<UnityEngine.Transform, string>(L, 1))
+			else if (count == 2 && TypeChecker.CheckTypes<UnityEngine.Transform, string>(L, 1))
 			{
 				UnityEngine.Transform trans = (UnityEngine.Transform)ToLua.ToObject(L, 1);
-				string path2 = ToLua.ToString(L, 2);
-				UnityEngine.GameObject o2 = SKUnityTools.getObject(trans, path2);
-				ToLua.PushSealed<UnityEngine.GameObject>(L, o2);
+				string path = ToLua.ToString(L, 2);
+				UnityEngine.GameObject o = SKUnityTools.getObject(trans, path);
+				ToLua.PushSealed<UnityEngine.GameObject>(L, o);
 				result = 1;
 			}
 			else
@@ -481,10 +481,10 @@ public class ZenreLor_SKUnityToolsWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// All three arguments must match. Here typeName is a string, while the *InChild
 			// wrappers take a Type object.
-			if (num == 3 && TypeChecker.CheckTypes<UnityEngine.GameObject, string, string>(L, 1))
+			if (count == 3 && TypeChecker.CheckTypes<UnityEngine.GameObject, string, string>(L, 1))
 			{
 				UnityEngine.GameObject go = (UnityEngine.GameObject)ToLua.ToObject(L, 1);
 				string path = ToLua.ToString(L, 2);
@@ -493,13 +493,13 @@ public class ZenreLor_SKUnityToolsWrap
 				ToLua.Push(L, obj);
 				result = 1;
 			}
-			else if (num == 3 && TypeChecker.CheckTypes<UnityEngine.Transform, string, string>(L, 1))
+			else if (count == 3 && TypeChecker.CheckTypes<UnityEngine.Transform, string, string>(L, 1))
 			{
 				UnityEngine.Transform trans = (UnityEngine.Transform)ToLua.ToObject(L, 1);
-				string path2 = ToLua.ToString(L, 2);
-				string typeName2 = ToLua.ToString(L, 3);
-				UnityEngine.Component obj2 = SKUnityTools.getComponent(trans, path2, typeName2);
-				ToLua.Push(L, obj2);
+				string path = ToLua.ToString(L, 2);
+				string typeName = ToLua.ToString(L, 3);
+				UnityEngine.Component obj = SKUnityTools.getComponent(trans, path, typeName);
+				ToLua.Push(L, obj);
 				result = 1;
 			}
 			else
@@ -596,9 +596,9 @@ public class ZenreLor_SKUnityToolsWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Arguments are read with To* only after CheckTypes has matched all three.
-			if (num == 3 && TypeChecker.CheckTypes<UnityEngine.GameObject, Type, bool>(L, 1))
+			if (count == 3 && TypeChecker.CheckTypes<UnityEngine.GameObject, Type, bool>(L, 1))
 			{
 				UnityEngine.GameObject go = (UnityEngine.GameObject)ToLua.ToObject(L, 1);
 				Type monoType = (Type)ToLua.ToObject(L, 2);
@@ -609,13 +609,13 @@ public class ZenreLor_SKUnityToolsWrap
 				ToLua.Push(L, os);
 				result = 1;
 			}
-			else if (num == 3 && TypeChecker.CheckTypes<UnityEngine.Transform, Type, bool>(L, 1))
+			else if (count == 3 && TypeChecker.CheckTypes<UnityEngine.Transform, Type, bool>(L, 1))
 			{
-				UnityEngine.Transform go2 = (UnityEngine.Transform)ToLua.ToObject(L, 1);
-				Type monoType2 = (Type)ToLua.ToObject(L, 2);
-				bool includeInactive2 = LuaDLL.lua_toboolean(L, 3);
-				UnityEngine.Component[] os2 = SKUnityTools.getComponentsInChild(go2, monoType2, includeInactive2);
-				ToLua.Push(L, os2);
+				UnityEngine.Transform go = (UnityEngine.Transform)ToLua.ToObject(L, 1);
+				Type monoType = (Type)ToLua.ToObject(L, 2);
+				bool includeInactive = LuaDLL.lua_toboolean(L, 3);
+				UnityEngine.Component[] os = SKUnityTools.getComponentsInChild(go, monoType, includeInactive);
+				ToLua.Push(L, os);
 				result = 1;
 			}
 			else
@@ -656,18 +656,18 @@ public class ZenreLor_SKUnityToolsWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Both overloads take two numbers: two Lua integers get the int one, other numbers the
 			// float one.
-			if (num == 2 && LuaDLL.lua_isinteger(L, 1) && LuaDLL.lua_isinteger(L, 2))
+			if (count == 2 && LuaDLL.lua_isinteger(L, 1) && LuaDLL.lua_isinteger(L, 2))
 			{
-				int min2 = (int)LuaDLL.lua_tonumber(L, 1);
-				int max2 = (int)LuaDLL.lua_tonumber(L, 2);
-				int i = SKUnityTools.random(min2, max2);
+				int min = (int)LuaDLL.lua_tonumber(L, 1);
+				int max = (int)LuaDLL.lua_tonumber(L, 2);
+				int i = SKUnityTools.random(min, max);
 				LuaDLL.lua_pushinteger(L, i);
 				result = 1;
 			}
-			else if (num == 2 && TypeChecker.CheckTypes<float, float>(L, 1))
+			else if (count == 2 && TypeChecker.CheckTypes<float, float>(L, 1))
 			{
 				float min = (float)LuaDLL.lua_tonumber(L, 1);
 				float max = (float)LuaDLL.lua_tonumber(L, 2);
@@ -1004,8 +1004,8 @@ public class ZenreLor_SKUnityToolsWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 1)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 1)
 			{
 				UnityEngine.Vector3 position = ToLua.ToVector3(L, 1);
 				// The defaults are a 1000 search radius and an area mask of -1, which has every
@@ -1014,24 +1014,24 @@ public class ZenreLor_SKUnityToolsWrap
 				ToLua.Push(L, v);
 				result = 1;
 			}
-			else if (num == 2)
+			else if (count == 2)
 			{
-				UnityEngine.Vector3 position2 = ToLua.ToVector3(L, 1);
+				UnityEngine.Vector3 position = ToLua.ToVector3(L, 1);
 				// maxDistance must be a number. The position itself is read without a strict
 				// check.
 				float maxDistance = (float)LuaDLL.luaL_checknumber(L, 2);
-				UnityEngine.Vector3 v2 = SKUnityTools.sampleNavMeshPosition(position2, maxDistance, -1);
-				ToLua.Push(L, v2);
+				UnityEngine.Vector3 v = SKUnityTools.sampleNavMeshPosition(position, maxDistance, -1);
+				ToLua.Push(L, v);
 				result = 1;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
-				UnityEngine.Vector3 position3 = ToLua.ToVector3(L, 1);
-				float maxDistance2 = (float)LuaDLL.luaL_checknumber(L, 2);
+				UnityEngine.Vector3 position = ToLua.ToVector3(L, 1);
+				float maxDistance = (float)LuaDLL.luaL_checknumber(L, 2);
 				// The mask is truncated to an int. Each set bit selects one navmesh area.
 				int areaMask = (int)LuaDLL.luaL_checknumber(L, 3);
-				UnityEngine.Vector3 v3 = SKUnityTools.sampleNavMeshPosition(position3, maxDistance2, areaMask);
-				ToLua.Push(L, v3);
+				UnityEngine.Vector3 v = SKUnityTools.sampleNavMeshPosition(position, maxDistance, areaMask);
+				ToLua.Push(L, v);
 				result = 1;
 			}
 			else
@@ -1072,10 +1072,10 @@ public class ZenreLor_SKUnityToolsWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// An Animation or an Animator is accepted. The clip is looked up by state name in
 			// either case.
-			if (num == 2 && TypeChecker.CheckTypes<UnityEngine.Animation, string>(L, 1))
+			if (count == 2 && TypeChecker.CheckTypes<UnityEngine.Animation, string>(L, 1))
 			{
 				UnityEngine.Animation animation = (UnityEngine.Animation)ToLua.ToObject(L, 1);
 				string stateName = ToLua.ToString(L, 2);
@@ -1085,12 +1085,12 @@ public class ZenreLor_SKUnityToolsWrap
 				ToLua.PushSealed<UnityEngine.AnimationClip>(L, o);
 				result = 1;
 			}
-			else if (num == 2 && TypeChecker.CheckTypes<UnityEngine.Animator, string>(L, 1))
+			else if (count == 2 && TypeChecker.CheckTypes<UnityEngine.Animator, string>(L, 1))
 			{
 				UnityEngine.Animator animator = (UnityEngine.Animator)ToLua.ToObject(L, 1);
-				string stateName2 = ToLua.ToString(L, 2);
-				UnityEngine.AnimationClip o2 = SKUnityTools.getAnimationClip(animator, stateName2);
-				ToLua.PushSealed<UnityEngine.AnimationClip>(L, o2);
+				string stateName = ToLua.ToString(L, 2);
+				UnityEngine.AnimationClip o = SKUnityTools.getAnimationClip(animator, stateName);
+				ToLua.PushSealed<UnityEngine.AnimationClip>(L, o);
 				result = 1;
 			}
 			else
