@@ -87,44 +87,44 @@ public class ZenreLor_SKUIToolsWrap
 		{
 			// The overload is chosen first by argument count, then by the Lua types of every
 			// argument from index 1. The first matching branch wins.
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 3 && TypeChecker.CheckTypes<EventDelegateBase, GameObject, string>(L, 1))
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 3 && TypeChecker.CheckTypes<EventDelegateBase, GameObject, string>(L, 1))
 			{
-				EventDelegateBase eventDelegateBase = (EventDelegateBase)ToLua.ToObject(L, 1);
+				EventDelegateBase ui = (EventDelegateBase)ToLua.ToObject(L, 1);
 				GameObject target = (GameObject)ToLua.ToObject(L, 2);
 				string funcName = ToLua.ToString(L, 3);
-				SKUITools.FormatSetTrigger(eventDelegateBase, target, funcName);
+				SKUITools.FormatSetTrigger(ui, target, funcName);
 				result = 0;
 			}
-			else if (num == 3 && TypeChecker.CheckTypes<int, GameObject, string>(L, 1))
+			else if (count == 3 && TypeChecker.CheckTypes<int, GameObject, string>(L, 1))
 			{
 				// Types were already verified above, so the unchecked reads are enough. A
 				// fractional number truncates toward zero, e.g. 1.8 becomes 1.
 				int type = (int)LuaDLL.lua_tonumber(L, 1);
-				GameObject target2 = (GameObject)ToLua.ToObject(L, 2);
-				string funcName2 = ToLua.ToString(L, 3);
-				SKUITools.FormatSetTrigger(type, target2, funcName2);
+				GameObject target = (GameObject)ToLua.ToObject(L, 2);
+				string funcName = ToLua.ToString(L, 3);
+				SKUITools.FormatSetTrigger(type, target, funcName);
 				result = 0;
 			}
-			else if (num == 5 && TypeChecker.CheckTypes<EventDelegateBase, GameObject, string, string, int>(L, 1))
+			else if (count == 5 && TypeChecker.CheckTypes<EventDelegateBase, GameObject, string, string, int>(L, 1))
 			{
-				EventDelegateBase eventDelegateBase2 = (EventDelegateBase)ToLua.ToObject(L, 1);
-				GameObject target3 = (GameObject)ToLua.ToObject(L, 2);
-				string funcName3 = ToLua.ToString(L, 3);
+				EventDelegateBase ui = (EventDelegateBase)ToLua.ToObject(L, 1);
+				GameObject target = (GameObject)ToLua.ToObject(L, 2);
+				string funcName = ToLua.ToString(L, 3);
 				string param = ToLua.ToString(L, 4);
 				// This argument is cast the same way, e.g. 3.0 becomes 3.
 				int luaWindow = (int)LuaDLL.lua_tonumber(L, 5);
-				SKUITools.FormatSetTrigger(eventDelegateBase2, target3, funcName3, param, luaWindow);
+				SKUITools.FormatSetTrigger(ui, target, funcName, param, luaWindow);
 				result = 0;
 			}
-			else if (num == 5 && TypeChecker.CheckTypes<int, GameObject, string, string, int>(L, 1))
+			else if (count == 5 && TypeChecker.CheckTypes<int, GameObject, string, string, int>(L, 1))
 			{
-				int type2 = (int)LuaDLL.lua_tonumber(L, 1);
-				GameObject target4 = (GameObject)ToLua.ToObject(L, 2);
-				string funcName4 = ToLua.ToString(L, 3);
-				string param2 = ToLua.ToString(L, 4);
-				int luaWindow2 = (int)LuaDLL.lua_tonumber(L, 5);
-				SKUITools.FormatSetTrigger(type2, target4, funcName4, param2, luaWindow2);
+				int type = (int)LuaDLL.lua_tonumber(L, 1);
+				GameObject target = (GameObject)ToLua.ToObject(L, 2);
+				string funcName = ToLua.ToString(L, 3);
+				string param = ToLua.ToString(L, 4);
+				int luaWindow = (int)LuaDLL.lua_tonumber(L, 5);
+				SKUITools.FormatSetTrigger(type, target, funcName, param, luaWindow);
 				result = 0;
 			}
 			else
