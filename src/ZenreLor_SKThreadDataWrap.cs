@@ -36,19 +36,19 @@ public class ZenreLor_SKThreadDataWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Slots 1 and 2 must hold the work routine and the completion routine. Everything from
 			// slot 3 up is passed through as the argument array.
-			bool flag = TypeChecker.CheckTypes<SKThreadFunction, SKThreadDoneFunction>(L, 1);
+			bool routinesMatch = TypeChecker.CheckTypes<SKThreadFunction, SKThreadDoneFunction>(L, 1);
 			// The trailing count is the stack size minus the two routines. For example, New(f, d,
 			// 5, "x") has top 4 and yields two arguments.
-			bool flag2 = TypeChecker.CheckParamsType<object>(L, 3, num - 2);
-			if (flag && flag2)
+			bool argsMatch = TypeChecker.CheckParamsType<object>(L, 3, count - 2);
+			if (routinesMatch && argsMatch)
 			{
-				SKThreadFunction sKThreadFunction = (SKThreadFunction)ToLua.ToObject(L, 1);
-				SKThreadDoneFunction sKThreadDoneFunction = (SKThreadDoneFunction)ToLua.ToObject(L, 2);
-				System.Object[] array = ToLua.ToParamsObject(L, 3, num - 2);
-				SKThreadData o = new SKThreadData(sKThreadFunction, sKThreadDoneFunction, array);
+				SKThreadFunction callFunction = (SKThreadFunction)ToLua.ToObject(L, 1);
+				SKThreadDoneFunction doneFunction = (SKThreadDoneFunction)ToLua.ToObject(L, 2);
+				System.Object[] args = ToLua.ToParamsObject(L, 3, count - 2);
+				SKThreadData o = new SKThreadData(callFunction, doneFunction, args);
 				ToLua.PushObject(L, o);
 				result = 1;
 			}

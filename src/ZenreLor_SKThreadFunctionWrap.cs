@@ -26,9 +26,9 @@ public class ZenreLor_SKThreadFunctionWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Only the one-argument form is accepted; any other count raises a Lua error.
-			if (num == 1)
+			if (count == 1)
 			{
 				SKThreadFunction.SKThreadVoidDelegate d = (SKThreadFunction.SKThreadVoidDelegate)ToLua.CheckDelegate<SKThreadFunction.SKThreadVoidDelegate>(L, 1);
 				SKThreadFunction o = new SKThreadFunction(d);
@@ -53,11 +53,11 @@ public class ZenreLor_SKThreadFunctionWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			SKThreadFunction sKThreadFunction = (SKThreadFunction)ToLua.CheckObject<SKThreadFunction>(L, 1);
 			// Everything after the instance becomes the parameter array. For example, f:call(1, 2)
 			// has top 3 and passes two values; with no extras the count is zero.
-			System.Object[] parms = ToLua.ToParamsObject(L, 2, num - 1);
+			System.Object[] parms = ToLua.ToParamsObject(L, 2, count - 1);
 			sKThreadFunction.call(parms);
 			result = 0;
 		}
@@ -114,12 +114,12 @@ public class ZenreLor_SKThreadFunctionWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Slot 1 must be a Lua function in both forms.
 			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
 			// With one argument, the Lua function is bound alone. A second argument must be a
 			// table, which is bound as self for method-style callbacks.
-			if (num == 1)
+			if (count == 1)
 			{
 				System.Delegate d = DelegateTraits<SKThreadFunction.SKThreadVoidDelegate>.Create(func);
 				ToLua.Push(L, d);

@@ -57,8 +57,8 @@ public class ZenreLor_SKThreadWrap
 			ZenreLor.SKThreadDoneFunction arg1 = (ZenreLor.SKThreadDoneFunction)ToLua.CheckObject<ZenreLor.SKThreadDoneFunction>(L, 3);
 			// Everything from stack slot 4 to the top is packed as the extra arguments; with
 			// exactly 3 Lua arguments count - 3 is 0 and the array carries nothing extra.
-			object[] objs2 = ToLua.ToParamsObject(L, 4, count - 3);
-			ZenreLor.SKThreadData o = obj.startThread(arg0, arg1, objs2);
+			object[] arg2 = ToLua.ToParamsObject(L, 4, count - 3);
+			ZenreLor.SKThreadData o = obj.startThread(arg0, arg1, arg2);
 			ToLua.PushObject(L, o);
 			return 1;
 		}
@@ -78,8 +78,8 @@ public class ZenreLor_SKThreadWrap
 			ZenreLor.SKThreadDoneFunction arg1 = (ZenreLor.SKThreadDoneFunction)ToLua.CheckObject<ZenreLor.SKThreadDoneFunction>(L, 2);
 			// Same packing as startThread but shifted one slot left because there is no instance;
 			// extras start at slot 3, so count - 2 of them.
-			object[] objs3 = ToLua.ToParamsObject(L, 3, count - 2);
-			ZenreLor.SKThreadData o = ZenreLor.SKThread.sStartThread(arg0, arg1, objs3);
+			object[] arg2 = ToLua.ToParamsObject(L, 3, count - 2);
+			ZenreLor.SKThreadData o = ZenreLor.SKThread.sStartThread(arg0, arg1, arg2);
 			ToLua.PushObject(L, o);
 			return 1;
 		}

@@ -47,10 +47,10 @@ public class ZenreLor_SKZipFileArchiverWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Only a call with no arguments is accepted. Any extra argument raises a Lua error
 			// rather than being ignored.
-			if (num == 0)
+			if (count == 0)
 			{
 				SKZipFileArchiver o = new SKZipFileArchiver();
 				ToLua.PushObject(L, o);
@@ -74,32 +74,32 @@ public class ZenreLor_SKZipFileArchiverWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// The overloads are chosen by stack size, and the instance counts as slot 1. Two
 			// values means only the data path is given. Leaving out the index file name or output
 			// path passes string.Empty for it.
-			if (num == 2)
+			if (count == 2)
 			{
 				SKZipFileArchiver sKZipFileArchiver = (SKZipFileArchiver)ToLua.CheckObject<SKZipFileArchiver>(L, 1);
 				string dataPath = ToLua.CheckString(L, 2);
 				sKZipFileArchiver.init(dataPath, string.Empty, string.Empty);
 				result = 0;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
-				SKZipFileArchiver sKZipFileArchiver2 = (SKZipFileArchiver)ToLua.CheckObject<SKZipFileArchiver>(L, 1);
-				string dataPath2 = ToLua.CheckString(L, 2);
+				SKZipFileArchiver sKZipFileArchiver = (SKZipFileArchiver)ToLua.CheckObject<SKZipFileArchiver>(L, 1);
+				string dataPath = ToLua.CheckString(L, 2);
 				string indexFileName = ToLua.CheckString(L, 3);
-				sKZipFileArchiver2.init(dataPath2, indexFileName, string.Empty);
+				sKZipFileArchiver.init(dataPath, indexFileName, string.Empty);
 				result = 0;
 			}
-			else if (num == 4)
+			else if (count == 4)
 			{
-				SKZipFileArchiver sKZipFileArchiver3 = (SKZipFileArchiver)ToLua.CheckObject<SKZipFileArchiver>(L, 1);
-				string dataPath3 = ToLua.CheckString(L, 2);
-				string indexFileName2 = ToLua.CheckString(L, 3);
+				SKZipFileArchiver sKZipFileArchiver = (SKZipFileArchiver)ToLua.CheckObject<SKZipFileArchiver>(L, 1);
+				string dataPath = ToLua.CheckString(L, 2);
+				string indexFileName = ToLua.CheckString(L, 3);
 				string outPath = ToLua.CheckString(L, 4);
-				sKZipFileArchiver3.init(dataPath3, indexFileName2, outPath);
+				sKZipFileArchiver.init(dataPath, indexFileName, outPath);
 				result = 0;
 			}
 			else
@@ -233,8 +233,8 @@ public class ZenreLor_SKZipFileArchiverWrap
 			SKZipFileArchiver sKZipFileArchiver = (SKZipFileArchiver)obj;
 			// totalFileSize is a 64-bit value and is pushed with tolua_pushint64. This keeps sizes
 			// above 2^53 exact, which a Lua double could not.
-			long num = sKZipFileArchiver.totalFileSize;
-			LuaDLL.tolua_pushint64(L, num);
+			long o = sKZipFileArchiver.totalFileSize;
+			LuaDLL.tolua_pushint64(L, o);
 			result = 1;
 		}
 		catch (Exception e)
@@ -400,9 +400,9 @@ public class ZenreLor_SKZipFileArchiverWrap
 			// The count is read before CheckLuaFunction so both forms can be told apart. One value
 			// builds a plain function delegate. With more values, slot 2 is used as the self table
 			// for a method-style callback.
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
-			if (num == 1)
+			if (count == 1)
 			{
 				Delegate o = DelegateTraits<SKZipFileArchiver.FinishCallback>.Create(func);
 				ToLua.Push(L, o);
@@ -412,8 +412,8 @@ public class ZenreLor_SKZipFileArchiverWrap
 				// Any count above one takes this branch. Slot 2 must be a table, and values past
 				// slot 2 are ignored.
 				LuaTable obj = ToLua.CheckLuaTable(L, 2);
-				Delegate o2 = DelegateTraits<SKZipFileArchiver.FinishCallback>.Create(func, obj);
-				ToLua.Push(L, o2);
+				Delegate o = DelegateTraits<SKZipFileArchiver.FinishCallback>.Create(func, obj);
+				ToLua.Push(L, o);
 			}
 			result = 1;
 		}
@@ -430,9 +430,9 @@ public class ZenreLor_SKZipFileArchiverWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
-			if (num == 1)
+			if (count == 1)
 			{
 				Delegate o = DelegateTraits<SKZipFileArchiver.ProgressCallback>.Create(func);
 				ToLua.Push(L, o);
@@ -440,8 +440,8 @@ public class ZenreLor_SKZipFileArchiverWrap
 			else
 			{
 				LuaTable obj = ToLua.CheckLuaTable(L, 2);
-				Delegate o2 = DelegateTraits<SKZipFileArchiver.ProgressCallback>.Create(func, obj);
-				ToLua.Push(L, o2);
+				Delegate o = DelegateTraits<SKZipFileArchiver.ProgressCallback>.Create(func, obj);
+				ToLua.Push(L, o);
 			}
 			result = 1;
 		}
