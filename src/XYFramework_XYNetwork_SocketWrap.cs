@@ -71,10 +71,10 @@ public class XYFramework_XYNetwork_SocketWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Only a call with no arguments constructs a socket; any argument count raises an
 			// error.
-			if (num == 0)
+			if (count == 0)
 			{
 				ToLua.PushObject(L, new XYFramework.XYNetwork_Socket());
 				return 1;
@@ -94,13 +94,13 @@ public class XYFramework_XYNetwork_SocketWrap
 	{
 		try
 		{
-				int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			
 			
 			// The branches are tried in order and the first match wins, so a value that passes an
 			// earlier type check never reaches a later overload. Reordering these branches can
 			// change which write overload a value reaches.
-			if (num == 2 && TypeChecker.CheckTypes<bool>(L, 2))
+			if (count == 2 && TypeChecker.CheckTypes<bool>(L, 2))
 			{
 				// Argument 1 must be a socket; CheckObject raises an error otherwise, before
 				// anything is written.
@@ -110,24 +110,24 @@ public class XYFramework_XYNetwork_SocketWrap
 				xYNetwork_Socket.write(mData);
 				return 0;
 			}
-			else if (num == 2 && TypeChecker.CheckTypes<string>(L, 2))
+			else if (count == 2 && TypeChecker.CheckTypes<string>(L, 2))
 			{
-				XYFramework.XYNetwork_Socket xYNetwork_Socket2 = (XYFramework.XYNetwork_Socket)ToLua.CheckObject<XYFramework.XYNetwork_Socket>(L, 1);
+				XYFramework.XYNetwork_Socket xYNetwork_Socket = (XYFramework.XYNetwork_Socket)ToLua.CheckObject<XYFramework.XYNetwork_Socket>(L, 1);
 				string msg = ToLua.ToString(L, 2);
-				xYNetwork_Socket2.write(msg);
+				xYNetwork_Socket.write(msg);
 				return 0;
 			}
-			else if ( num == 2 && TypeChecker.CheckTypes<float>(L, 2))
+			else if (count == 2 && TypeChecker.CheckTypes<float>(L, 2))
 			{
-				XYFramework.XYNetwork_Socket xYNetwork_Socket3 = (XYFramework.XYNetwork_Socket)ToLua.CheckObject<XYFramework.XYNetwork_Socket>(L, 1);
-				float mData3;
+				XYFramework.XYNetwork_Socket xYNetwork_Socket = (XYFramework.XYNetwork_Socket)ToLua.CheckObject<XYFramework.XYNetwork_Socket>(L, 1);
+				float mData;
 				// Narrowing to float keeps only 24 bits of mantissa. For example, 16777217 is
 				// written as 16777216.
-				mData3 = (float)LuaDLL.lua_tonumber(L, 2);
-				xYNetwork_Socket3.write(mData3);
+				mData = (float)LuaDLL.lua_tonumber(L, 2);
+				xYNetwork_Socket.write(mData);
 				return 0;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
 				XYFramework.XYNetwork_Socket xYNetwork_Socket = (XYFramework.XYNetwork_Socket)ToLua.CheckObject<XYFramework.XYNetwork_Socket>(L, 1);
 				byte[] array = ToLua.CheckByteBuffer(L, 2);
@@ -400,29 +400,29 @@ public class XYFramework_XYNetwork_SocketWrap
 	{
 		try
 		{
-				int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			
 			
-			if (num == 2)
+			if (count == 2)
 			{
 				XYFramework.XYNetwork_Socket xYNetwork_Socket = (XYFramework.XYNetwork_Socket)ToLua.CheckObject<XYFramework.XYNetwork_Socket>(L, 1);
 				// The cast truncates toward zero. With two arguments, a new array comes back; with
 				// three, a caller-supplied buffer is filled.
 				int length = (int)LuaDLL.luaL_checknumber(L, 2);
-				byte[] array = xYNetwork_Socket.read(length);
-				ToLua.Push(L, array);
+				byte[] o = xYNetwork_Socket.read(length);
+				ToLua.Push(L, o);
 				return 1;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
 				XYFramework.XYNetwork_Socket xYNetwork_Socket = (XYFramework.XYNetwork_Socket)ToLua.CheckObject<XYFramework.XYNetwork_Socket>(L, 1);
-				byte[] array2 = ToLua.CheckByteBuffer(L, 2);
-				int length2 = (int)LuaDLL.luaL_checknumber(L, 3);
+				byte[] buff = ToLua.CheckByteBuffer(L, 2);
+				int length = (int)LuaDLL.luaL_checknumber(L, 3);
 				// The buffer is passed by ref, so the callee may replace it. Lua must use the
 				// returned array, because the argument it passed may no longer be the one that was
 				// filled.
-				xYNetwork_Socket.read(ref array2, length2);
-				ToLua.Push(L, array2);
+				xYNetwork_Socket.read(ref buff, length);
+				ToLua.Push(L, buff);
 				return 1;
 			}
 			// Reached for any argument count other than 2 or 3.
@@ -794,7 +794,7 @@ public class XYFramework_XYNetwork_SocketWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 
 			// This check runs before the count is tested, so calling with no arguments raises an
 			// error instead of reaching either branch.
@@ -802,7 +802,7 @@ public class XYFramework_XYNetwork_SocketWrap
 
 			// With exactly one argument, the delegate calls the function alone. With two or more,
 			// argument 2 must be a table bound as self, and any further arguments are ignored.
-			if (num == 1)
+			if (count == 1)
 			{
 				Delegate ev = DelegateTraits<XYFramework.XYNetwork_Socket.ErrorCall>.Create(func);
 				ToLua.Push(L, ev);
@@ -829,13 +829,13 @@ public class XYFramework_XYNetwork_SocketWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 
 			// As with ErrorCall, a function is required at position 1, and an optional self table
 			// at position 2 is bound into the delegate.
 			LuaFunction func = ToLua.CheckLuaFunction(L,1);
 
-			if (num == 1)
+			if (count == 1)
 			{
 				Delegate ev = DelegateTraits<XYFramework.XYNetwork_Socket.ReceivedCall>.Create(func);
 				ToLua.Push(L, ev);
@@ -860,13 +860,13 @@ public class XYFramework_XYNetwork_SocketWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 
 			// As with ErrorCall, a function is required at position 1, and an optional self table
 			// at position 2 is bound into the delegate.
 			LuaFunction func = ToLua.CheckLuaFunction(L,1);
 
-			if (num == 1)
+			if (count == 1)
 			{
 				Delegate ev = DelegateTraits<XYFramework.XYNetwork_Socket.DisconnectCall>.Create(func);
 				ToLua.Push(L, ev);
@@ -891,13 +891,13 @@ public class XYFramework_XYNetwork_SocketWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 
 			// As with ErrorCall, a function is required at position 1, and an optional self table
 			// at position 2 is bound into the delegate.
 			LuaFunction func = ToLua.CheckLuaFunction(L,1);
 
-			if (num == 1)
+			if (count == 1)
 			{
 				Delegate ev = DelegateTraits<XYFramework.XYNetwork_Socket.ConnectOKCall>.Create(func);
 				ToLua.Push(L, ev);
