@@ -69,8 +69,8 @@ public class AppsFlyerWrap
 			ToLua.CheckArgsCount(L, 1);
 			// luaL_checkboolean requires an actual boolean; nil or a number is rejected rather
 			// than treated as truthy.
-			bool flag = LuaDLL.luaL_checkboolean(L, 1);
-			AppsFlyer.setCollectIMEI(flag);
+			bool shouldCollect = LuaDLL.luaL_checkboolean(L, 1);
+			AppsFlyer.setCollectIMEI(shouldCollect);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -89,8 +89,8 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			bool flag = LuaDLL.luaL_checkboolean(L, 1);
-			AppsFlyer.setCollectAndroidID(flag);
+			bool shouldCollect = LuaDLL.luaL_checkboolean(L, 1);
+			AppsFlyer.setCollectAndroidID(shouldCollect);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -107,10 +107,10 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 3);
-			string arg = ToLua.CheckString(L, 1);
-			string arg2 = ToLua.CheckString(L, 2);
-			string arg3 = ToLua.CheckString(L, 3);
-			AppsFlyer.createValidateInAppListener(arg, arg2, arg3);
+			string aObject = ToLua.CheckString(L, 1);
+			string callbackMethod = ToLua.CheckString(L, 2);
+			string callbackFailedMethod = ToLua.CheckString(L, 3);
+			AppsFlyer.createValidateInAppListener(aObject, callbackMethod, callbackFailedMethod);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -126,21 +126,21 @@ public class AppsFlyerWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// init is overloaded by argument count, so the count is read directly instead of using
 			// CheckArgsCount; only one or two arguments are accepted and anything else raises a
 			// Lua error.
-			if (num == 1)
+			if (count == 1)
 			{
-				string arg = ToLua.CheckString(L, 1);
-				AppsFlyer.init(arg);
+				string key = ToLua.CheckString(L, 1);
+				AppsFlyer.init(key);
 				result = 0;
 			}
-			else if (num == 2)
+			else if (count == 2)
 			{
-				string arg = ToLua.CheckString(L, 1);
-				string arg2 = ToLua.CheckString(L, 2);
-				AppsFlyer.init(arg, arg2);
+				string key = ToLua.CheckString(L, 1);
+				string callbackObject = ToLua.CheckString(L, 2);
+				AppsFlyer.init(key, callbackObject);
 				result = 0;
 			}
 			else
@@ -164,8 +164,8 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			string arg = ToLua.CheckString(L, 1);
-			AppsFlyer.setImeiData(arg);
+			string imeiData = ToLua.CheckString(L, 1);
+			AppsFlyer.setImeiData(imeiData);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -182,9 +182,9 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
-			string arg = ToLua.CheckString(L, 1);
-			string arg2 = ToLua.CheckString(L, 2);
-			AppsFlyer.trackEvent(arg, arg2);
+			string eventName = ToLua.CheckString(L, 1);
+			string eventValue = ToLua.CheckString(L, 2);
+			AppsFlyer.trackEvent(eventName, eventValue);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -201,8 +201,8 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			string arg = ToLua.CheckString(L, 1);
-			AppsFlyer.setCurrencyCode(arg);
+			string currencyCode = ToLua.CheckString(L, 1);
+			AppsFlyer.setCurrencyCode(currencyCode);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -219,8 +219,8 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			string arg = ToLua.CheckString(L, 1);
-			AppsFlyer.setCustomerUserID(arg);
+			string customerUserID = ToLua.CheckString(L, 1);
+			AppsFlyer.setCustomerUserID(customerUserID);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -237,8 +237,8 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			string arg = ToLua.CheckString(L, 1);
-			AppsFlyer.loadConversionData(arg);
+			string callbackObject = ToLua.CheckString(L, 1);
+			AppsFlyer.loadConversionData(callbackObject);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -255,8 +255,8 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			string arg = ToLua.CheckString(L, 1);
-			AppsFlyer.setAppsFlyerKey(arg);
+			string key = ToLua.CheckString(L, 1);
+			AppsFlyer.setAppsFlyerKey(key);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -292,8 +292,8 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			string arg = ToLua.CheckString(L, 1);
-			AppsFlyer.setAppID(arg);
+			string appleAppId = ToLua.CheckString(L, 1);
+			AppsFlyer.setAppID(appleAppId);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -310,12 +310,12 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
-			string arg = ToLua.CheckString(L, 1);
+			string eventName = ToLua.CheckString(L, 1);
 			// The table argument must already be a Dictionary<string, string> as ToLua sees it;
 			// any other value fails the check and is reported to the script as an error instead of
 			// reaching the SDK.
-			Dictionary<string, string> dictionary = (Dictionary<string, string>)ToLua.CheckObject(L, 2, typeof(Dictionary<string, string>));
-			AppsFlyer.trackRichEvent(arg, dictionary);
+			Dictionary<string, string> eventValues = (Dictionary<string, string>)ToLua.CheckObject(L, 2, typeof(Dictionary<string, string>));
+			AppsFlyer.trackRichEvent(eventName, eventValues);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -332,8 +332,8 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			bool flag = LuaDLL.luaL_checkboolean(L, 1);
-			AppsFlyer.setIsDebug(flag);
+			bool isDebug = LuaDLL.luaL_checkboolean(L, 1);
+			AppsFlyer.setIsDebug(isDebug);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -350,8 +350,8 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			bool flag = LuaDLL.luaL_checkboolean(L, 1);
-			AppsFlyer.setIsSandbox(flag);
+			bool isSandbox = LuaDLL.luaL_checkboolean(L, 1);
+			AppsFlyer.setIsSandbox(isSandbox);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -407,10 +407,10 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 3);
-			string arg = ToLua.CheckString(L, 1);
-			string arg2 = ToLua.CheckString(L, 2);
-			string arg3 = ToLua.CheckString(L, 3);
-			AppsFlyer.handleOpenUrl(arg, arg2, arg3);
+			string url = ToLua.CheckString(L, 1);
+			string sourceApplication = ToLua.CheckString(L, 2);
+			string annotation = ToLua.CheckString(L, 3);
+			AppsFlyer.handleOpenUrl(url, sourceApplication, annotation);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -427,8 +427,8 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			string arg = ToLua.CheckString(L, 1);
-			AppsFlyer.enableUninstallTracking(arg);
+			string senderId = ToLua.CheckString(L, 1);
+			AppsFlyer.enableUninstallTracking(senderId);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -445,8 +445,8 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			string arg = ToLua.CheckString(L, 1);
-			AppsFlyer.updateServerUninstallToken(arg);
+			string token = ToLua.CheckString(L, 1);
+			AppsFlyer.updateServerUninstallToken(token);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -463,8 +463,8 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			bool flag = LuaDLL.luaL_checkboolean(L, 1);
-			AppsFlyer.setDeviceTrackingDisabled(flag);
+			bool state = LuaDLL.luaL_checkboolean(L, 1);
+			AppsFlyer.setDeviceTrackingDisabled(state);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -481,8 +481,8 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			string arg = ToLua.CheckString(L, 1);
-			AppsFlyer.setAndroidIdData(arg);
+			string androidIdData = ToLua.CheckString(L, 1);
+			AppsFlyer.setAndroidIdData(androidIdData);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -499,8 +499,8 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			bool flag = LuaDLL.luaL_checkboolean(L, 1);
-			AppsFlyer.stopTracking(flag);
+			bool isTrackingStopped = LuaDLL.luaL_checkboolean(L, 1);
+			AppsFlyer.stopTracking(isTrackingStopped);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -519,8 +519,8 @@ public class AppsFlyerWrap
 			ToLua.CheckArgsCount(L, 1);
 			// Same rule as trackRichEvent: the single argument must be a Dictionary<string,
 			// string>.
-			Dictionary<string, string> dictionary = (Dictionary<string, string>)ToLua.CheckObject(L, 1, typeof(Dictionary<string, string>));
-			AppsFlyer.setAdditionalData(dictionary);
+			Dictionary<string, string> extraData = (Dictionary<string, string>)ToLua.CheckObject(L, 1, typeof(Dictionary<string, string>));
+			AppsFlyer.setAdditionalData(extraData);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -537,8 +537,8 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			string arg = ToLua.CheckString(L, 1);
-			AppsFlyer.setAppInviteOneLinkID(arg);
+			string oneLinkID = ToLua.CheckString(L, 1);
+			AppsFlyer.setAppInviteOneLinkID(oneLinkID);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -557,11 +557,11 @@ public class AppsFlyerWrap
 			ToLua.CheckArgsCount(L, 4);
 			// Argument order here differs from the other dictionary calls: the dictionary comes
 			// first and the three strings follow.
-			Dictionary<string, string> dictionary = (Dictionary<string, string>)ToLua.CheckObject(L, 1, typeof(Dictionary<string, string>));
-			string text = ToLua.CheckString(L, 2);
-			string text2 = ToLua.CheckString(L, 3);
-			string text3 = ToLua.CheckString(L, 4);
-			AppsFlyer.generateUserInviteLink(dictionary, text, text2, text3);
+			Dictionary<string, string> parameters = (Dictionary<string, string>)ToLua.CheckObject(L, 1, typeof(Dictionary<string, string>));
+			string callbackObject = ToLua.CheckString(L, 2);
+			string callbackMethod = ToLua.CheckString(L, 3);
+			string callbackFailedMethod = ToLua.CheckString(L, 4);
+			AppsFlyer.generateUserInviteLink(parameters, callbackObject, callbackMethod, callbackFailedMethod);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -578,9 +578,9 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
-			string arg = ToLua.CheckString(L, 1);
-			string arg2 = ToLua.CheckString(L, 2);
-			AppsFlyer.trackCrossPromoteImpression(arg, arg2);
+			string appId = ToLua.CheckString(L, 1);
+			string campaign = ToLua.CheckString(L, 2);
+			AppsFlyer.trackCrossPromoteImpression(appId, campaign);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -597,12 +597,12 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 3);
-			string arg = ToLua.CheckString(L, 1);
-			string arg2 = ToLua.CheckString(L, 2);
+			string promotedAppId = ToLua.CheckString(L, 1);
+			string campaign = ToLua.CheckString(L, 2);
 			// Here the dictionary is the last of three arguments; swapping order in Lua fails the
 			// type check.
-			Dictionary<string, string> dictionary = (Dictionary<string, string>)ToLua.CheckObject(L, 3, typeof(Dictionary<string, string>));
-			AppsFlyer.trackAndOpenStore(arg, arg2, dictionary);
+			Dictionary<string, string> customParams = (Dictionary<string, string>)ToLua.CheckObject(L, 3, typeof(Dictionary<string, string>));
+			AppsFlyer.trackAndOpenStore(promotedAppId, campaign, customParams);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -619,10 +619,10 @@ public class AppsFlyerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 3);
-			string arg = ToLua.CheckString(L, 1);
-			string arg2 = ToLua.CheckString(L, 2);
-			string arg3 = ToLua.CheckString(L, 3);
-			AppsFlyer.setPreinstallAttribution(arg, arg2, arg3);
+			string mediaSource = ToLua.CheckString(L, 1);
+			string campaign = ToLua.CheckString(L, 2);
+			string siteId = ToLua.CheckString(L, 3);
+			AppsFlyer.setPreinstallAttribution(mediaSource, campaign, siteId);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -642,8 +642,8 @@ public class AppsFlyerWrap
 			// The cast truncates toward zero, so 2.9 becomes 2 and -1.5 becomes -1; a Lua number
 			// outside the int range does not produce a meaningful value, so scripts must pass
 			// whole numbers within int.
-			int num = (int)LuaDLL.luaL_checknumber(L, 1);
-			AppsFlyer.setMinTimeBetweenSessions(num);
+			int seconds = (int)LuaDLL.luaL_checknumber(L, 1);
+			AppsFlyer.setMinTimeBetweenSessions(seconds);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -663,12 +663,12 @@ public class AppsFlyerWrap
 			// Both operands are cast to UnityEngine.Object, so comparing with a value that is not
 			// a Unity object throws InvalidCastException, which the catch turns into a Lua error
 			// rather than returning false.
-			UnityEngine.Object obj = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object obj2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
+			UnityEngine.Object arg0 = (UnityEngine.Object)ToLua.ToObject(L, 1);
+			UnityEngine.Object arg1 = (UnityEngine.Object)ToLua.ToObject(L, 2);
 			// This uses Unity's overloaded equality, not reference equality, so a destroyed
 			// component compares equal to nil even though the Lua side still holds a reference.
-			bool flag = obj == obj2;
-			LuaDLL.lua_pushboolean(L, flag);
+			bool b = arg0 == arg1;
+			LuaDLL.lua_pushboolean(L, b);
 			result = 1;
 		}
 		catch (Exception ex)
