@@ -82,10 +82,10 @@ public class BrightnessSaturationAndContrastWrap
 		{
 			obj = ToLua.ToObject(L, 1);
 			BrightnessSaturationAndContrast brightnessSaturationAndContrast = (BrightnessSaturationAndContrast)obj;
-			float num = brightnessSaturationAndContrast.Brightness;
+			float o = brightnessSaturationAndContrast.Brightness;
 			// The float is widened to a Lua double, so a stored 0.1f reads back in Lua as about
 			// 0.100000001490116.
-			LuaDLL.lua_pushnumber(L, (double)num);
+			LuaDLL.lua_pushnumber(L, (double)o);
 			result = 1;
 		}
 		catch (Exception e)
@@ -104,8 +104,8 @@ public class BrightnessSaturationAndContrastWrap
 		{
 			obj = ToLua.ToObject(L, 1);
 			BrightnessSaturationAndContrast brightnessSaturationAndContrast = (BrightnessSaturationAndContrast)obj;
-			float num = brightnessSaturationAndContrast.Saturation;
-			LuaDLL.lua_pushnumber(L, (double)num);
+			float o = brightnessSaturationAndContrast.Saturation;
+			LuaDLL.lua_pushnumber(L, (double)o);
 			result = 1;
 		}
 		catch (Exception e)
@@ -124,8 +124,8 @@ public class BrightnessSaturationAndContrastWrap
 		{
 			obj = ToLua.ToObject(L, 1);
 			BrightnessSaturationAndContrast brightnessSaturationAndContrast = (BrightnessSaturationAndContrast)obj;
-			float num = brightnessSaturationAndContrast.Contrast;
-			LuaDLL.lua_pushnumber(L, (double)num);
+			float o = brightnessSaturationAndContrast.Contrast;
+			LuaDLL.lua_pushnumber(L, (double)o);
 			result = 1;
 		}
 		catch (Exception e)

@@ -73,9 +73,9 @@ public class ButtonExWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			// UnityEngine.Object equality treats a destroyed button as equal to nil.
-			UnityEngine.Object o1 = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object o2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool o = o1 == o2;
+			UnityEngine.Object arg0 = (UnityEngine.Object)ToLua.ToObject(L, 1);
+			UnityEngine.Object arg1 = (UnityEngine.Object)ToLua.ToObject(L, 2);
+			bool o = arg0 == arg1;
 			LuaDLL.lua_pushboolean(L, o);
 			return 1;
 		}

@@ -74,9 +74,9 @@ public class ClientAsyncHttpWrap
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			// ToObject rather than CheckObject, so nil on either side is accepted and compares via
 			// Unity's equality, where a destroyed object equals nil.
-			UnityEngine.Object o1 = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 1);
-			UnityEngine.Object o2 = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 2);
-			var o = o1 == o2;
+			UnityEngine.Object arg0 = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 1);
+			UnityEngine.Object arg1 = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 2);
+			var o = arg0 == arg1;
 			LuaInterface.LuaDLL.lua_pushboolean(L, o);
 			return 1;
 		}

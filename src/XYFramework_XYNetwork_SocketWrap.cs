@@ -130,10 +130,10 @@ public class XYFramework_XYNetwork_SocketWrap
 			else if (count == 3)
 			{
 				XYFramework.XYNetwork_Socket xYNetwork_Socket = (XYFramework.XYNetwork_Socket)ToLua.CheckObject<XYFramework.XYNetwork_Socket>(L, 1);
-				byte[] array = ToLua.CheckByteBuffer(L, 2);
+				byte[] data = ToLua.CheckByteBuffer(L, 2);
 				// The cast truncates toward zero, so a length of 3.9 becomes 3.
 				int length = (int)LuaDLL.luaL_checknumber(L, 3);
-				xYNetwork_Socket.write(array, length);
+				xYNetwork_Socket.write(data, length);
 				return 0;
 			}
 			// Reached for any count other than 2 or 3, or for a second argument that is neither

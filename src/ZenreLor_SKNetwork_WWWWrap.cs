@@ -107,8 +107,8 @@ public class ZenreLor_SKNetwork_WWWWrap
 		{
 			ToLua.CheckArgsCount(L, 1);
 			ZenreLor.SKNetwork_WWW sKNetwork_WWW = (ZenreLor.SKNetwork_WWW)ToLua.CheckObject<ZenreLor.SKNetwork_WWW>(L, 1);
-			bool flag = sKNetwork_WWW.isHasError();
-			LuaDLL.lua_pushboolean(L, flag);
+			bool o = sKNetwork_WWW.isHasError();
+			LuaDLL.lua_pushboolean(L, o);
 			return 1;
 		}
 		catch (Exception e)
